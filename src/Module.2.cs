@@ -1,0 +1,1040 @@
+using CFace = C3DObjectOpenGL.CFace;
+using CGroup = C3DObjectOpenGL.CGroup;
+using CJDIB = C3DObjectOpenGL.CJDIB;
+using CMaterial = C3DObjectOpenGL.CMaterial;
+using CMatrix = C3DObjectOpenGL.CMatrix;
+using CRotate = C3DObjectOpenGL.CRotate;
+using CVector = C3DObjectOpenGL.CVector;
+using CVector4 = C3DObjectOpenGL.CVector4;
+using CVertex = C3DObjectOpenGL.CVertex;
+
+unsafe partial class Module
+{
+    #region Vertex Implementation
+
+    public static CVertex* ConstructVertex(CVertex* b)
+    {
+        // Clears the first 32 bytes as 8 floats, then the two ints at bytes 32 and 36.
+        // DestroyVertex relies on byte 36 being 0 when nothing is attached.
+        float* components = (float*)b;
+        for (int i = 0; i < 8; i++)
+            components[i] = 0.0f;
+        int* links = (int*)((byte*)b + 32);
+        links[0] = 0;
+        links[1] = 0;
+        return b;
+    }
+
+    // 소멸자
+    public static void DestroyVertex(CVertex* b)
+    {
+        // The pointer at byte 36 is owned by the vertex. It is cleared after freeing so that a
+        // second destroy does not free it again.
+        int* link = (int*)((byte*)b + 36);
+        uint nextVertex = (uint)*link;
+        if (nextVertex != 0u)
+        {
+            Module.bdx((void*)nextVertex);
+            *link = 0;
+        }
+    }
+
+    #endregion
+
+    #region Vector Implementation
+
+    public static CVector* ConstructVector(CVector* b)
+    {
+        float* c = (float*)b;
+        c[0] = 0.0f;
+        c[1] = 0.0f;
+        c[2] = 0.0f;
+        return b;
+    }
+
+    public static CVector* ConstructVector(CVector* b, float X, float Y, float Z)
+    {
+        float* c = (float*)b;
+        c[0] = X;
+        c[1] = Y;
+        c[2] = Z;
+        return b;
+    }
+
+    public static void DestroyVector(CVector* b)
+    {
+    }
+
+    // dot product: b * V
+    public static float DotProduct(CVector* b, CVector* V)
+    {
+        float* u = (float*)b;
+        float* w = (float*)V;
+        // Summed from z down to x; changing the order can change float rounding in the last bit.
+        return w[2] * u[2] + w[1] * u[1] + w[0] * u[0];
+    }
+
+    #endregion
+
+    #region Matrix Implementation
+
+    public static CMatrix* ConstructMatrix(CMatrix* b)
+    {
+        float* m = (float*)b;
+        for (int i = 0; i < 16; i++)
+            m[i] = 0.0f;
+        return b;
+    }
+
+    // Matrix copy constructor: copies all 16 floats
+    public static CMatrix* ConstructMatrix(CMatrix* b, CMatrix* q)
+    {
+        float* dst = (float*)b;
+        float* src = (float*)q;
+        for (int i = 0; i < 16; i++)
+            dst[i] = src[i];
+        return b;
+    }
+
+    // LoadIdentity: clear all 16 floats to identity
+    public static void LoadIdentity(CMatrix* b)
+    {
+        float* m = (float*)b;
+        // Off-diagonal elements are zeroed. Indices 0, 5, 10 and 15 form the diagonal in a 4x4
+        // array.
+        m[7] = 0.0f; m[6] = 0.0f; m[4] = 0.0f; m[3] = 0.0f; m[2] = 0.0f; m[1] = 0.0f;
+        m[14] = 0.0f; m[13] = 0.0f; m[12] = 0.0f; m[11] = 0.0f; m[9] = 0.0f; m[8] = 0.0f;
+        m[15] = 1.0f; m[10] = 1.0f; m[5] = 1.0f; m[0] = 1.0f;
+    }
+
+    // Set matrix from 4 vectors (each vector is a column)
+    public static void SetMatrixFromVectors(CMatrix* b, CVector* vV1, CVector* vV2, CVector* vV3, CVector* vV4)
+    {
+        // Loading identity first leaves the bottom row (indices 3, 7 and 11) at 0 and index 15 at
+        // 1. Only the x, y and z of each vector are copied.
+        Module.LoadIdentity(b);
+        float* m = (float*)b;
+        float* v1 = (float*)vV1;
+        float* v2 = (float*)vV2;
+        float* v3 = (float*)vV3;
+        float* v4 = (float*)vV4;
+        // Storage is column-major: vV1, vV2 and vV3 fill the three basis columns, and vV4 goes to
+        // indices 12 to 14, the translation slots.
+        m[0] = v1[0];
+        m[1] = v1[1];
+        m[2] = v1[2];
+        m[4] = v2[0];
+        m[5] = v2[1];
+        m[6] = v2[2];
+        m[8] = v3[0];
+        m[9] = v3[1];
+        m[10] = v3[2];
+        m[12] = v4[0];
+        m[13] = v4[1];
+        m[14] = v4[2];
+    }
+
+    #endregion
+
+    #region Vector4 Implementation
+
+    public static CVector4* ConstructVector4(CVector4* b)
+    {
+        float* c = (float*)b;
+        c[0] = 0.0f;
+        c[1] = 0.0f;
+        c[2] = 0.0f;
+        // w defaults to 1, so an unset Vector4 is the homogeneous origin and, read as a rotation,
+        // the identity.
+        c[3] = 1.0f;
+        return b;
+    }
+
+    // Vector4 copy from Vertex (x,y,z from vertex, w=1)
+    public static CVector4* ConstructVector4(CVector4* b, CVertex* v)
+    {
+        float* dst = (float*)b;
+        float* src = (float*)v;
+        dst[0] = src[0];
+        dst[1] = src[1];
+        dst[2] = src[2];
+        // w is set to 1 so the vertex acts as a point that matrix translation applies to.
+        dst[3] = 1.0f;
+        return b;
+    }
+
+    // Vector4 copy constructor
+    public static CVector4* ConstructVector4(CVector4* b, CVector4* v)
+    {
+        float* dst = (float*)b;
+        float* src = (float*)v;
+        dst[0] = src[0];
+        dst[1] = src[1];
+        dst[2] = src[2];
+        dst[3] = src[3];
+        return b;
+    }
+
+    // Vector4 from individual components
+    public static CVector4* ConstructVector4(CVector4* b, float _x, float _y, float _z, float _w)
+    {
+        float* c = (float*)b;
+        c[0] = _x;
+        c[1] = _y;
+        c[2] = _z;
+        c[3] = _w;
+        return b;
+    }
+
+    // Vector4 scale: Result = (*this) * w (same output pointer workaround)
+    public static CVector4* ScaleVector4(CVector4* b, CVector4* f, float w)
+    {
+        float* src = (float*)b;
+        float* dst = (float*)f;
+        float scaledY, scaledZ;
+        float scaledW = src[3] * w;
+        scaledZ = src[2] * w;
+        scaledY = src[1] * w;
+        dst[0] = src[0] * w;
+        dst[1] = scaledY;
+        dst[2] = scaledZ;
+        dst[3] = scaledW;
+        return f;
+    }
+
+    // Vector4 -> axis-angle rotation (x,y,z = axis*sin(theta/2), w = cos(theta/2))
+    public static void GetAxisAngle(CVector4* b, CVector* v, float* fTheta)
+    {
+        float* q = (float*)b;
+        float* axis = (float*)v;
+        float angle, halfAngle, sinHalf;
+
+        float wCos = q[3];
+        // Example: w = 0.7071 gives acos = 0.7854 rad, so theta = 1.5708 rad (90 degrees).
+        angle = (float)acos(wCos) * 2.0f;
+        *fTheta = angle;
+        halfAngle = angle / 2.0f;
+        sinHalf = (float)sin(halfAngle);
+
+        // With w = 1 (or -1), theta is 0 (or 2*pi) and sin(theta/2) is 0. That is the identity
+        // rotation, where the axis is undefined, so it is reported as the zero vector rather than
+        // divided by zero.
+        if (sinHalf != 0.0f)
+        {
+            axis[0] = q[0] / sinHalf;
+            axis[1] = q[1] / sinHalf;
+            axis[2] = q[2] / sinHalf;
+        }
+        else
+        {
+            axis[0] = 0.0f;
+            axis[1] = 0.0f;
+            axis[2] = 0.0f;
+        }
+    }
+
+    // axis-angle -> Vector4 rotation quaternion
+    public static void SetAxisAngle(CVector4* b, CVector* v, float fTheta)
+    {
+        float* q = (float*)b;
+        float* axis = (float*)v;
+        float halfTheta = fTheta / 2.0f;
+
+        q[0] = axis[0] * (float)sin(halfTheta);
+        q[1] = axis[1] * (float)sin(halfTheta);
+        q[2] = axis[2] * (float)sin(halfTheta);
+
+        float wVal = (float)cos(halfTheta);
+        q[3] = wVal;
+
+        // Clamps w to [-1, 1] so that GetAxisAngle's acos never sees a value outside its domain.
+        if (wVal > 1.0f)
+            q[3] = 1.0f;
+        if (q[3] < -1.0f)
+            q[3] = -1.0f;
+    }
+
+    // Vector4 normalize: result = this / length
+    public static CVector4* NormalizeVector4(CVector4* b, CVector4* f)
+    {
+        float* src = (float*)b;
+        float* dst = (float*)f;
+        float x, y, z, w;
+
+        w = src[3];
+        z = src[2];
+        y = src[1];
+        x = src[0];
+
+        float sumSq = x * x + y * y + z * z + w * w;
+        float invLen = 1.0f / (float)sqrt(sumSq);
+
+        float nw = invLen * src[3];
+        float nz = invLen * src[2];
+        float ny = src[1] * invLen;
+
+        // Each output component is computed from its own source value before that slot is written,
+        // so b and f may be the same vector.
+        dst[0] = src[0] * invLen;
+        dst[1] = ny;
+        dst[2] = nz;
+        dst[3] = nw;
+        return f;
+    }
+
+    #endregion
+
+    #region Rotate Implementation
+
+    public static CRotate* ConstructRotate(CRotate* b)
+    {
+        // Unlike Vector4, all four components, including the last, start at 0.
+        float* c = (float*)b;
+        c[0] = 0.0f;
+        c[1] = 0.0f;
+        c[2] = 0.0f;
+        c[3] = 0.0f;
+        return b;
+    }
+
+    // Rotate destructor (empty)
+    public static void DestroyRotate(CRotate* b)
+    {
+    }
+
+    #endregion
+
+    #region Face Implementation
+
+    public static CFace* ConstructFace(CFace* b)
+    {
+        // Three shorts occupy bytes 0 to 5, twelve floats occupy bytes 20 to 67, and an int sits
+        // at byte 68. Bytes 6 to 19 are left untouched here.
+        short* indices = (short*)b;
+        indices[0] = 0;
+        indices[1] = 0;
+        indices[2] = 0;
+        float* values = (float*)((byte*)b + 20);
+        for (int i = 0; i < 12; i++)
+            values[i] = 0.0f;
+        *(int*)((byte*)b + 68) = 0;
+        return b;
+    }
+
+    // Face destructor (empty)
+    public static void DestroyFace(CFace* b)
+    {
+    }
+
+    #endregion
+
+    #region CMaterial Implementation
+
+    // CMaterial deleting destructor
+    public static void* DeleteMaterial(CMaterial* b, uint f)
+    {
+        // Bit 0 of f decides whether the memory itself is released after ws runs. When it is set,
+        // the returned pointer is already freed and must not be dereferenced.
+        ws(b);
+        if ((f & 1) != 0)
+            delete((void*)b);
+
+        return b;
+    }
+
+    #endregion
+
+    #region CJDIB Implementation
+
+    // CJDIB destructor
+    public static void DestroyJDIB(CJDIB* b)
+    {
+        // The int at index 1 selects which buffers this object owns. A value of 1 frees index 7; a
+        // value of 0 frees indices 3, 8 and 9. Any other value frees neither set. Indices 5, 2 and
+        // 6 are always freed when non-zero.
+        int* fields = (int*)b;
+
+        uint textureId = (uint)fields[5];
+        if (textureId != 0)
+        {
+            Module.bdx((void*)textureId);
+        }
+
+        uint alphaTex = (uint)fields[2];
+        if (alphaTex != 0)
+        {
+            Module.bdx((void*)alphaTex);
+        }
+
+        if (fields[1] == 1)
+        {
+            uint colorData = (uint)fields[7];
+            if (colorData != 0)
+            {
+                Module.bdx((void*)colorData);
+            }
+        }
+
+        if (fields[1] == 0)
+        {
+            uint pixelBuffer = (uint)fields[3];
+            if (pixelBuffer != 0)
+            {
+                Module.bdx((void*)pixelBuffer);
+            }
+        }
+
+        uint zBufferArray = (uint)fields[6];
+        if (zBufferArray != 0)
+        {
+            Module.bdx((void*)zBufferArray);
+        }
+
+        if (fields[1] == 0)
+        {
+            // These two buffers go through delete rather than bdx, so they must have come from the
+            // matching allocator.
+            uint bitmapPtr = (uint)fields[8];
+            if (bitmapPtr != 0)
+            {
+                delete((void*)bitmapPtr);
+            }
+
+            uint rgbColorTable = (uint)fields[9];
+            if (rgbColorTable != 0)
+            {
+                delete((void*)rgbColorTable);
+            }
+        }
+
+        // The DC is deleted before the GDI object at index 13, because GDI will not delete a
+        // bitmap that is still selected into a DC.
+        DeleteDC(*(HDC__**)(fields + 12));
+        DeleteObject(*(void**)(fields + 13));
+    }
+
+    #endregion
+
+    #region size() Implementations
+
+    // vector<CGroup*>::size()
+    public static uint GroupVectorSize(std.bc* b)
+    {
+        int* p = (int*)b;
+        uint f = (uint)p[1];
+        int result;
+        if (f == 0)
+        {
+            result = 0;
+        }
+        else
+        {
+            // Shift binds looser than subtraction, so this is (last - first) / 4. Example: first =
+            // 0x1000 and last = 0x100C give 3 elements. Pointers are 4 bytes here.
+            result = p[2] - (int)f >> 2;
+        }
+        return (uint)result;
+    }
+
+    // vector<CMaterial*>::size()
+    public static uint MaterialVectorSize(std.be* b)
+    {
+        int* p = (int*)b;
+        uint f = (uint)p[1];
+        int result;
+        if (f == 0)
+        {
+            result = 0;
+        }
+        else
+        {
+            // Same as the group version: a byte span divided by the 4-byte pointer size.
+            result = p[2] - (int)f >> 2;
+        }
+        return (uint)result;
+    }
+
+    #endregion
+
+    #region vector<CGroup*> Implementation
+
+    // vector<CGroup*> default constructor
+    public static std.bc* ConstructGroupVector(std.bc* b)
+    {
+        // Layout: int 1 is first, int 2 is last (end of used elements), int 3 is end of capacity.
+        // Int 0 is never touched by these helpers.
+        int* p = (int*)b;
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+        return b;
+    }
+
+    // vector<CGroup*> destructor
+    public static void DestroyGroupVector(std.bc* b)
+    {
+        int* p = (int*)b;
+        uint first = (uint)p[1];
+        // Pointers are reset after the free so that a repeated destroy or tidy does not free the
+        // block twice. The elements themselves are not deleted, because the vector only owns the
+        // array.
+        if (first != 0)
+        {
+            delete((void*)first);
+        }
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+    }
+
+    // vector<CGroup*>::begin()
+    public static std.bc.iterator* GroupVectorBegin(std.bc* b, std.bc.iterator* f)
+    {
+        *(int*)f = ((int*)b)[1];
+        return f;
+    }
+
+    // vector<CGroup*> iterator default constructor
+    public static std.bc.iterator* ConstructGroupIterator(std.bc.iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    // vector<CGroup*> iterator constructor from pointer
+    public static std.bc.iterator* ConstructGroupIterator(std.bc.iterator* b, CGroup** _Ptr)
+    {
+        *(CGroup***)b = _Ptr;
+        return b;
+    }
+
+    // vector<CGroup*> iterator operator* (dereference)
+    public static CGroup** DereferenceGroupIterator(std.bc.iterator* b)
+    {
+        return *(CGroup***)b;
+    }
+
+    // vector<CGroup*> iterator operator+=
+    public static std.bc.iterator* AdvanceGroupIterator(std.bc.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    // vector<CGroup*> const_iterator default constructor
+    public static std.bc.const_iterator* ConstructGroupConstIterator(std.bc.const_iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    // vector<CGroup*> const_iterator constructor from pointer
+    public static std.bc.const_iterator* ConstructGroupConstIterator(std.bc.const_iterator* b, CGroup** _Ptr)
+    {
+        *(CGroup***)b = _Ptr;
+        return b;
+    }
+
+    // vector<CGroup*> const_iterator operator* (dereference)
+    public static CGroup** DereferenceGroupConstIterator(std.bc.const_iterator* b)
+    {
+        return *(CGroup***)b;
+    }
+
+    // vector<CGroup*>: allocate storage for _Capacity elements
+    public static bool BuyGroupVector(std.bc* b, uint _Capacity)
+    {
+        // The pointers are cleared first, so a zero request leaves an empty vector and returns
+        // false.
+        int* p = (int*)b;
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+        if (_Capacity == 0u)
+        {
+            return false;
+        }
+        // 1073741823 is the largest count whose byte size (count * 4) still fits in 32 bits.
+        // Larger requests go to abb before the multiply.
+        if (1073741823u < _Capacity)
+        {
+            abb(b);
+        }
+        uint byteCount = _Capacity * 4u;
+        int first = (int)@new(byteCount);
+        p[1] = first;
+        p[2] = first;
+        // Starts empty (last == first), with capacity ending byteCount bytes later. Example:
+        // capacity 8 gives end = first + 32.
+        p[3] = (int)byteCount + first;
+        return true;
+    }
+
+    // vector<CGroup*>: destroy range (pointers need no destruction)
+    public static void DestroyGroupRange(std.bc* b, CGroup** _First, CGroup** _Last)
+    {
+    }
+
+    // vector<CGroup*>: release storage
+    public static void TidyGroupVector(std.bc* b)
+    {
+        int* p = (int*)b;
+        uint first = (uint)p[1];
+        if (first != 0)
+        {
+            delete((void*)first);
+        }
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+    }
+
+    // vector<CGroup*>::max_size()
+    public static uint GroupVectorMaxSize(std.bc* b)
+    {
+        return 1073741823;
+    }
+
+    #endregion
+
+    #region vector<CMaterial*> Implementation
+
+    // vector<CMaterial*> default constructor
+    public static std.be* ConstructMaterialVector(std.be* b)
+    {
+        int* p = (int*)b;
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+        return b;
+    }
+
+    // vector<CMaterial*> destructor
+    public static void DestroyMaterialVector(std.be* b)
+    {
+        int* p = (int*)b;
+        uint first = (uint)p[1];
+        if (first != 0)
+        {
+            delete((void*)first);
+        }
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+    }
+
+    // vector<CMaterial*>::begin()
+    public static std.be.iterator* MaterialVectorBegin(std.be* b, std.be.iterator* f)
+    {
+        *(int*)f = ((int*)b)[1];
+        return f;
+    }
+
+    // vector<CMaterial*> iterator default constructor
+    public static std.be.iterator* ConstructMaterialIterator(std.be.iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    // vector<CMaterial*> iterator constructor from pointer
+    public static std.be.iterator* ConstructMaterialIterator(std.be.iterator* b, CMaterial** _Ptr)
+    {
+        *(CMaterial***)b = _Ptr;
+        return b;
+    }
+
+    // vector<CMaterial*> iterator operator* (dereference)
+    public static CMaterial** DereferenceMaterialIterator(std.be.iterator* b)
+    {
+        return *(CMaterial***)b;
+    }
+
+    // vector<CMaterial*> iterator operator+=
+    public static std.be.iterator* AdvanceMaterialIterator(std.be.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    // vector<CMaterial*> const_iterator default constructor
+    public static std.be.const_iterator* ConstructMaterialConstIterator(std.be.const_iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    // vector<CMaterial*> const_iterator constructor from pointer
+    public static std.be.const_iterator* ConstructMaterialConstIterator(std.be.const_iterator* b, CMaterial** _Ptr)
+    {
+        *(CMaterial***)b = _Ptr;
+        return b;
+    }
+
+    // vector<CMaterial*> const_iterator operator* (dereference)
+    public static CMaterial** DereferenceMaterialConstIterator(std.be.const_iterator* b)
+    {
+        return *(CMaterial***)b;
+    }
+
+    // vector<CMaterial*>: allocate storage for _Capacity elements
+    public static bool BuyMaterialVector(std.be* b, uint _Capacity)
+    {
+        int* p = (int*)b;
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+        if (_Capacity == 0u)
+        {
+            return false;
+        }
+        // Same limit as the group vector. It keeps count * 4 from overflowing 32 bits before the
+        // allocation.
+        if (1073741823u < _Capacity)
+        {
+            abg(b);
+        }
+        uint byteCount = _Capacity * 4u;
+        int first = (int)@new(byteCount);
+        p[1] = first;
+        p[2] = first;
+        p[3] = (int)byteCount + first;
+        return true;
+    }
+
+    // vector<CMaterial*>: destroy range (pointers need no destruction)
+    public static void DestroyMaterialRange(std.be* b, CMaterial** _First, CMaterial** _Last)
+    {
+    }
+
+    // vector<CMaterial*>: release storage
+    public static void TidyMaterialVector(std.be* b)
+    {
+        int* p = (int*)b;
+        uint first = (uint)p[1];
+        if (first != 0)
+        {
+            delete((void*)first);
+        }
+        p[1] = 0;
+        p[2] = 0;
+        p[3] = 0;
+    }
+
+    // vector<CMaterial*>::max_size()
+    public static uint MaterialVectorMaxSize(std.be* b)
+    {
+        return 1073741823;
+    }
+
+    #endregion
+
+    #region Allocator Implementation
+
+    // CGroup* vector value holder constructor
+    public static std.bh* ConstructGroupVectorValue(std.bh* b, std.bf* _Al)
+    {
+        return b;
+    }
+
+    // CGroup* allocator default constructor
+    public static std.bf* ConstructGroupAllocator(std.bf* b)
+    {
+        return b;
+    }
+
+    // CGroup* allocator copy constructor
+    public static std.bf* ConstructGroupAllocator(std.bf* b, std.bf* other)
+    {
+        return b;
+    }
+
+    // CGroup* allocator deallocate
+    public static void DeallocateGroups(std.bf* b, CGroup** _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    // CGroup* allocator allocate
+    public static CGroup** AllocateGroups(std.bf* b, uint _Count)
+    {
+        // _Count is shifted to bytes without a check, so counts above 1073741823 wrap. Callers
+        // must keep to max_size.
+        return (CGroup**)@new(_Count << 2);
+    }
+
+    // CGroup* allocator max_size()
+    public static uint GroupAllocatorMaxSize(std.bf* b)
+    {
+        return 1073741823;
+    }
+
+    // CMaterial* vector value holder constructor
+    public static std.bi* ConstructMaterialVectorValue(std.bi* b, std.bg* _Al)
+    {
+        return b;
+    }
+
+    // CMaterial* allocator default constructor
+    public static std.bg* ConstructMaterialAllocator(std.bg* b)
+    {
+        return b;
+    }
+
+    // CMaterial* allocator copy constructor
+    public static std.bg* ConstructMaterialAllocator(std.bg* b, std.bg* other)
+    {
+        return b;
+    }
+
+    // CMaterial* allocator deallocate
+    public static void DeallocateMaterials(std.bg* b, CMaterial** _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    // CMaterial* allocator allocate
+    public static CMaterial** AllocateMaterials(std.bg* b, uint _Count)
+    {
+        return (CMaterial**)@new(_Count << 2);
+    }
+
+    // CMaterial* allocator max_size()
+    public static uint MaterialAllocatorMaxSize(std.bg* b)
+    {
+        return 1073741823;
+    }
+
+    #endregion
+
+    #region Pointer Range Helpers
+
+    // destroy a range of CGroup* (nothing to do)
+    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.bf* _Al)
+    {
+    }
+
+    // destroy a range of CMaterial* (nothing to do)
+    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.bg* _Al)
+    {
+    }
+
+    // allocate raw storage for _Count CGroup*
+    public static CGroup** AllocateGroupBuffer(uint _Count, CGroup** hint)
+    {
+        return (CGroup**)@new(_Count << 2);
+    }
+
+    // allocate raw storage for _Count CMaterial*
+    public static CMaterial** AllocateMaterialBuffer(uint _Count, CMaterial** hint)
+    {
+        return (CMaterial**)@new(_Count << 2);
+    }
+
+    // iterator category of a CGroup* range
+    public static std._Scalar_ptr_iterator_tag GroupPointerCategory(CGroup** first, CGroup** last)
+    {
+        return new std._Scalar_ptr_iterator_tag();
+    }
+
+    // copy CGroup* elements, returns end of destination
+    public static CGroup** CopyGroupPointers(CGroup** _First, CGroup** _Last, CGroup** _Dest, std._Scalar_ptr_iterator_tag category)
+    {
+        // The byte span is rounded down to whole 4-byte pointers. memmove is used so the source
+        // and destination ranges may overlap. The returned value is one past the last pointer
+        // written.
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CGroup**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+    }
+
+    // iterator category of a CMaterial* range
+    public static std._Scalar_ptr_iterator_tag MaterialPointerCategory(CMaterial** first, CMaterial** last)
+    {
+        return new std._Scalar_ptr_iterator_tag();
+    }
+
+    // copy CMaterial* elements, returns end of destination
+    public static CMaterial** CopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std._Scalar_ptr_iterator_tag category)
+    {
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CMaterial**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+    }
+
+    // destroy a range of CGroup* (nothing to do)
+    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.bf* _Al, std._Scalar_ptr_iterator_tag category)
+    {
+    }
+
+    // fill _Count CGroup* slots with *_Val
+    public static void FillGroupPointers(CGroup** _First, uint _Count, CGroup** _Val, std.bf* allocator, std._Scalar_ptr_iterator_tag category)
+    {
+        uint ctr;
+        CGroup** slot = _First;
+        // A count of 0 writes nothing; the do-while is entered only for positive counts. Each slot
+        // gets the same pointer value, and the stride is 4 bytes.
+        if (0 < _Count)
+        {
+            ctr = _Count;
+            do
+            {
+                *slot = *_Val;
+                slot = (CGroup**)((byte*)slot + 4);
+                --ctr;
+            } while (ctr > 0);
+        }
+    }
+
+    // destroy a range of CMaterial* (nothing to do)
+    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.bg* _Al, std._Scalar_ptr_iterator_tag category)
+    {
+    }
+
+    // fill _Count CMaterial* slots with *_Val
+    public static void FillMaterialPointers(CMaterial** _First, uint _Count, CMaterial** _Val, std.bg* allocator, std._Scalar_ptr_iterator_tag category)
+    {
+        uint ctr;
+        CMaterial** slot = _First;
+        // Same as the group fill: zero count does nothing, otherwise each of _Count 4-byte slots
+        // is set to *_Val.
+        if (0 < _Count)
+        {
+            ctr = _Count;
+            do
+            {
+                *slot = *_Val;
+                slot = (CMaterial**)((byte*)slot + 4);
+                --ctr;
+            } while (ctr > 0);
+        }
+    }
+
+    // copy CGroup* elements so that they end at _Dest
+    public static CGroup** CopyGroupPointersBackward(CGroup** _First, CGroup** _Last, CGroup** _Dest, std._Scalar_ptr_iterator_tag category)
+    {
+        // _Dest is the end of the destination, and the block is placed to finish there. The return
+        // value is the new start. memmove keeps overlapping shifts correct, as when elements move
+        // toward the end of the same array.
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CGroup**)memmove((byte*)_Dest - byteCount, (void*)_First, byteCount);
+    }
+
+    // copy CMaterial* elements so that they end at _Dest
+    public static CMaterial** CopyMaterialPointersBackward(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std._Scalar_ptr_iterator_tag category)
+    {
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CMaterial**)memmove((byte*)_Dest - byteCount, (void*)_First, byteCount);
+    }
+
+    // copy CGroup* elements into raw storage, returns end of destination
+    public static CGroup** UninitializedCopyGroupPointers(CGroup** _First, CGroup** _Last, CGroup** _Dest, std.bf* allocator, std._Scalar_ptr_iterator_tag category)
+    {
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CGroup**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+    }
+
+    // copy CMaterial* elements into raw storage, returns end of destination
+    public static CMaterial** UninitializedCopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std.bg* allocator, std._Scalar_ptr_iterator_tag category)
+    {
+        uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CMaterial**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+    }
+
+    #endregion
+
+    #region CGameRect Implementation
+
+    // CGameRect constructor (4 args: left, top, right, bottom)
+    public static CGameRect* ConstructGameRect(CGameRect* b, int _left, int _top, int _right, int _bottom)
+    {
+        int* r = (int*)b;
+        r[0] = _left;
+        r[1] = _top;
+        r[2] = _right;
+        r[3] = _bottom;
+        return b;
+    }
+
+    // CGameRect default constructor (zero-init)
+    public static CGameRect* ConstructGameRect(CGameRect* b)
+    {
+        int* r = (int*)b;
+        r[0] = 0;
+        r[1] = 0;
+        r[2] = 0;
+        r[3] = 0;
+        return b;
+    }
+
+    // CGameRect::Set(int, int, int, int)
+    public static void SetGameRect(CGameRect* b, int _left, int _top, int _right, int _bottom)
+    {
+        int* r = (int*)b;
+        r[0] = _left;
+        r[1] = _top;
+        r[2] = _right;
+        r[3] = _bottom;
+    }
+
+    // CGameRect::PtInRect(int x, int y)
+    public static bool GameRectContains(CGameRect* b, int x, int y)
+    {
+        int* r = (int*)b;
+        int inside;
+
+        // Both edges are inclusive. Rect (0, 0, 10, 10) contains (10, 10) and (0, 0), so it covers
+        // 11 by 11 points. If left > right or top > bottom, no point is inside.
+        if (x >= r[0] && x <= r[2] && y >= r[1] && y <= r[3])
+            inside = 1;
+        else
+            inside = 0;
+        return inside != 0;
+    }
+
+    #endregion
+
+    #region CBar Implementation
+
+    // CBar constructor
+    public static CBar* ConstructBar(CBar* b)
+    {
+        *(int*)((byte*)b + 4) = 0;
+        byte* flags = (byte*)b;
+        flags[8] = 0;
+        // The flags at bytes 20 and 21 default to 1, and Create overwrites both with
+        // bUseCloseButton and bMovable.
+        flags[20] = 1;
+        flags[21] = 1;
+        flags[22] = 0;
+        return b;
+    }
+
+    // CBar destructor
+    public static void DestroyBar(CBar* b)
+    {
+    }
+
+    // CBar::Create
+    public static bool CreateBar(CBar* b, CResourceManager* pResourceManager, CObjectBase* pObjectBase, bool bUseCloseButton, bool bMovable)
+    {
+        *(CResourceManager**)b = pResourceManager;
+        *(CObjectBase**)((byte*)b + 4) = pObjectBase;
+        *(bool*)((byte*)b + 20) = bUseCloseButton;
+        *(bool*)((byte*)b + 21) = bMovable;
+        // The pointers are stored without any check, so this always returns true, even for null
+        // arguments.
+        return true;
+    }
+
+    // CBar::Message
+    public static void BarMessage(CBar* b)
+    {
+    }
+
+    // GetClassId of CBar
+    public static int GetBarClassId()
+    {
+        return 0x10;
+    }
+
+    #endregion
+}

@@ -1,0 +1,520 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module
+{
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void delete(void* p0);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ReleaseDC(HWND__* p0, HDC__* p1);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetDeviceCaps(HDC__* p0, int p1);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HDC__* GetDC(HWND__* p0);
+
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetVersion();
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ChangeDisplaySettingsA(_devicemodeA* p0, uint p1);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint strlen(sbyte* p0);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int DefWindowProcA(HWND__* p0, uint p1, uint p2, int p3);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void PostQuitMessage(int p0);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HICON__* SetCursor(HICON__* p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+
+    [DllImport("kernel32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void Sleep(uint p0);
+
+    [DllImport("winmm", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint timeGetTime();
+
+    public static unsafe void bbq(CObjectView** _First, CObjectView** _Last, CObjectView** _Val)
+    {
+        if (_First == _Last)
+        {
+            return;
+        }
+        CObjectView** _Dest = _First;
+        do
+        {
+            *_Dest = *_Val;
+            ++_Dest;
+        }
+        while (_Dest != _Last);
+    }
+
+    public static unsafe CObjectView** bbr(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest)
+    {
+        std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
+        return (bbx(_First, _Last, _Dest, _Ptag));
+    }
+
+    public static unsafe CObjectView** bbs(uint _Count, CObjectView** __unnamed001)
+    {
+        // The count is elements, not bytes; each element takes 4 bytes.
+        return ((CObjectView**)@new(_Count * 4));
+    }
+
+    public static unsafe std._Scalar_ptr_iterator_tag bbt(CObjectView** __unnamed000, CObjectView** __unnamed001)
+    {
+        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
+        return result;
+    }
+
+    public static unsafe CObjectView** bbu(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        // The byte count is the element count times 4, because pointers are 4 bytes on this 32-bit
+        // layout; for example 12 bytes apart gives 3 elements and 12 bytes.
+        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        memmove((void*)_Dest, (void*)_First, _Count);
+        return ((CObjectView**)((int)_Dest + _Count));
+    }
+
+    public static unsafe void bbn(CObjectView** _First, CObjectView** _Last, std.ce* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public static unsafe void bbv(CObjectView** _First, uint _Count, CObjectView** _Val, std.ce* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        // A zero count leaves the destination untouched.
+        if (0U >= _Count)
+        {
+            return;
+        }
+        uint _Ucount = _Count;
+        CObjectView** _Dest = _First;
+        do
+        {
+            *_Dest = *_Val;
+            ++_Dest;
+            --_Ucount;
+        }
+        while (0U < _Ucount);
+    }
+
+    public static unsafe CObjectView** bbw(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ce* _Al)
+    {
+        std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
+        return (bbz(_First, _Last, _Dest, _Al, _Ptag));
+    }
+
+    public static unsafe CObjectView** bbx(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        // This copies backward: the destination is the end of the target range, so the result is
+        // the start of the copied block. memmove allows the ranges to overlap.
+        _Dest = (CObjectView**)((int)_Dest - _Count);
+        memmove((void*)_Dest, (void*)_First, _Count);
+        return (_Dest);
+    }
+
+    public static unsafe void bby(CObjectView** _First, uint _Count, CObjectView** _Val)
+    {
+        if (0U >= _Count)
+        {
+            return;
+        }
+        uint _Ucount = _Count;
+        do
+        {
+            *_First = *_Val;
+            ++_First;
+            --_Ucount;
+        }
+        while (0U < _Ucount);
+    }
+
+    public static unsafe CObjectView** bbz(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ce* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        memmove((void*)_Dest, (void*)_First, _Count);
+        return ((CObjectView**)((int)_Dest + _Count));
+    }
+
+    #region Functions
+    [SpecialName]
+    public static unsafe CDisplay* bca(CDisplay* _this)
+    {
+        CDisplay* _this2;
+        _this2 = _this;
+        return _this2;
+    }
+
+    public static unsafe void bcb(CDisplay* _this)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool bcc(CDisplay* _this)
+    {
+        CDisplay* _this2;
+        _this2 = _this;
+        // A null window gives the screen DC, which is used only to read the current desktop
+        // metrics and is released before returning.
+        HDC__* pTmp4 = GetDC(null);
+        *((short*)((int)_this2 + 36)) = 156;
+        *((int*)((int)_this2 + 108)) = GetDeviceCaps(pTmp4, 8);
+        *((int*)((int)_this2 + 112)) = GetDeviceCaps(pTmp4, 10);
+        *((int*)((int)_this2 + 40)) = 1572864;
+        // A clear high bit of GetVersion means an NT-family system. Only then is the extra flag
+        // set and the refresh rate (index 116) read and stored.
+        if ((GetVersion() & 2147483648U) == 0U)
+        {
+            *((int*)((int)_this2 + 40)) |= 4194304;
+            *((int*)((int)_this2 + 120)) = GetDeviceCaps(pTmp4, 116);
+        }
+        ReleaseDC(null, pTmp4);
+        return true;
+    }
+
+    public static unsafe void bcd(CDisplay* _this)
+    {
+        _devicemodeA* v8;
+        v8 = (_devicemodeA*)_this;
+        // The CDisplay start is treated as a DEVMODEA structure. Passing 0 as the flags makes the
+        // mode change dynamic rather than saved to the registry.
+        ChangeDisplaySettingsA(v8, 0U);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool bck(CFace* _this)
+    {
+        CFace* _this2;
+        CFace* pTmp8;
+        uint _Count;
+        CFace* _Dest;
+        CFace* _Val;
+        _this2 = _this;
+        _Dest = (CFace*)((int)_this2 + 20);
+        _Val = (CFace*)((int)_this2 + 40);
+        _Count = 3U;
+        // Each of the three pointer slots at offsets 20, 24 and 28 points to its own 12-byte entry
+        // starting at offset 40, so the entries sit at 40, 52 and 64.
+        do
+        {
+            *(int*)_Dest = (int)_Val;
+            _Dest = (CFace*)((int)_Dest + 4);
+            _Val = (CFace*)((int)_Val + 12);
+            --_Count;
+        }
+        while (0U < _Count);
+        pTmp8 = (CFace*)((int)_this2 + 4);
+        // The three calls run in order on the embedded object at offset 4.
+        rp((CGameFace*)pTmp8);
+        rq((CGameFace*)pTmp8);
+        rr((CGameFace*)pTmp8);
+        return true;
+    }
+
+    public static unsafe void bcl(CFace* _this)
+    {
+    }
+
+    public static unsafe void bcq(CFaceView* _this)
+    {
+    }
+
+    public static unsafe int bcs(CFile* _this, sbyte* pData)
+    {
+        uint v3;
+        v3 = strlen((sbyte*)pData);
+        // The string is written as one item of strlen bytes without its terminator. The result is
+        // the item count, 1 when the write succeeds and 0 when it fails or the string is empty.
+        return (int)fwrite((void*)pData, v3, 1U, (_iobuf*)(*((int*)_this)));
+    }
+
+    [SpecialName]
+    public static unsafe CResourceManager* bct(CResourceManager* _this)
+    {
+        CResourceManager* _this2;
+        _this2 = _this;
+        // The first three ints and the three at 56 to 64 are cleared in loops, and the remaining
+        // fields are cleared one by one; offsets 88 to 100 get nonzero float defaults instead.
+        int* _Dest = (int*)_this2;
+        uint _Count = 3U;
+        do
+        {
+            *_Dest = default(int);
+            ++_Dest;
+            --_Count;
+        }
+        while (0U < _Count);
+        *((int*)((int)_this2 + 12)) = default(int);
+        *((int*)((int)_this2 + 16)) = default(int);
+        *((int*)((int)_this2 + 20)) = default(int);
+        *((int*)((int)_this2 + 24)) = default(int);
+        *((int*)((int)_this2 + 28)) = default(int);
+        *((int*)((int)_this2 + 32)) = default(int);
+        *((int*)((int)_this2 + 36)) = default(int);
+        *((int*)((int)_this2 + 40)) = default(int);
+        *((int*)((int)_this2 + 44)) = default(int);
+        *((int*)((int)_this2 + 48)) = default(int);
+        *((int*)((int)_this2 + 52)) = default(int);
+        *((int*)((int)_this2 + 68)) = default(int);
+        *((int*)((int)_this2 + 72)) = default(int);
+        *((int*)((int)_this2 + 76)) = default(int);
+        *((int*)((int)_this2 + 80)) = default(int);
+        *((sbyte*)((int)_this2 + 84)) = default(sbyte);
+        *((sbyte*)((int)_this2 + 85)) = default(sbyte);
+        *((sbyte*)((int)_this2 + 86)) = default(sbyte);
+        *((sbyte*)((int)_this2 + 87)) = default(sbyte);
+        *((float*)((int)_this2 + 88)) = 35.0F;
+        *((float*)((int)_this2 + 92)) = 45.0F;
+        *((float*)((int)_this2 + 96)) = 35.5F;
+        *((float*)((int)_this2 + 100)) = 45.0F;
+        *((int*)((int)_this2 + 104)) = default(int);
+        *((int*)((int)_this2 + 108)) = default(int);
+        *((sbyte*)((int)_this2 + 112)) = default(sbyte);
+        int* _Dest4 = (int*)((int)_this2 + 56);
+        uint _Count5 = 3U;
+        do
+        {
+            *_Dest4 = default(int);
+            ++_Dest4;
+            --_Count5;
+        }
+        while (0U < _Count5);
+        return _this2;
+    }
+
+    public static unsafe void bcu(CResourceManager* _this)
+    {
+        bcw(_this);
+    }
+
+    public static unsafe void* bcx(CDisplay* _this, uint _Flags)
+    {
+        CDisplay* _this2;
+        _this2 = _this;
+        // Bit 0 of _Flags controls whether memory is freed, so a zero flag only runs destruction
+        // for objects that are not on the heap.
+        if ((_Flags & 1U) != 0U)
+        {
+            delete(_this2);
+        }
+        return _this2;
+    }
+
+    public static unsafe void bcy(CResourceManager* _this)
+    {
+        afc(*(int*)((int)_this + 24), *(int*)((int)_this + 104));
+    }
+
+    public static unsafe void bcz(CResourceManager* _this)
+    {
+        afd(*(int*)((int)_this + 24));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool bdc(CWindow* _this)
+    {
+        return true;
+    }
+
+    public static unsafe void bdd(CWindow* _this)
+    {
+    }
+
+    public static unsafe void bde(CWindow* _this)
+    {
+    }
+
+    public static unsafe int bdl(CWindow* _this, HWND__* hWnd, uint uMsg, uint wParam, int lParam)
+    {
+        switch (uMsg)
+        {
+        // Message 2 is WM_DESTROY. Posting quit here ends the message loop, and the message still
+        // goes on to DefWindowProcA below.
+        case 2U:
+            PostQuitMessage(0);
+            break;
+        case 6U:
+            // Message 6 is WM_ACTIVATE: a nonzero wParam means the window is active, and zero
+            // means it is inactive. The flag at offset 1044 gates frame updates in bdt.
+            if (wParam != 0U)
+            {
+                *((sbyte*)((int)_this + 1044)) = 1;
+                break;
+            }
+            *((sbyte*)((int)_this + 1044)) = 0;
+            break;
+        default:
+            return DefWindowProcA(hWnd, uMsg, wParam, lParam);
+        }
+        // Handled messages also reach the default procedure, so the handling above only adds side
+        // effects and never replaces default processing.
+        return DefWindowProcA(hWnd, uMsg, wParam, lParam);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool bdm(CWindow* _this)
+    {
+        return (*((sbyte*)((int)_this + 1044)) != 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool bdq(CWindowApplication* _this)
+    {
+        CWindowApplication* _this2;
+        CResourceManager* pv4;
+        _this2 = _this;
+        // The window DC is stored before it is checked, so field 1052 holds 0 when the call fails,
+        // and bdr later releases whatever is stored there.
+        int pTmp6 = (int)GetDC(*((HWND__**)((int)_this2 + 4)));
+        *((int*)((int)_this2 + 1052)) = pTmp6;
+        if (pTmp6 == 0)
+        {
+            return false;
+        }
+        bool _Execute = false;
+        // The 116-byte allocation must cover bct's writes, which reach offset 112.
+        CResourceManager* pTmp7 = (CResourceManager*)@new(116U);
+        try
+        {
+            if (pTmp7 != null)
+            {
+                pv4 = bct(pTmp7);
+                _Execute = true;
+            }
+            else
+            {
+                pv4 = null;
+                _Execute = true;
+            }
+        }
+        finally
+        {
+            // The block is deleted only if the constructor threw before _Execute was set; after a
+            // normal construction, ownership passes to field 1048.
+            if (!_Execute)
+            {
+                delete((void*)pTmp7);
+            }
+        }
+        *((int*)((int)_this2 + 1048)) = (int)pv4;
+        if (pv4 == null)
+        {
+            return false;
+        }
+        // The resource manager gets the window DC and the values at offsets 1036 and 1040. On
+        // failure it stays in field 1048, and bdr frees it.
+        if (!bcv((CResourceManager*)pv4, (CWindow*)_this2, *((int*)((int)_this2 + 1052)), *((int*)((int)_this2 + 1036)), *((int*)((int)_this2 + 1040))))
+        {
+            return false;
+        }
+        *((int*)((int)_this2 + 1056)) = (int)LoadCursorA(*((HINSTANCE__**)((int)_this2 + 8)), (sbyte*)104);
+        return true;
+    }
+
+    public static unsafe void bdr(CWindowApplication* _this)
+    {
+        CWindowApplication* _this2;
+        _this2 = _this;
+        // The pointer field is cleared after delete, so calling this a second time does not free
+        // the resource manager twice.
+        void* pTmp6 = (void*)(*((int*)((int)_this2 + 1048)));
+        if (pTmp6 != null)
+        {
+            void* pTmp9 = (void*)pTmp6;
+            bcu((CResourceManager*)pTmp9);
+            delete(pTmp9);
+            *((int*)((int)_this2 + 1048)) = 0;
+        }
+        // The DC is released even when no resource manager exists, which pairs it with the GetDC
+        // in bdq.
+        ReleaseDC(*((HWND__**)((int)_this2 + 4)), *((HDC__**)((int)_this2 + 1052)));
+    }
+
+    public static unsafe void* bds(CResourceManager* _this, uint _Flags)
+    {
+        CResourceManager* _this2;
+        _this2 = _this;
+        bcu(_this2);
+        if ((_Flags & 1U) != 0U)
+        {
+            delete(_this2);
+        }
+        return _this2;
+    }
+
+    public static unsafe void bdt(CWindowApplication* _this)
+    {
+        CWindowApplication* _this2;
+        _this2 = _this;
+        // Runs on every call, whether or not the window is active, so the cursor is reapplied each
+        // pass; an inactive window does no update or draw and does not sleep here.
+        SetCursor(*((HICON__**)((int)_this2 + 1056)));
+        if (*((sbyte*)((int)_this2 + 1044)) != 0)
+        {
+            if ((nu & 1U) == 0U)
+            {
+                nu |= 1U;
+                ns = timeGetTime();
+            }
+            if ((nu & 2U) == 0U)
+            {
+                // The first-call guards seed nr as 33 ms before ns, so the next comparison sees a
+                // difference of about 33 and the first active pass draws only once more than 33 ms
+                // have elapsed.
+                nu |= 2U;
+                nr = ns - 33U;
+            }
+            ns = timeGetTime();
+            // Unsigned subtraction keeps the interval correct across the timeGetTime wraparound;
+            // for example ns = 5 and nr = 4294967290 gives 11. The strict ">" means an update
+            // happens only after at least 34 ms.
+            if (ns - nr > 33U)
+            {
+                // bcy must run before bcz on the same resource manager in each frame; nr is
+                // advanced only after both have run.
+                bcy((CResourceManager*)(*((int*)((int)_this2 + 1048))));
+                bcz((CResourceManager*)(*((int*)((int)_this2 + 1048))));
+                nr = ns;
+            }
+            else
+            {
+                // While waiting for the next frame, a short sleep gives up the processor instead
+                // of spinning between checks.
+                Sleep(2U);
+            }
+        }
+    }
+    #endregion
+
+}

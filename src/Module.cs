@@ -1,0 +1,1055 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module
+{
+    public static unsafe void oa(CGameRGB* b)
+    {
+    }
+
+    public static unsafe void ob(CGameColor* b)
+    {
+    }
+
+    [SpecialName]
+    public static unsafe CGameMatrix* oe(CGameMatrix* __unnamed000, CGameMatrix* __unnamed001)
+    {
+        int index = 0;
+        float* ptr = (float*)__unnamed000;
+        do
+        {
+            // Copies the 4x4 matrix one row of four floats a pass, as raw 4-byte words, so 16
+            // floats (64 bytes) move in four passes.
+            float* ptr2 = (float*)((nint)index * 4L + (nint)__unnamed001);
+            *(int*)ptr = *(int*)ptr2;
+            *(int*)((nint)ptr + 4L) = *(int*)((nint)ptr2 + 4L);
+            *(int*)((nint)ptr + 8L) = *(int*)((nint)ptr2 + 8L);
+            *(int*)((nint)ptr + 12L) = *(int*)((nint)ptr2 + 12L);
+            ptr = (float*)((nint)ptr + 16L);
+            index += 4;
+        }
+        while (index < 16);
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe CGameVec4* of(CGameVec4* __unnamed000, CGameVec4* __unnamed001)
+    {
+        *(int*)__unnamed000 = *(int*)__unnamed001;
+        *(int*)((nint)__unnamed000 + 4L) = *(int*)((nint)__unnamed001 + 4L);
+        *(int*)((nint)__unnamed000 + 8L) = *(int*)((nint)__unnamed001 + 8L);
+        *(int*)((nint)__unnamed000 + 12L) = *(int*)((nint)__unnamed001 + 12L);
+        return __unnamed000;
+    }
+
+    public static unsafe void og(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    public static unsafe uint oh(sbyte* _First)
+    {
+        return strlen(_First);
+    }
+
+    public static unsafe sbyte* oj(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        return (sbyte*)memmove(_First1, _First2, _Count);
+    }
+
+    [SpecialName]
+    public static unsafe std.a* ok(std.a* __unnamed000, std.a* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    public static unsafe sbyte* oo(std.logic_error* b)
+    {
+        // The text of this object is kept at offset 12, so the message pointer is read through the
+        // same inline-or-heap rule as po.
+        return po((std.c*)((nint)b + 12L));
+    }
+
+    [SpecialName]
+    public static unsafe std.c* pa(std.c* __unnamed000, std.c* _Right)
+    {
+        *(int*)((nint)__unnamed000 + 24L) = 15;
+        *(int*)((nint)__unnamed000 + 20L) = 0;
+        *(sbyte*)((nint)__unnamed000 + 4L) = 0;
+        // Copies all of _Right from position 0; UInt32.MaxValue as the count means "up to the
+        // end", whatever the length.
+        pm(__unnamed000, _Right, 0u, UInt32.MaxValue);
+        return __unnamed000;
+    }
+
+    public static unsafe void pb(std.c* b)
+    {
+        // Only a capacity of 16 or more owns a heap block, so only then is the pointer at offset 4
+        // freed; an inline buffer must never be passed to delete.
+        if (16u <= (uint)(*(int*)((nint)b + 24L)))
+        {
+            delete(*(int*)((nint)b + 4L));
+        }
+        *(int*)((nint)b + 24L) = 15;
+        *(int*)((nint)b + 20L) = 0;
+        *(sbyte*)((nint)b + 4L) = 0;
+    }
+
+    public static unsafe uint pj(std.p* b)
+    {
+        // Offset 4 is the first element, 8 the end of the used part and 12 the end of the block;
+        // with 4-byte pointer slots the count is (end - first) >> 2, so 0x1000 to 0x1010 gives 4.
+        // A null first pointer counts as empty.
+        int index = *(int*)((nint)b + 4L);
+        return (uint)((index != 0) ? 
+            ((*(int*)((nint)b + 8L) - index) >> 2) :
+            0);
+    }
+
+    public static unsafe sbyte* po(std.c* b)
+    {
+        // Capacity at offset 24 picks where the text lives: 16 or more means offset 4 holds a heap
+        // pointer, otherwise the characters sit inline from offset 4, so 15 characters plus the
+        // terminator fit without allocating.
+        return 16u <= (uint)(*(int*)((nint)b + 24L)) ? (sbyte*)(*(int*)((nint)b + 4L)) : (sbyte*)((nint)b + 4L);
+    }
+
+    [SpecialName]
+    public static unsafe std.s* pp(std.s* __unnamed000, std.d* _Al)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.d* pq(std.d* __unnamed000, std.d* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.p* pr(std.p* __unnamed000)
+    {
+        *(int*)((nint)__unnamed000 + 4L) = 0;
+        *(int*)((nint)__unnamed000 + 8L) = 0;
+        *(int*)((nint)__unnamed000 + 12L) = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe void ps(std.p* b)
+    {
+        // The block is freed only when one was allocated; all three pointers are then cleared so
+        // that a second call does nothing.
+        int num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    public static unsafe std.p.iterator* pu(std.p* b, std.p.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 4L);
+        return f;
+    }
+
+    [SpecialName]
+    public static unsafe std.p.iterator* px(std.p.iterator* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe C3DModel.CGroup** py(std.p.iterator* b)
+    {
+        return (C3DModel.CGroup**)(*(int*)b);
+    }
+
+    public static unsafe uint qb(std.c* b)
+    {
+        // Offset 20 holds the length in characters, not counting the terminator.
+        return (uint)(*(int*)((nint)b + 20L));
+    }
+
+    public static unsafe sbyte* bea(std.c* b)
+    {
+        // Same inline-or-heap choice as po.
+        return 16u <= (uint)(*(int*)((nint)b + 24L)) ? (sbyte*)(*(int*)((nint)b + 4L)) : (sbyte*)((nint)b + 4L);
+    }
+
+    public static unsafe void qe(std.d* b, sbyte* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool qg(std.p* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+        
+        // A capacity of zero allocates nothing and reports false, leaving the list empty.
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+
+        // 1073741823 is the largest count whose size in bytes, times 4, still fits in 32 bits.
+        if (1073741823u < _Capacity)
+        {
+            qu(b);
+        }
+
+        // Each slot is 4 bytes, so capacity 10 asks for 40 bytes; the end of the block is the
+        // start plus that size, while the used end stays at the start.
+        var count = (uint)(_Capacity * 4);
+        var num = @new(count);
+        *(int*)((nint)b + 4L) = num;
+        *(int*)((nint)b + 8L) = num;
+        *(int*)((nint)b + 12L) = (int)count + num;
+
+        return true;
+    }
+
+    public static unsafe void qh(std.p* b, C3DModel.CGroup** _First, C3DModel.CGroup** _Last)
+    {
+    }
+
+    public static unsafe void qi(std.p* b)
+    {
+        int num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    [SpecialName]
+    public static unsafe std.ad* qj(std.ad* __unnamed000, std.aa* _Al)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.aa* qk(std.aa* __unnamed000)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.p.iterator* px(std.p.iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    public static unsafe std.p.iterator* ql(std.p.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    [SpecialName]
+    public static unsafe std.p.const_iterator* qm(std.p.const_iterator* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe C3DModel.CGroup** qn(std.p.const_iterator* b)
+    {
+        return (C3DModel.CGroup**)(*(int*)b);
+    }
+
+    public static unsafe uint qo(std.c* b)
+    {
+        // This count limit is fixed and does not depend on the object.
+        return 4294967294u;
+    }
+
+    [SpecialName]
+    public static unsafe std.u* qq(std.u* __unnamed000, std.u* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.z* qr(std.z* __unnamed000, std.z* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    public static unsafe uint qs(std.p* b)
+    {
+        return 1073741823u;
+    }
+
+    [SpecialName]
+    public static unsafe std.aa* qk(std.aa* __unnamed000, std.aa* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    public static unsafe void qv(std.aa* b, C3DModel.CGroup** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    public static unsafe C3DModel.CGroup** qw(std.aa* b, uint _Count)
+    {
+        return (C3DModel.CGroup**)@new(_Count << 2);
+    }
+
+    [SpecialName]
+    public static unsafe std.p.const_iterator* qm(std.p.const_iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.c* pa(std.c* __unnamed000, sbyte* _Ptr)
+    {
+        *(int*)((nint)__unnamed000 + 24L) = 15;
+        *(int*)((nint)__unnamed000 + 20L) = 0;
+        *(sbyte*)((nint)__unnamed000 + 4L) = 0;
+        // The length is taken with strlen, so _Ptr must be zero-terminated; an empty string gives
+        // count 0 and leaves the object empty.
+        var count = strlen(_Ptr);
+        pm(__unnamed000, _Ptr, count);
+        return __unnamed000;
+    }
+
+    public static unsafe sbyte* qx(std.d* b, uint _Count)
+    {
+        return (sbyte*)@new(_Count);
+    }
+
+    public static unsafe uint qy(std.d* b)
+    {
+        return UInt32.MaxValue;
+    }
+
+    public static unsafe uint qz(std.aa* b)
+    {
+        return 1073741823u;
+    }
+
+    public static unsafe std.c* pm(std.c* b, sbyte* _Ptr)
+    {
+        var count = strlen(_Ptr);
+        return pm(b, _Ptr, count);
+    }
+
+    [SpecialName]
+    public static unsafe std.d* pq(std.d* __unnamed000)
+    {
+        return __unnamed000;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool ra(std.c* b, sbyte* _Ptr)
+    {
+        // Finds where the character data starts, at the heap pointer when capacity is 16 or more,
+        // else the inline bytes, so _Ptr can be tested against it.
+        std.c* b2;
+        int num;
+        if (16u <= (uint)(*(int*)((nint)b + 24L)))
+        {
+            b2 = (std.c*)((nint)b + 4L);
+            num = *(int*)b2;
+        }
+        else
+        {
+            b2 = (std.c*)((nint)b + 4L);
+            num = (int)b2;
+        }
+        // True only when _Ptr lies inside [start, start + length), as in start 1000, length 5:
+        // 1000 to 1004 match, 1005 does not. Callers use this to spot a source that points into
+        // the destination's own text.
+        if ((ulong)_Ptr >= (uint)num)
+        {
+            int num2 = ((16u <= (uint)(*(int*)((nint)b + 24L))) ? (*(int*)b2) : (int)b2);
+            if ((uint)(*(int*)((nint)b + 20L) + num2) > (ulong)_Ptr)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.aa* _Al)
+    {
+    }
+
+    public static unsafe C3DModel.CGroup** rc(uint _Count, C3DModel.CGroup** __unnamed001)
+    {
+        return (C3DModel.CGroup**)@new(_Count << 2);
+    }
+
+    public static unsafe sbyte* rd(uint _Count, sbyte* __unnamed001)
+    {
+        return (sbyte*)@new(_Count);
+    }
+
+    public static unsafe std._Scalar_ptr_iterator_tag re(C3DModel.CGroup** __unnamed000, C3DModel.CGroup** __unnamed001)
+    {
+        return default(std._Scalar_ptr_iterator_tag);
+    }
+
+    public static unsafe C3DModel.CGroup** rf(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        // The byte count is the element count times 4, so 3 pointers move 12 bytes; memmove allows
+        // the source and destination to overlap. The result is one past the last slot written.
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.aa* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public static unsafe void rg(C3DModel.CGroup** _First, uint _Count, C3DModel.CGroup** _Val, std.aa* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        if (0u < _Count)
+        {
+            // A zero count writes nothing; otherwise the same pointer value is stored into _Count
+            // slots of 4 bytes each.
+            uint num = _Count;
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (C3DModel.CGroup**)((nint)_First + 4L);
+                --num;
+            }
+            while (num > 0);
+        }
+    }
+
+    public static unsafe C3DModel.CGroup** rh(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        // Copies backward into the area that ends at _Dest: the bytes land at _Dest - count, and
+        // that start is returned. Overlap is allowed because memmove is used.
+        return (C3DModel.CGroup**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+    }
+
+    public static unsafe C3DModel.CGroup** ri(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.aa* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static float sqrtf(float _X)
+    {
+        // Computed in double and narrowed to float; a negative input gives NaN.
+        return (float)sqrt((double)_X);
+    }
+
+    public static float sqrt(float _X)
+    {
+        return (float)sqrt((double)_X);
+    }
+
+    [SpecialName]
+    public static unsafe CGameVec3* rj(CGameVec3* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        *(int*)((nint)__unnamed000 + 4L) = 0;
+        *(int*)((nint)__unnamed000 + 8L) = 0;
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe CGameVec3* rj(CGameVec3* __unnamed000, float X, float Y, float Z)
+    {
+        *(float*)__unnamed000 = X;
+        *(float*)((nint)__unnamed000 + 4L) = Y;
+        *(float*)((nint)__unnamed000 + 8L) = Z;
+        return __unnamed000;
+    }
+
+    public static unsafe CGameVec3* rk(CGameVec3* b, CGameVec3* f, CGameVec3* pt)
+    {
+        // The result is b minus pt per component; y and z are read before f is written, so f may
+        // be the same object as b or pt.
+        var num = *(float*)((nint)b + 4L) - *(float*)((nint)pt + 4L);
+        var num2= *(float*)((nint)b + 8L) - *(float*)((nint)pt + 8L);
+        *(float*)f = *(float*)b - *(float*)pt;
+        *(float*)((nint)f + 4L) = num;
+        *(float*)((nint)f + 8L) = num2;
+        return f;
+    }
+
+    public static unsafe float rl(CGameVec3* b)
+    {
+        var num = *(float*)((nint)b + 8L);
+        var num2 = *(float*)((nint)b + 4L);
+        var num3 = *(float*)((nint)b);
+        // Squared length, with no square root, for comparisons; (3, 4, 0) gives 25.
+        return num3 * num3 + num2 * num2 + num * num;
+    }
+
+    public static unsafe float rm(CGameVec3* b)
+    {
+        var num = *(float*)((nint)b + 8L);
+        var num2 = *(float*)((nint)b + 4L);
+        var num3 = *(float*)((nint)b);
+        // Length of the vector; (3, 4, 0) gives 5.
+        return (float)sqrt(num3 * num3 + num2 * num2 + num * num);
+    }
+
+    [SpecialName]
+    public static unsafe CGameFace* ro(CGameFace* __unnamed000, int iNum, CGameVec3* p1, CGameVec3* p2, CGameVec3* p3)
+    {
+        *(int*)__unnamed000 = iNum;
+        *(int*)((nint)__unnamed000 + 4L) = 0;
+        *(int*)((nint)__unnamed000 + 8L) = 0;
+        *(int*)((nint)__unnamed000 + 12L) = 0;
+        *(int*)((nint)__unnamed000 + 16L) = (int)p1;
+        *(int*)((nint)__unnamed000 + 20L) = (int)p2;
+        *(int*)((nint)__unnamed000 + 24L) = (int)p3;
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe CFile* ru(CFile* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe void rv(CFile* b)
+    {
+        // The handle is closed only when a file is open, so it is harmless on an object whose
+        // handle is still zero.
+        int num = *(int*)b;
+        if (num != 0)
+        {
+            fclose(num);
+        }
+    }
+
+    public static unsafe sbyte* rx(CFile* b, sbyte* pData)
+    {
+        // At most 1023 characters plus the terminator are read, so pData must hold 1024 bytes; a
+        // longer line arrives over several calls, and the return is null at end of file or on
+        // error.
+        return fgets(pData, 1024, *(int*)b);
+    }
+
+    public static unsafe void sj(C3DModelDXFOpenGL.CGroup* b)
+    {
+        // The derived group is passed on as its base type.
+        sd((C3DModel.CGroup*)b);
+    }
+
+    public static unsafe uint su(std.i* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        return (uint)((num != 0) ? 
+            ((*(int*)((nint)b + 8L) - num) >> 2) :
+            0);
+    }
+
+    public static unsafe void te(std.i* b)
+    {
+        int num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    public static unsafe std.i.iterator* tf(std.i* b, std.i.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 4L);
+        return f;
+    }
+
+    public static unsafe CGameFace** ti(std.i.iterator* b)
+    {
+        return (CGameFace**)(*(int*)b);
+    }
+
+    public static unsafe void tk(std.k* b)
+    {
+        int num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool to(std.i* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+        // Above 1073741823 slots, times 4 would overflow 32 bits, so tx handles it and nothing is
+        // allocated.
+        if (1073741823u < _Capacity)
+        {
+            tx(b);
+        }
+        else
+        {
+            // Capacity 8 gives a 32-byte block; first and used end both point at its start, and
+            // the block end points 32 bytes on.
+            var count = (uint)(_Capacity * 4);
+            var num = @new(count);
+            *(int*)((nint)b + 4L) = num;
+            *(int*)((nint)b + 8L) = num;
+            *(int*)((nint)b + 12L) = (int)count + num;
+        }
+        return true;
+    }
+
+    public static unsafe void tp(std.i* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            var default2 = default(std._Scalar_ptr_iterator_tag);
+            // The elements in [first, used end) are handed to ud before the block is freed, so the
+            // block is still valid while they are handled.
+            ud((CGameFace**)num, (CGameFace**)(*(int*)((nint)b + 8L)), (std.u*)b, default2);
+            delete(*(int*)((nint)b + 4L));
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    [SpecialName]
+    public static unsafe std.i.iterator* tq(std.i.iterator* __unnamed000, CGameFace** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    public static unsafe std.i.iterator* tr(std.i.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    public static unsafe CGameFace** ts(std.i.const_iterator* b)
+    {
+        return (CGameFace**)(*(int*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool tu(std.k* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+        // Same 1073741823 limit as to, so the 4-byte size cannot wrap.
+        if (1073741823u < _Capacity)
+        {
+            ua(b);
+        }
+        else
+        {
+            var count = (uint)(_Capacity * 4);
+            var num = @new(count);
+            *(int*)((nint)b + 4L) = num;
+            *(int*)((nint)b + 8L) = num;
+            *(int*)((nint)b + 12L) = (int)count + num;
+        }
+        return true;
+    }
+
+    public static unsafe void tv(std.k* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            var default2 = default(std._Scalar_ptr_iterator_tag);
+            // The elements are passed to uf while the block is still allocated; the free comes
+            // after.
+            uf((CGameVec3**)num, (CGameVec3**)(*(int*)((nint)b + 8L)), (std.z*)b, default2);
+            delete(*(int*)((nint)b + 4L));
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    [SpecialName]
+    public static unsafe std.i.const_iterator* ty(std.i.const_iterator* __unnamed000, CGameFace** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    public static unsafe CGameFace** ub(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe CGameVec3** uc(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe void ud(CGameFace** _First, CGameFace** _Last, std.u* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public static unsafe void ue(CGameFace** _First, uint _Count, CGameFace** _Val, std.u* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        if (0u < _Count)
+        {
+            uint num = _Count;
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (CGameFace**)((nint)_First + 4L);
+                --num;
+            }
+            while (num > 0);
+        }
+    }
+
+    public static unsafe void uf(CGameVec3** _First, CGameVec3** _Last, std.z* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public static unsafe void ug(CGameVec3** _First, uint _Count, CGameVec3** _Val, std.z* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        if (0u < _Count)
+        {
+            uint num = _Count;
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (CGameVec3**)((nint)_First + 4L);
+                --num;
+            }
+            while (num > 0);
+        }
+    }
+
+    public static unsafe CGameFace** uh(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+    }
+
+    public static unsafe CGameVec3** ui(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+    }
+
+    public static unsafe CGameFace** uj(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.u* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe CGameVec3** uk(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.z* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe C3DModel** va(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ax* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public static unsafe void vc(C3DModel** _First, uint _Count, C3DModel** _Val, std.ax* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        if (0u < _Count)
+        {
+            uint num = _Count;
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (C3DModel**)((nint)_First + 4L);
+                --num;
+            }
+            while (num > 0);
+        }
+    }
+
+    public static unsafe C3DModel** vd(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+    }
+
+    public static unsafe C3DModel** ve(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ax* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool vi(C3DModelManager* b, CResourceManager* pResourceManager)
+    {
+        *(int*)((nint)b + 24L) = (int)pResourceManager;
+        return true;
+    }
+
+    [SpecialName]
+    public static unsafe std.aw* vp(std.aw* __unnamed000)
+    {
+        *(int*)((nint)__unnamed000 + 4L) = 0;
+        *(int*)((nint)__unnamed000 + 8L) = 0;
+        *(int*)((nint)__unnamed000 + 12L) = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe void vq(std.aw* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    public static unsafe std.aw.iterator* vr(std.aw* b, std.aw.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 4L);
+        return f;
+    }
+
+    public static unsafe uint vs(std.aw* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        return (uint)((num != 0) ? 
+            ((*(int*)((nint)b + 8L) - num) >> 2) :
+            0);
+    }
+
+    [SpecialName]
+    public static unsafe std.aw.iterator* vt(std.aw.iterator* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe C3DModel** vu(std.aw.iterator* b)
+    {
+        return (C3DModel**)(*(int*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool vw(std.aw* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+
+        // Same 1073741823 limit on the slot count as qg.
+        if (1073741823u < _Capacity)
+        {
+            uz(b);
+        }
+
+        var count = (uint)(_Capacity * 4);
+        var num = @new(count);
+        *(int*)((nint)b + 4L) = num;
+        *(int*)((nint)b + 8L) = num;
+        *(int*)((nint)b + 12L) = (int)count + num;
+        return true;
+    }
+
+    public static unsafe void vx(std.aw* b, C3DModel** _First, C3DModel** _Last)
+    {
+    }
+
+    public static unsafe void vy(std.aw* b)
+    {
+        var num = *(int*)((nint)b + 4L);
+        if (num != 0)
+        {
+            delete(num);
+        }
+        *(int*)((nint)b + 4L) = 0;
+        *(int*)((nint)b + 8L) = 0;
+        *(int*)((nint)b + 12L) = 0;
+    }
+
+    [SpecialName]
+    public static unsafe std.ay* vz(std.ay* __unnamed000, std.ax* _Al)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.ax* wa(std.ax* __unnamed000)
+    {
+        return __unnamed000;
+    }
+
+    [SpecialName]
+    public static unsafe std.aw.iterator* vt(std.aw.iterator* __unnamed000, C3DModel** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    public static unsafe std.aw.iterator* wb(std.aw.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    [SpecialName]
+    public static unsafe std.aw.const_iterator* wc(std.aw.const_iterator* __unnamed000)
+    {
+        *(int*)__unnamed000 = 0;
+        return __unnamed000;
+    }
+
+    public static unsafe C3DModel** wd(std.aw.const_iterator* b)
+    {
+        return (C3DModel**)(*(int*)b);
+    }
+
+    public static unsafe uint we(std.aw* b)
+    {
+        return 1073741823u;
+    }
+
+    [SpecialName]
+    public static unsafe std.ax* wa(std.ax* __unnamed000, std.ax* __unnamed001)
+    {
+        return __unnamed000;
+    }
+
+    public static unsafe void wf(std.ax* b, C3DModel** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    public static unsafe C3DModel** wg(std.ax* b, uint _Count)
+    {
+        return (C3DModel**)@new(_Count << 2);
+    }
+
+    [SpecialName]
+    public static unsafe std.aw.const_iterator* wc(std.aw.const_iterator* __unnamed000, C3DModel** _Ptr)
+    {
+        *(int*)__unnamed000 = (int)_Ptr;
+        return __unnamed000;
+    }
+
+    public static unsafe uint wh(std.ax* b)
+    {
+        return 1073741823u;
+    }
+
+    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ax* _Al)
+    {
+    }
+
+    public static unsafe C3DModel** wi(uint _Count, C3DModel** __unnamed001)
+    {
+        return (C3DModel**)@new(_Count << 2);
+    }
+
+    public static unsafe std._Scalar_ptr_iterator_tag wj(C3DModel** __unnamed000, C3DModel** __unnamed001)
+    {
+        return default(std._Scalar_ptr_iterator_tag);
+    }
+
+    public static float acosf(float _X)
+    {
+        // Computed in double and narrowed to float; input outside [-1, 1] gives NaN.
+        return (float)acos(_X);
+    }
+
+    public static float cosf(float _X)
+    {
+        return (float)cos(_X);
+    }
+
+    public static float sinf(float _X)
+    {
+        return (float)sin(_X);
+    }
+
+    public static unsafe void wk(CGameVec3* b, float f)
+    {
+        *(float*)b = *(float*)b * f;
+        *(float*)((nint)b + 4L) = *(float*)((nint)b + 4L) * f;
+        *(float*)((nint)b + 8L) = *(float*)((nint)b + 8L) * f;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool wl(CGameVec3* b)
+    {
+        var num = *(float*)((nint)b + 8L);
+        var num2 = *(float*)((nint)b + 4L);
+        var num3 = *(float*)((nint)b);
+        // Length of the vector, as in rm.
+        var num4 = (float)sqrt((num3 * num3 + num2 * num2) + (num * num));
+        // A zero-length vector cannot be scaled to unit length, so it is left as it is and false
+        // is returned.
+        if (num4 == 0f)
+        {
+            return false;
+        }
+        *(float*)b = *(float*)b / num4;
+        *(float*)((nint)b + 4L) = *(float*)((nint)b + 4L) / num4;
+        *(float*)((nint)b + 8L) = *(float*)((nint)b + 8L) / num4;
+        return true;
+    }
+
+    public static unsafe HDC__** wn(C3DObjectOpenGL.CJDIB* b)
+    {
+        // Returns the address of the device-context field at offset 48, so callers can read or
+        // replace it there.
+        return (HDC__**)((nint)b + 48L);
+    }
+
+    public static unsafe byte* wo(C3DObjectOpenGL.CJDIB* b)
+    {
+        // The pixel data pointer is read from offset 28; it is only as valid as the surface that
+        // owns it.
+        return (byte*)(*(int*)((nint)b + 28L));
+    }
+}

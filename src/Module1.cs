@@ -1,0 +1,1106 @@
+using System;
+using System.Runtime.InteropServices;
+using std;
+
+internal partial class Module
+{
+    /// <summary>
+    /// Advances the animation frame of the object by one step on every second call. When bLoop is
+    /// set and the state at +48 differs from the one last seen at +52, the frame and the sub-step
+    /// counter restart from zero first, so a new state always begins at frame 0.
+    /// </summary>
+    public unsafe static void ase(CObjectCast* b, int iFrameMax, [MarshalAs(UnmanagedType.U1)] bool bLoop)
+    {
+        if (bLoop && *(int*)((nint)b + 48) != *(int*)((nint)b + 52))
+        {
+            *(int*)((nint)b + 56) = 0;
+            *(int*)((nint)b + 60) = 0;
+        }
+
+        *(int*)((nint)b + 52) = *(int*)((nint)b + 48);
+        // The counter at +60 alternates between 0 and 1. The frame only moves on the call that
+        // finds 1, so frames advance at half the call rate.
+        int num = *(int*)((nint)b + 60);
+        if (num == 1)
+        {
+            *(int*)((nint)b + 56) = *(int*)((nint)b + 56) + 1;
+            // At the end, a looping animation wraps to frame 0. A non-looping one holds at
+            // iFrameMax, one past the last index, so the caller can tell it has finished.
+            if (*(int*)((nint)b + 56) >= iFrameMax)
+            {
+                *(int*)((nint)b + 56) = (bLoop ? 0 : iFrameMax);
+            }
+
+            *(int*)((nint)b + 60) = 0;
+        }
+        else
+        {
+            *(int*)((nint)b + 60) = num + 1;
+        }
+    }
+
+    /// <summary>
+    /// Draws a filled black circle of radius 6 centred on the object's projected x,y at +180/+184.
+    /// For example, a point at (100, 50) gives the box (94, 44)-(106, 56).
+    /// </summary>
+    public unsafe static void ash(CObjectCast* b, HDC__* hDC, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+        int num;
+        int num2;
+        HBRUSH__* hbr = CreateSolidBrush(0u);
+        HBRUSH__* ptr = (HBRUSH__*)SelectObject(hDC, (void*)hbr);
+        num2 = (int)(double)(*(float*)((nint)b + 184));
+        num = (int)(double)(*(float*)((nint)b + 180));
+        Ellipse(hDC, num - 6, num2 - 6, num + 6, num2 + 6);
+        // The previous brush must be selected back before the new one is deleted. GDI does not
+        // free a brush while it is still selected into a DC.
+        SelectObject(hDC, (void*)ptr);
+        DeleteObject((void*)hbr);
+    }
+
+    /// <summary>
+    /// Records the current kind at +68, then hands drawing to the routine for that kind. Kind 4 and
+    /// any value outside 0..10 draw nothing.
+    /// </summary>
+    public unsafe static void asm(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    {
+        int num = *(int*)((nint)b + 64);
+        *(int*)((nint)b + 68) = num;
+        switch (num)
+        {
+            case 0:
+                arf(b, pGraphics, matWorld, matTotal);
+                break;
+            case 1:
+            case 2:
+                asn(b, pGraphics, matWorld, matTotal);
+                break;
+            case 3:
+                aso(b, pGraphics, matWorld, matTotal);
+                break;
+            case 4:
+                break;
+            case 5:
+            case 6:
+            case 7:
+            case 8:
+            case 9:
+            case 10:
+                asp(b, pGraphics, matWorld, matTotal);
+                break;
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool ata(CObjectCast* b)
+    {
+        return *(sbyte*)((nint)b + 164) != 0;
+    }
+
+    /// <summary>
+    /// Returns a pointer into the object, not a copy. Writes through it move the drawn position
+    /// that ash reads.
+    /// </summary>
+    public unsafe static CGameVec3* atb(CObjectCast* b)
+    {
+        return (CGameVec3*)((nint)b + 180);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool atg(CObjectCastManager* b, CResourceManager* pResourceManager)
+    {
+        *(int*)((nint)b + 24) = (int)pResourceManager;
+        return true;
+    }
+
+    /// <summary>
+    /// Element count of the pointer list is (end - first) / 4, since each entry is a 4-byte
+    /// pointer. An unallocated list, with first == 0, reports 0.
+    /// </summary>
+    public unsafe static uint atw(bu* b)
+    {
+        if (*(int*)((nint)b + 4) != 0)
+        {
+            return (uint)((*(int*)((nint)b + 8) - *(int*)((nint)b + 4)) >> 2);
+        }
+
+        return 0u;
+    }
+
+    public unsafe static bu* aty(bu* b)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Frees the storage if any exists and resets all three pointers to null. This leaves the list
+    /// empty and unallocated, so it can be freed again or reserved anew.
+    /// </summary>
+    public unsafe static void atz(bu* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    public unsafe static bu.iterator* aua(bu* b, bu.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 4);
+        return f;
+    }
+
+    public unsafe static bu.iterator* aud(bu.iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    public unsafe static CObjectCast** aue(bu.iterator* b)
+    {
+        return *(CObjectCast***)b;
+    }
+
+    /// <summary>
+    /// Capacity is (storage end - first) / 4. For example, 40 reserved bytes give 10.
+    /// </summary>
+    public unsafe static uint aug(bu* b)
+    {
+        if (*(int*)((nint)b + 4) != 0)
+        {
+            return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) >> 2);
+        }
+
+        return 0u;
+    }
+
+    public unsafe static bu.iterator* auh(bu* b, bu.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 8);
+        return f;
+    }
+
+    /// <summary>
+    /// Reserves room for _Capacity pointers and leaves the list empty, with end == first. A
+    /// capacity of 0 returns false and leaves all three pointers null.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool auj(bu* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+
+        // 1073741823 is the largest count whose byte size, count * 4, still fits in 32 bits.
+        // Larger requests go to auu.
+        if (1073741823u < _Capacity)
+        {
+            auu(b);
+        }
+
+        // For example, _Capacity 10 allocates 40 bytes at p, giving first = end = p and storage
+        // end = p + 40.
+        uint num = _Capacity * 4;
+        int num2 = @new(num);
+        *(int*)((nint)b + 4) = num2;
+        *(int*)((nint)b + 8) = num2;
+        *(int*)((nint)b + 12) = (int)num + num2;
+        return true;
+    }
+
+    public unsafe static void auk(bu* b, CObjectCast** _First, CObjectCast** _Last)
+    {
+    }
+
+    public unsafe static void aul(bu* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    /// <summary>
+    /// Fills _Count slots starting at _Ptr with *_Val. Returns the slot just past the last one
+    /// written.
+    /// </summary>
+    public unsafe static CObjectCast** aum(bu* b, CObjectCast** _Ptr, uint _Count, CObjectCast** _Val)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        avi(_Ptr, _Count, _Val, (cf*)b, tag);
+        return (CObjectCast**)((int)(_Count * 4) + (nint)_Ptr);
+    }
+
+    public unsafe static cy* aun(cy* b, cf* _Al)
+    {
+        return b;
+    }
+
+    public unsafe static cf* auo(cf* b)
+    {
+        return b;
+    }
+
+    public unsafe static bu.iterator* aud(bu.iterator* b, CObjectCast** _Ptr)
+    {
+        *(CObjectCast***)b = _Ptr;
+        return b;
+    }
+
+    /// <summary>
+    /// Moves the iterator by _Off elements, which is _Off * 4 bytes. A negative _Off moves it
+    /// backwards.
+    /// </summary>
+    public unsafe static bu.iterator* aup(bu.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    public unsafe static bu.const_iterator* auq(bu.const_iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    public unsafe static CObjectCast** aur(bu.const_iterator* b)
+    {
+        return *(CObjectCast***)b;
+    }
+
+    public unsafe static uint aus(bu* b)
+    {
+        return 1073741823u;
+    }
+
+    public unsafe static cf* auo(cf* b, cf* __unnamed000)
+    {
+        return b;
+    }
+
+    public unsafe static void auv(cf* b, CObjectCast** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    public unsafe static CObjectCast** auw(cf* b, uint _Count)
+    {
+        return (CObjectCast**)@new(_Count << 2);
+    }
+
+    public unsafe static bu.const_iterator* auq(bu.const_iterator* b, CObjectCast** _Ptr)
+    {
+        *(CObjectCast***)b = _Ptr;
+        return b;
+    }
+
+    public unsafe static uint auy(cf* b)
+    {
+        return 1073741823u;
+    }
+
+    /// <summary>
+    /// Gives the distance between two iterators in elements, not bytes.
+    /// </summary>
+    public unsafe static int auz(bu.const_iterator* b, bu.const_iterator* _Right)
+    {
+        return (*(int*)b - *(int*)_Right) >> 2;
+    }
+
+    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, cf* _Al)
+    {
+    }
+
+    public unsafe static void avb(CObjectCast** _First, uint _Count, CObjectCast** _Val, cf* _Al)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        avi(_First, _Count, _Val, _Al, tag);
+    }
+
+    public unsafe static CObjectCast** avc(bu* b, CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Ptr)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        return avm(_First, _Last, _Ptr, (cf*)b, tag);
+    }
+
+    /// <summary>
+    /// Stores *_Val into every slot of [_First, _Last). An empty range writes nothing.
+    /// </summary>
+    public unsafe static void avd(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Val)
+    {
+        if (_First != _Last)
+        {
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (CObjectCast**)((nint)_First + 4);
+            }
+            while (_First != _Last);
+        }
+    }
+
+    public unsafe static CObjectCast** ave(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        return avk(_First, _Last, _Dest, tag);
+    }
+
+    public unsafe static CObjectCast** avf(uint _Count, CObjectCast** __unnamed001)
+    {
+        return (CObjectCast**)@new(_Count << 2);
+    }
+
+    public unsafe static _Scalar_ptr_iterator_tag avg(CObjectCast** __unnamed000, CObjectCast** __unnamed001)
+    {
+        _Scalar_ptr_iterator_tag result = default;
+        return result;
+    }
+
+    /// <summary>
+    /// Copies [_First, _Last) to _Dest and returns _Dest plus the byte count. memmove keeps this
+    /// correct when the ranges overlap.
+    /// </summary>
+    public unsafe static CObjectCast** avh(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+    }
+
+    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, cf* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public unsafe static void avi(CObjectCast** _First, uint _Count, CObjectCast** _Val, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint num;
+        CObjectCast** ptr = _First;
+        if (0u < _Count)
+        {
+            num = _Count;
+            do
+            {
+                *(int*)ptr = *(int*)_Val;
+                ptr = (CObjectCast**)((nint)ptr + 4);
+                num--;
+            }
+            while (num > 0);
+        }
+    }
+
+    public unsafe static CObjectCast** avj(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, cf* _Al)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        return avm(_First, _Last, _Dest, _Al, tag);
+    }
+
+    /// <summary>
+    /// Copies [_First, _Last) so that the copy ends at _Dest, and returns the start of the copy.
+    /// For example, 3 entries with _Dest = q are written to q-12 .. q.
+    /// </summary>
+    public unsafe static CObjectCast** avk(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CObjectCast**)memmove((void*)((nint)_Dest - (int)num), (void*)_First, num);
+    }
+
+    public unsafe static void avl(CObjectCast** _First, uint _Count, CObjectCast** _Val)
+    {
+        if (0 < _Count)
+        {
+            uint num = _Count;
+            do
+            {
+                *(int*)_First = *(int*)_Val;
+                _First = (CObjectCast**)((nint)_First + 4);
+                num--;
+            }
+            while (num > 0);
+        }
+    }
+
+    /// <summary>
+    /// Forward copy like avh. It returns the end of the written range, so calls can be chained.
+    /// </summary>
+    public unsafe static CObjectCast** avm(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+    }
+
+    public unsafe static CGameVec2* akh(CGameVec2* b, float _x, float _y)
+    {
+        *(float*)b = _x;
+        *(float*)((nint)b + 4) = _y;
+        return b;
+    }
+
+    /// <summary>
+    /// Adds the 3-vector q to the x, y and z of b and writes the result to f, carrying w over
+    /// unchanged. All parts of b are read before f is written, so f may be the same as b.
+    /// </summary>
+    public unsafe static CGameVec4* avn(CGameVec4* b, CGameVec4* f, CGameVec3* q)
+    {
+        float num = *(float*)((nint)b + 12);
+        float num2 = *(float*)((nint)q + 8) + *(float*)((nint)b + 8);
+        float num3 = *(float*)((nint)q + 4) + *(float*)((nint)b + 4);
+        *(float*)f = *(float*)q + *(float*)b;
+        *(float*)((nint)f + 4) = num3;
+        *(float*)((nint)f + 8) = num2;
+        *(float*)((nint)f + 12) = num;
+        return f;
+    }
+
+    /// <summary>
+    /// Subtracts q from the x, y and z of b into f, keeping w, with the same aliasing rule as avn.
+    /// </summary>
+    public unsafe static CGameVec4* avp(CGameVec4* b, CGameVec4* f, CGameVec3* q)
+    {
+        float num = *(float*)((nint)b + 12);
+        float num2 = *(float*)((nint)b + 8) - *(float*)((nint)q + 8);
+        float num3 = *(float*)((nint)b + 4) - *(float*)((nint)q + 4);
+        *(float*)f = *(float*)b - *(float*)q;
+        *(float*)((nint)f + 4) = num3;
+        *(float*)((nint)f + 8) = num2;
+        *(float*)((nint)f + 12) = num;
+        return f;
+    }
+
+    public unsafe static void avs(CObjectBase* b, uint dwID)
+    {
+        *(int*)((nint)b + 8) = (int)dwID;
+    }
+
+    public unsafe static CGameVec3* ajx(CObjectBlock* b)
+    {
+        return (CGameVec3*)((nint)b + 776);
+    }
+
+    /// <summary>
+    /// Evaluates a cubic Bezier at fT. The nesting expands to (1-t)^3*P1 + 3t(1-t)^2*P2 +
+    /// 3t^2(1-t)*P3 + t^3*P4. At t = 0.5 the weights are 0.125, 0.375, 0.375 and 0.125. t = 0 gives
+    /// P1 and t = 1 gives P4.
+    /// </summary>
+    public static float awg(float fT, float fP1, float fP2, float fP3, float fP4)
+    {
+        float num = 1f - fT;
+        float num2 = fT * fT;
+        return ((num * fP1 + fT * fP2 * 3f) * num + num2 * fP3 * 3f) * num + num2 * fT * fP4;
+    }
+
+    /// <summary>
+    /// Releases the four handle slots from +40 to +52 and zeroes each one. A second call then skips
+    /// them, so nothing is released twice.
+    /// </summary>
+    public unsafe static void awl(CObjectShape* b)
+    {
+        CObjectShape* ptr = (CObjectShape*)((nint)b + 40);
+        uint num = 4u;
+        do
+        {
+            int num2 = *(int*)ptr;
+            if (num2 != 0)
+            {
+                bdx((uint)num2);
+                *(int*)ptr = 0;
+            }
+
+            ptr = (CObjectShape*)((nint)ptr + 4);
+            num--;
+        }
+        while (num > 0);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool awm(CObjectShape* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+        return true;
+    }
+
+    public unsafe static void awq(CObjectTask* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+    }
+
+    public unsafe static void awr(CObjectTask* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    {
+        *iX = *(int*)((nint)b + 176);
+        *iY = *(int*)((nint)b + 180);
+        *iWidth = *(int*)((nint)b + 184);
+        *iHeight = *(int*)((nint)b + 188);
+    }
+
+    public unsafe static void aws(CObjectTask* b, int iX, int iY)
+    {
+        *(int*)((nint)b + 176) = iX;
+        *(int*)((nint)b + 180) = iY;
+    }
+
+    public unsafe static int awz(CIcon* b)
+    {
+        return *(int*)((nint)b + 8);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool axa(CObjectToolbox* b, CResourceManager* pResourceManager)
+    {
+        // The base setup through ajg only runs after the toolbox bar at +64 has set up
+        // successfully.
+        if (ace((CBar*)((nint)b + 64), pResourceManager, (CObjectBase*)b, false, true))
+        {
+            return ajg((CObjectBase*)b, pResourceManager);
+        }
+
+        return false;
+    }
+
+    public unsafe static void axb(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+    }
+
+    public unsafe static void axe(CObjectToolbox* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    {
+        *iX = *(int*)((nint)b + 92);
+        *iY = *(int*)((nint)b + 96);
+        *iWidth = *(int*)((nint)b + 100);
+        *iHeight = *(int*)((nint)b + 104);
+    }
+
+    public unsafe static void axf(CObjectToolbox* b, int iX, int iY)
+    {
+        *(int*)((nint)b + 92) = iX;
+        *(int*)((nint)b + 96) = iY;
+    }
+
+    public unsafe static bw* axu(bw* b)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    public unsafe static void axv(bw* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    public unsafe static bw.iterator* ahe(bw.iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Reserves an icon list following the same rules as auj. Over 1073741823 entries goes to ayg.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool axz(bw* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+
+        if (1073741823u < _Capacity)
+        {
+            ayg(b);
+        }
+
+        uint num = _Capacity * 4;
+        int num2 = @new(num);
+        *(int*)((nint)b + 4) = num2;
+        *(int*)((nint)b + 8) = num2;
+        *(int*)((nint)b + 12) = (int)num + num2;
+        return true;
+    }
+
+    public unsafe static void aya(bw* b, CIcon** _First, CIcon** _Last)
+    {
+    }
+
+    public unsafe static void ayb(bw* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    public unsafe static dd* ayc(dd* b, cg* _Al)
+    {
+        return b;
+    }
+
+    public unsafe static cg* ayd(cg* b)
+    {
+        return b;
+    }
+
+    public unsafe static bw.const_iterator* ahh(bw.const_iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    public unsafe static uint aye(bw* b)
+    {
+        return 1073741823u;
+    }
+
+    public unsafe static cg* ayd(cg* b, cg* __unnamed000)
+    {
+        return b;
+    }
+
+    public unsafe static void ayh(cg* b, CIcon** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    public unsafe static CIcon** ayi(cg* b, uint _Count)
+    {
+        return (CIcon**)@new(_Count << 2);
+    }
+
+    public unsafe static uint ayj(cg* b)
+    {
+        return 1073741823u;
+    }
+
+    public unsafe static void ayk(CIcon** _First, CIcon** _Last, cg* _Al)
+    {
+    }
+
+    public unsafe static CIcon** ayl(uint _Count, CIcon** __unnamed001)
+    {
+        return (CIcon**)@new(_Count << 2);
+    }
+
+    public unsafe static _Scalar_ptr_iterator_tag aym(CIcon** __unnamed000, CIcon** __unnamed001)
+    {
+        _Scalar_ptr_iterator_tag result = default;
+        return result;
+    }
+
+    public unsafe static CIcon** ayn(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+    }
+
+    public unsafe static void ayk(CIcon** _First, CIcon** _Last, cg* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    public unsafe static void ayo(CIcon** _First, uint _Count, CIcon** _Val, cg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint num;
+        CIcon** ptr = _First;
+        if (0u < _Count)
+        {
+            num = _Count;
+            do
+            {
+                *(int*)ptr = *(int*)_Val;
+                ptr = (CIcon**)((nint)ptr + 4);
+                num--;
+            }
+            while (num > 0);
+        }
+    }
+
+    /// <summary>
+    /// Backward-placed copy like avk: the copy ends at _Dest and its start is returned.
+    /// </summary>
+    public unsafe static CIcon** ayp(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CIcon**)memmove((void*)((nint)_Dest - (int)num), (void*)_First, num);
+    }
+
+    public unsafe static CIcon** ayq(CIcon** _First, CIcon** _Last, CIcon** _Dest, cg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
+        return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool ayw(CObjectToolboxEdit* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+        return axk((CObjectToolbox*)b, pGraphics, matWorld, matTotal, iIndex);
+    }
+
+    /// <summary>
+    /// Sets all sixteen floats of the 4x4 matrix to zero.
+    /// </summary>
+    public unsafe static void ayz(CGameMatrix* b)
+    {
+        *(float*)((nint)b + 28) = 0f;
+        *(float*)((nint)b + 24) = 0f;
+        *(float*)((nint)b + 20) = 0f;
+        *(float*)((nint)b + 16) = 0f;
+        *(float*)((nint)b + 12) = 0f;
+        *(float*)((nint)b + 8) = 0f;
+        *(float*)((nint)b + 4) = 0f;
+        *(float*)b = 0f;
+        *(float*)((nint)b + 60) = 0f;
+        *(float*)((nint)b + 56) = 0f;
+        *(float*)((nint)b + 52) = 0f;
+        *(float*)((nint)b + 48) = 0f;
+        *(float*)((nint)b + 44) = 0f;
+        *(float*)((nint)b + 40) = 0f;
+        *(float*)((nint)b + 36) = 0f;
+        *(float*)((nint)b + 32) = 0f;
+    }
+
+    /// <summary>
+    /// Builds a perspective matrix in row-major order with a 4-byte float per element. [0][0] =
+    /// cot(fov/2) * aspect, [1][1] = cot(fov/2), [2][2] = far / (far - near), [2][3] = 1 and [3][2]
+    /// = -near * far / (far - near). For example, fov = pi/2, near 1 and far 101 give 1*aspect, 1,
+    /// 1.01, 1 and -1.01.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool aza(CGameMatrix* b, float fFOV, float fAspect, float fNearPlane, float fFarPlane)
+    {
+        float num = fFarPlane - fNearPlane;
+        // Planes closer than 0.01 apart would make the depth scale far / (far - near) blow up, so
+        // they are rejected.
+        if (Math.Abs(num) < 0.01f)
+        {
+            return false;
+        }
+
+        float num2 = (float)sin((double)(fFOV / 2f));
+        // A sin(fov/2) near zero would make the cotangent blow up, so such angles are rejected.
+        if (Math.Abs(num2) < 0.01f)
+        {
+            return false;
+        }
+
+        float num3 = fFOV * 0.5f;
+        float num4 = (float)cos((double)num3);
+        float num5 = num4 / (float)sin((double)num3) * fAspect;
+        float num6 = (float)cos((double)num3);
+        float num7 = num6 / (float)sin((double)num3);
+        float num8 = fFarPlane / num;
+        // The matrix is cleared first because only five elements are set below and the rest must
+        // be zero.
+        ayz(b);
+        *(float*)b = num5;
+        *(float*)((nint)b + 20) = num7;
+        *(float*)((nint)b + 40) = num8;
+        *(float*)((nint)b + 44) = 1f;
+        *(float*)((nint)b + 56) = 0f - num8 * fNearPlane;
+        return true;
+    }
+
+    public unsafe static float azb(CObjectBase* b)
+    {
+        return *(float*)((nint)b + 24);
+    }
+
+    /// <summary>
+    /// The reported width is one more than the stored width, while the height is returned as
+    /// stored.
+    /// </summary>
+    public unsafe static void azc(CObjectView* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    {
+        *iX = *(int*)((nint)b + 68);
+        *iY = *(int*)((nint)b + 72);
+        *iWidth = *(int*)((nint)b + 76) + 1;
+        *iHeight = *(int*)((nint)b + 80);
+    }
+
+    public unsafe static void azd(CObjectView* b, int iX, int iY)
+    {
+        *(int*)((nint)b + 68) = iX;
+        *(int*)((nint)b + 72) = iY;
+    }
+
+    public unsafe static void aze(CObjectCast* b, CObjectView* pView)
+    {
+        *(int*)((nint)b + 44) = (int)pView;
+    }
+
+    /// <summary>
+    /// Binds the view and the cast to each other. The view keeps pCast at +64 and the cast keeps
+    /// the view at +44, the same slot aze writes. The link and position are only set once the bar
+    /// at +40 has been set up with ace.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool azi(CObjectView* b, CResourceManager* pResourceManager, CObjectCast* pCast, int iX, int iY)
+    {
+        // If ace fails, the function returns with nothing on the view or cast changed.
+        if (!ace((CBar*)((nint)b + 40), pResourceManager, (CObjectBase*)b, true, true))
+        {
+            return false;
+        }
+
+        *(int*)((nint)b + 64) = (int)pCast;
+        *(int*)((nint)b + 68) = iX;
+        *(int*)((nint)b + 72) = iY;
+        *(int*)((nint)pCast + 44) = (int)b;
+        return ajg((CObjectBase*)b, pResourceManager);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool azo(CBar* b)
+    {
+        return *(sbyte*)((nint)b + 22) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool azp(CObjectView* b)
+    {
+        return *(sbyte*)((nint)b + 62) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool azu(CObjectViewManager* b, CResourceManager* pResourceManager)
+    {
+        *(int*)((nint)b + 24) = (int)pResourceManager;
+        return true;
+    }
+
+    /// <summary>
+    /// Same size rule as atw, for the view list: (end - first) / 4, and 0 when unallocated.
+    /// </summary>
+    public unsafe static uint baj(bs* b)
+    {
+        if (*(int*)((nint)b + 4) != 0)
+        {
+            return (uint)((*(int*)((nint)b + 8) - *(int*)((nint)b + 4)) >> 2);
+        }
+
+        return 0u;
+    }
+
+    public unsafe static bs* bal(bs* b)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    public unsafe static void bam(bs* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    public unsafe static bs.iterator* ban(bs* b, bs.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 4);
+        return f;
+    }
+
+    public unsafe static bs.iterator* baq(bs.iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    public unsafe static CObjectView** bar(bs.iterator* b)
+    {
+        return *(CObjectView***)b;
+    }
+
+    /// <summary>
+    /// Capacity of the view list, computed as in aug.
+    /// </summary>
+    public unsafe static uint bat(bs* b)
+    {
+        if (*(int*)((nint)b + 4) != 0)
+        {
+            return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) >> 2);
+        }
+
+        return 0u;
+    }
+
+    public unsafe static bs.iterator* bau(bs* b, bs.iterator* f)
+    {
+        *(int*)f = *(int*)((nint)b + 8);
+        return f;
+    }
+
+    /// <summary>
+    /// Reserves a view list following the same rules as auj. A capacity of 0 returns false with
+    /// null pointers, and over 1073741823 entries goes to bbh.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public unsafe static bool baw(bs* b, uint _Capacity)
+    {
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        if (_Capacity == 0)
+        {
+            return false;
+        }
+
+        if (1073741823u < _Capacity)
+        {
+            bbh(b);
+        }
+
+        uint num = _Capacity * 4;
+        int num2 = @new(num);
+        *(int*)((nint)b + 4) = num2;
+        *(int*)((nint)b + 8) = num2;
+        *(int*)((nint)b + 12) = (int)num + num2;
+        return true;
+    }
+
+    public unsafe static void bax(bs* b, CObjectView** _First, CObjectView** _Last)
+    {
+    }
+
+    public unsafe static void bay(bs* b)
+    {
+        uint num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0u)
+        {
+            delete(num);
+        }
+
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+    }
+
+    /// <summary>
+    /// Fills _Count view slots from _Ptr with *_Val and returns the slot just past the last one.
+    /// </summary>
+    public unsafe static CObjectView** baz(bs* b, CObjectView** _Ptr, uint _Count, CObjectView** _Val)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        bbv(_Ptr, _Count, _Val, (ce*)b, tag);
+        return (CObjectView**)((int)(_Count * 4) + (nint)_Ptr);
+    }
+
+    public unsafe static di* bba(di* b, ce* _Al)
+    {
+        return b;
+    }
+
+    public unsafe static ce* bbb(ce* b)
+    {
+        return b;
+    }
+
+    public unsafe static bs.iterator* baq(bs.iterator* b, CObjectView** _Ptr)
+    {
+        *(CObjectView***)b = _Ptr;
+        return b;
+    }
+
+    public unsafe static bs.iterator* bbc(bs.iterator* b, int _Off)
+    {
+        *(int*)b = *(int*)b + (_Off << 2);
+        return b;
+    }
+
+    public unsafe static bs.const_iterator* bbd(bs.const_iterator* b)
+    {
+        *(int*)b = 0;
+        return b;
+    }
+
+    public unsafe static CObjectView** bbe(bs.const_iterator* b)
+    {
+        return *(CObjectView***)b;
+    }
+
+    public unsafe static uint bbf(bs* b)
+    {
+        return 1073741823u;
+    }
+
+    public unsafe static ce* bbb(ce* b, ce* __unnamed000)
+    {
+        return b;
+    }
+
+    public unsafe static void bbi(ce* b, CObjectView** _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    public unsafe static CObjectView** bbj(ce* b, uint _Count)
+    {
+        return (CObjectView**)@new(_Count << 2);
+    }
+
+    public unsafe static bs.const_iterator* bbd(bs.const_iterator* b, CObjectView** _Ptr)
+    {
+        *(CObjectView***)b = _Ptr;
+        return b;
+    }
+
+    public unsafe static uint bbl(ce* b)
+    {
+        return 1073741823u;
+    }
+
+    public unsafe static int bbm(bs.const_iterator* b, bs.const_iterator* _Right)
+    {
+        return (*(int*)b - *(int*)_Right) >> 2;
+    }
+
+    public unsafe static void bbn(CObjectView** _First, CObjectView** _Last, ce* _Al)
+    {
+    }
+
+    public unsafe static void bbo(CObjectView** _First, uint _Count, CObjectView** _Val, ce* _Al)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        bbv(_First, _Count, _Val, _Al, tag);
+    }
+
+    public unsafe static CObjectView** bbp(bs* b, CObjectView** _First, CObjectView** _Last, CObjectView** _Ptr)
+    {
+        _Scalar_ptr_iterator_tag tag = default;
+        return bbz(_First, _Last, _Ptr, (ce*)b, tag);
+    }
+}
