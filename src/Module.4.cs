@@ -912,7 +912,7 @@
         /// </summary>
         public unsafe static void Translation(CGameMatrix* b, CGameVec3* v)
         {
-            Identity(b);
+            GameMatrixIdentity(b);
             *(float*)((byte*)b + 48) = *(float*)v;
             *(float*)((byte*)b + 52) = *(float*)((byte*)v + 4);
             *(float*)((byte*)b + 56) = *(float*)((byte*)v + 8);
@@ -924,7 +924,7 @@
         /// </summary>
         public unsafe static void Scale(CGameMatrix* b, CGameVec3* v)
         {
-            Identity(b);
+            GameMatrixIdentity(b);
             *(float*)b = *(float*)v;
             *(float*)((byte*)b + 20) = *(float*)((byte*)v + 4);
             *(float*)((byte*)b + 40) = *(float*)((byte*)v + 8);

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
+using CFace = Game.CFace;
 
 internal partial class Module
 {
@@ -63,6 +64,132 @@ internal partial class Module
     [DllImport("winmm", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
     [SuppressUnmanagedCodeSecurity]
     public static extern uint timeGetTime();
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int @new(uint p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void delete(int p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void delete(uint p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bdx(void* p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void bdx(uint p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern double sqrt(double p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern double cos(double p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern double sin(double p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern double acos(double p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int fclose(int p0);
+
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* fgets(sbyte* p0, int p1, int p2);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int DeleteDC(HDC__* p0);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int DeleteObject(void* p0);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int BitBlt(HDC__* p0, int p1, int p2, int p3, int p4, HDC__* p5, int p6, int p7, uint p8);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int StretchDIBits(HDC__* p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, void* p9, tagBITMAPINFO* p10, uint p11, uint p12);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int MoveToEx(HDC__* p0, int p1, int p2, void* p3);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int LineTo(HDC__* p0, int p1, int p2);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HBRUSH__* CreateSolidBrush(uint p0);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* SelectObject(HDC__* p0, void* p1);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int Ellipse(HDC__* p0, int p1, int p2, int p3, int p4);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HDC__* CreateCompatibleDC(HDC__* p0);
+
+    [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* CreateDIBitmap(HDC__* p0, void* p1, uint p2, void* p3, tagBITMAPINFO* p4, uint p5);
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void glColor4f(float p0, float p1, float p2, float p3);
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void glPopMatrix();
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void glPushMatrix();
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void glFlush();
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void glClear(uint p0);
+
+    [DllImport("opengl32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int wglDeleteContext(HGLRC__* p0);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HWND__* CreateWindowExA(uint p0, sbyte* p1, sbyte* p2, uint p3, int p4, int p5, int p6, int p7, HWND__* p8, void* p9, HINSTANCE__* p10, void* p11);
+
+    [DllImport("user32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int PeekMessageA(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
+
+    public static uint nu;
+
+    public static uint ns;
+
+    public static uint nr;
 
     public static unsafe void bbq(CObjectView** _First, CObjectView** _Last, CObjectView** _Val)
     {

@@ -561,9 +561,9 @@ internal partial class Module
     {
         // The base setup through ajg only runs after the toolbox bar at +64 has set up
         // successfully.
-        if (ace((CBar*)((nint)b + 64), pResourceManager, (CObjectBase*)b, false, true))
+        if (CreateBar((CBar*)((nint)b + 64), pResourceManager, (CObjectBase*)b, false, true))
         {
-            return ajg((CObjectBase*)b, pResourceManager);
+            return ObjectBaseCreate((CObjectBase*)b, pResourceManager);
         }
 
         return false;
@@ -863,7 +863,7 @@ internal partial class Module
     public unsafe static bool azi(CObjectView* b, CResourceManager* pResourceManager, CObjectCast* pCast, int iX, int iY)
     {
         // If ace fails, the function returns with nothing on the view or cast changed.
-        if (!ace((CBar*)((nint)b + 40), pResourceManager, (CObjectBase*)b, true, true))
+        if (!CreateBar((CBar*)((nint)b + 40), pResourceManager, (CObjectBase*)b, true, true))
         {
             return false;
         }
@@ -872,7 +872,7 @@ internal partial class Module
         *(int*)((nint)b + 68) = iX;
         *(int*)((nint)b + 72) = iY;
         *(int*)((nint)pCast + 44) = (int)b;
-        return ajg((CObjectBase*)b, pResourceManager);
+        return ObjectBaseCreate((CObjectBase*)b, pResourceManager);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -1,0 +1,404 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+unsafe partial class Module
+{
+    /// <summary>
+    /// Assigns at most _Count characters of _Right, from _Roff on; UInt32.MaxValue takes them all.
+    /// </summary>
+    public static std.c* pm(std.c* b, std.c* _Right, uint _Roff, uint _Count)
+    {
+        uint num = qb(_Right) - _Roff;
+        if (_Count < num)
+        {
+            num = _Count;
+        }
+        if (b != _Right)
+        {
+            return pm(b, po(_Right) + _Roff, num);
+        }
+        // A part of the string's own text already fits its buffer: it moves down and is cut there.
+        memmove(po(b), po(b) + _Roff, num);
+        *(int*)((nint)b + 20L) = (int)num;
+        po(b)[num] = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Assigns _Count characters from _Ptr. Text inside the string itself goes through the form above.
+    /// </summary>
+    public static std.c* pm(std.c* b, sbyte* _Ptr, uint _Count)
+    {
+        if (ra(b, _Ptr))
+        {
+            return pm(b, b, (uint)(_Ptr - po(b)), _Count);
+        }
+        if ((uint)(*(int*)((nint)b + 24L)) < _Count)
+        {
+            // Past the capacity the text moves to a heap block of the count rounded up to 15 mod 16,
+            // plus the terminator; 20 characters give a capacity of 31 in 32 bytes.
+            uint capacity = _Count | 15u;
+            sbyte* text = qx((std.d*)b, capacity + 1u);
+            if (16u <= (uint)(*(int*)((nint)b + 24L)))
+            {
+                qe((std.d*)b, po(b), 0u);
+            }
+            *(int*)((nint)b + 4L) = (int)text;
+            *(int*)((nint)b + 24L) = (int)capacity;
+        }
+        memmove(po(b), _Ptr, _Count);
+        *(int*)((nint)b + 20L) = (int)_Count;
+        po(b)[_Count] = 0;
+        return b;
+    }
+
+    // The lists' "too long" errors: past max_size, count * 4 would wrap, so none of them returns.
+    public static void abb(std.bc* b) { ThrowLengthError(); }
+
+    public static void abg(std.be* b) { ThrowLengthError(); }
+
+    public static void qu(std.p* b) { ThrowLengthError(); }
+
+    public static void tx(std.i* b) { ThrowLengthError(); }
+
+    public static void ua(std.k* b) { ThrowLengthError(); }
+
+    public static void uz(std.aw* b) { ThrowLengthError(); }
+
+    public static void auu(std.bu* b) { ThrowLengthError(); }
+
+    public static void ayg(std.bw* b) { ThrowLengthError(); }
+
+    public static void bbh(std.bs* b) { ThrowLengthError(); }
+
+    public static void EventVectorLengthError(std.EventVector* ptr) { ThrowLengthError(); }
+
+    public static void ThrowLengthError(std.ObjectBlockVector* b) { ThrowLengthError(); }
+
+    public static void ThrowLengthError(std.BlockGroupVector* b) { ThrowLengthError(); }
+
+    public static void ThrowLengthError(std.ObjectShapeVector* b) { ThrowLengthError(); }
+
+    public static void ThrowLengthError()
+    {
+        throw new InvalidOperationException("vector<T> too long");
+    }
+
+    /// <summary>
+    /// ptr = pM1 x pM2 with row vectors (translation in elements 12 to 14); ptr may be either one.
+    /// </summary>
+    public static void GameMatrixMultiplyTo(CGameMatrix* pM1, CGameMatrix* ptr, CGameMatrix* pM2)
+    {
+        float* a = (float*)pM1;
+        float* b = (float*)pM2;
+        float* m = stackalloc float[16];
+        for (int row = 0; row < 4; row++)
+        {
+            for (int col = 0; col < 4; col++)
+            {
+                m[row * 4 + col] = a[row * 4] * b[col] + a[row * 4 + 1] * b[4 + col] + a[row * 4 + 2] * b[8 + col] + a[row * 4 + 3] * b[12 + col];
+            }
+        }
+        for (int i = 0; i < 16; i++)
+        {
+            ((float*)ptr)[i] = m[i];
+        }
+    }
+
+    /// <summary>
+    /// result = (x, y, z, 1) x matrix, divided by the w that gives (1 for an affine matrix);
+    /// result may be ptr.
+    /// </summary>
+    public static void GameVec3Transform(CGameVec3* ptr, CGameVec3* result, CGameMatrix* matrix)
+    {
+        float* v = (float*)ptr;
+        float* m = (float*)matrix;
+        float x = v[0] * m[0] + v[1] * m[4] + v[2] * m[8] + m[12];
+        float y = v[0] * m[1] + v[1] * m[5] + v[2] * m[9] + m[13];
+        float z = v[0] * m[2] + v[1] * m[6] + v[2] * m[10] + m[14];
+        float w = v[0] * m[3] + v[1] * m[7] + v[2] * m[11] + m[15];
+        rj(result, x / w, y / w, z / w);
+    }
+
+    public static void SetPosition(CObjectCast* b, float fX, float fY, float fZ)
+    {
+        rj(GetPosition((CObjectBase*)b), fX, fY, fZ);
+    }
+
+    /// <summary>
+    /// The face's normal at +4: (p2 - p1) x (p3 - p1), from the three point links at +16, +20, +24.
+    /// </summary>
+    public static void rp(CGameFace* b)
+    {
+        float* p1 = (float*)*(int*)((byte*)b + 16);
+        float* p2 = (float*)*(int*)((byte*)b + 20);
+        float* p3 = (float*)*(int*)((byte*)b + 24);
+        float ux = p2[0] - p1[0], uy = p2[1] - p1[1], uz = p2[2] - p1[2];
+        float vx = p3[0] - p1[0], vy = p3[1] - p1[1], vz = p3[2] - p1[2];
+        rj((CGameVec3*)((byte*)b + 4), uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
+    }
+
+    public static void rq(CGameFace* b)
+    {
+        wl((CGameVec3*)((byte*)b + 4));
+    }
+
+    /// <summary>
+    /// The plane's distance at +28, -(normal . p1), so that normal . p + distance is 0 on the plane.
+    /// </summary>
+    public static void rr(CGameFace* b)
+    {
+        *(float*)((byte*)b + 28) = -GameVec3Dot((CGameVec3*)((byte*)b + 4), (CGameVec3*)*(int*)((byte*)b + 16));
+    }
+
+    /// <summary>
+    /// Every kind's draw projects the cast's position by matTotal into +180, where atb and ash read it.
+    /// </summary>
+    public static void arf(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    {
+        GameVec3Multiply(GetPosition((CObjectBase*)b), atb(b), matTotal);
+    }
+
+    public static void asn(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    {
+        arf(b, pGraphics, matWorld, matTotal);
+    }
+
+    public static void aso(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    {
+        arf(b, pGraphics, matWorld, matTotal);
+    }
+
+    public static void asp(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    {
+        arf(b, pGraphics, matWorld, matTotal);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool axk(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    {
+        axb(b, pGraphics, matWorld, matTotal, iIndex);
+        return true;
+    }
+
+    public static void ws(C3DObjectOpenGL.CMaterial* b)
+    {
+    }
+
+    public static void sd(C3DModel.CGroup* b)
+    {
+    }
+
+    [SpecialName]
+    public static CEventBase* EventBaseInit(CEventBase* ptr)
+    {
+        *(int*)((byte*)ptr + 0x04) = 0;
+        *(int*)((byte*)ptr + 0x08) = 0;
+        return ptr;
+    }
+
+    /// <summary>
+    /// The first event of the manager's list (at +4) whose ID is iID, else null.
+    /// </summary>
+    public static CEventBase* EventManagerFindEvent(CEventManager* ptr, int iID)
+    {
+        std.EventVector* list = (std.EventVector*)((byte*)ptr + 4);
+        std.EventVector.iterator* it = (std.EventVector.iterator*)@new(8U);
+        CEventBase* found = null;
+        EventVectorBegin(list, it);
+        for (uint i = EventVectorSize(list); i != 0 && found == null; i--)
+        {
+            CEventBase* pEvent = (CEventBase*)*(int*)EventIteratorGet(it);
+            if (EventBaseGetID(pEvent) == iID)
+            {
+                found = pEvent;
+            }
+            EventIteratorAdvance(it, 1);
+        }
+        delete((void*)it);
+        return found;
+    }
+
+    /// <summary>
+    /// Builds the CEventManager at +24: its event list at +4 holds the main event, which is current.
+    /// The manager keeps the resource manager at +24 and the current event at +0x1C (8 bytes).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool bcv(CResourceManager* _this, CWindow* pWindow, int hDC, int iWidth, int iHeight)
+    {
+        CEventManager* pManager = (CEventManager*)@new(36U);
+        if (pManager == null)
+        {
+            return false;
+        }
+        *(int*)((byte*)_this + 24) = (int)pManager;
+        *(int*)((byte*)pManager + 24) = (int)_this;
+        std.EventVector* list = (std.EventVector*)((byte*)pManager + 4);
+        EventVectorConstruct(list);
+        CEventMain* pMain = (CEventMain*)@new(16U);
+        if (pMain == null || !EventVectorBuy(list, 1U))
+        {
+            delete((void*)pMain);
+            return false;
+        }
+        EventBaseInit((CEventBase*)pMain);
+        int first = *(int*)((byte*)list + 4);
+        *(int*)first = (int)pMain;
+        *(int*)((byte*)list + 8) = first + 4;
+        EventManagerSetEvent(pManager, EventMainAsEventBase(pMain));
+        return EventMainCreate(pMain, _this);
+    }
+
+    /// <summary>
+    /// Releases what bcv built and clears +24, so a second call does nothing.
+    /// </summary>
+    public static void bcw(CResourceManager* _this)
+    {
+        CEventManager* pManager = (CEventManager*)*(int*)((byte*)_this + 24);
+        if (pManager == null)
+        {
+            return;
+        }
+        std.EventVector* list = (std.EventVector*)((byte*)pManager + 4);
+        if (EventVectorSize(list) != 0)
+        {
+            CEventMain* pMain = (CEventMain*)*(int*)*(int*)((byte*)list + 4);
+            EventMainRelease(pMain);
+            delete((void*)pMain);
+        }
+        EventVectorTidy(list);
+        delete((void*)pManager);
+        *(int*)((byte*)_this + 24) = 0;
+    }
+
+    /// <summary>
+    /// Each frame: a requested ID other than the current event's makes the event of that ID (or
+    /// none) current; then the current event, if any, updates.
+    /// </summary>
+    public static void afc(int pEventManager, int iEventID)
+    {
+        CEventManager* pManager = (CEventManager*)pEventManager;
+        CEventBase* pEvent = (CEventBase*)*(int*)((byte*)pManager + 0x1C);
+        if (pEvent == null || EventBaseGetID(pEvent) != iEventID)
+        {
+            EventManagerSetEvent(pManager, iEventID);
+            pEvent = (CEventBase*)*(int*)((byte*)pManager + 0x1C);
+        }
+        if (pEvent != null)
+        {
+            EventMainUpdate((CEventMain*)pEvent);
+        }
+    }
+
+    public static void afd(int pEventManager)
+    {
+        CEventBase* pEvent = (CEventBase*)*(int*)((byte*)pEventManager + 0x1C);
+        if (pEvent != null)
+        {
+            EventMainRender((CEventMain*)pEvent);
+        }
+    }
+
+    /// <summary>
+    /// Loads a .bmp file in mode 0: the headers at +0x1C, the bits at +0x20 and +0x18, the size at
+    /// +0x24 and +0x28, and a memory DC at +0x2C holding a bitmap (+0x30) made from them. False, with
+    /// the DIB untouched, when the file can't be read or isn't a bitmap.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool DibLoad(CDIB* ptr, sbyte* szFilePath)
+    {
+        byte[] file;
+        try
+        {
+            file = File.ReadAllBytes(new string(szFilePath));
+        }
+        catch (IOException)
+        {
+            return false;
+        }
+        // A BITMAPFILEHEADER (14 bytes, "BM", the bits' offset at 10) and a BITMAPINFOHEADER (40 bytes
+        // at least: width at 18, height at 22) come before the bits.
+        int offBits = file.Length >= 54 ? BitConverter.ToInt32(file, 10) : 0;
+        if (file.Length < 54 || file[0] != 'B' || file[1] != 'M' || offBits < 54 || offBits > file.Length)
+        {
+            return false;
+        }
+        byte* pInfo = (byte*)@new((uint)(offBits - 14));
+        byte* pBits = (byte*)@new((uint)(file.Length - offBits));
+        Marshal.Copy(file, 14, (nint)pInfo, offBits - 14);
+        Marshal.Copy(file, offBits, (nint)pBits, file.Length - offBits);
+        *(int*)((byte*)ptr + 0x04) = 0;
+        *(int*)((byte*)ptr + 0x1C) = (int)pInfo;
+        *(int*)((byte*)ptr + 0x20) = (int)pBits;
+        *(int*)((byte*)ptr + 0x18) = (int)pBits;
+        *(int*)((byte*)ptr + 0x24) = *(int*)(pInfo + 4);
+        *(int*)((byte*)ptr + 0x28) = *(int*)(pInfo + 8);
+        // CBM_INIT (4) fills the bitmap from the bits; DIB_RGB_COLORS (0) reads the colour table as RGB.
+        HDC__* hScreen = GetDC(null);
+        void* hBitmap = CreateDIBitmap(hScreen, pInfo, 4U, pBits, (tagBITMAPINFO*)pInfo, 0U);
+        ReleaseDC(null, hScreen);
+        HDC__* hDC = CreateCompatibleDC(null);
+        SelectObject(hDC, hBitmap);
+        *(int*)((byte*)ptr + 0x2C) = (int)hDC;
+        *(int*)((byte*)ptr + 0x30) = (int)hBitmap;
+        return true;
+    }
+
+    /// <summary>
+    /// Clears the colour and depth buffers and pushes the matrix that OpenGLEndScene pops.
+    /// </summary>
+    public static void OpenGLClear(CGraphicsOpenGL* ptr)
+    {
+        // GL_COLOR_BUFFER_BIT (0x4000) | GL_DEPTH_BUFFER_BIT (0x100).
+        glClear(0x4100U);
+        glPushMatrix();
+    }
+}
+
+unsafe partial class Module
+{
+    /// <summary>
+    /// The start: the application on a visible 640 x 480 window, then its message loop. Each message
+    /// goes to bdl, WM_QUIT (0x12) ends the loop, and a pass with no message waiting runs bdt.
+    /// </summary>
+    public static int Main()
+    {
+        CWindowApplication* app = (CWindowApplication*)@new(1064U);
+        HWND__* hWnd;
+        // WS_OVERLAPPEDWINDOW | WS_VISIBLE, at CW_USEDEFAULT.
+        fixed (byte* szClass = "STATIC"u8)
+        {
+            hWnd = CreateWindowExA(0U, (sbyte*)szClass, null, 0x10CF0000U, unchecked((int)0x80000000), unchecked((int)0x80000000), 640, 480, null, null, null, null);
+        }
+        *(int*)((byte*)app + 4) = (int)hWnd;
+        *(int*)((byte*)app + 1036) = 640;
+        *(int*)((byte*)app + 1040) = 480;
+        if (!bdq(app))
+        {
+            bdr(app);
+            delete((void*)app);
+            return 1;
+        }
+        // The 32-bit MSG: hwnd, message, wParam, lParam, time, pt.
+        tagMSG* msg = (tagMSG*)@new(28U);
+        while (true)
+        {
+            if (PeekMessageA(msg, null, 0U, 0U, 1U) == 0)
+            {
+                bdt(app);
+                continue;
+            }
+            if (*(uint*)((byte*)msg + 4) == 0x12U)
+            {
+                break;
+            }
+            bdl((CWindow*)app, (HWND__*)*(int*)msg, *(uint*)((byte*)msg + 4), *(uint*)((byte*)msg + 8), *(int*)((byte*)msg + 12));
+        }
+        bdr(app);
+        delete((void*)msg);
+        delete((void*)app);
+        return 0;
+    }
+}
