@@ -877,7 +877,7 @@ unsafe partial class Module
             ctr = _Count;
             do
             {
-                *slot = *_Val;
+                *(int*)slot = *(int*)_Val;
                 slot = (CGroup**)((byte*)slot + 4);
                 --ctr;
             } while (ctr > 0);
@@ -901,7 +901,7 @@ unsafe partial class Module
             ctr = _Count;
             do
             {
-                *slot = *_Val;
+                *(int*)slot = *(int*)_Val;
                 slot = (CMaterial**)((byte*)slot + 4);
                 --ctr;
             } while (ctr > 0);

@@ -216,9 +216,9 @@ unsafe partial class Module
         *(float*)((byte*)ptr + 0x00) = 2.0f / width;
         *(float*)((byte*)ptr + 0x14) = 2.0f / height;
         *(float*)((byte*)ptr + 0x28) = -2.0f / depth;
-        *(float*)((byte*)ptr + 0x30) = (left + right) / width;
-        *(float*)((byte*)ptr + 0x34) = (top + bottom) / height;
-        *(float*)((byte*)ptr + 0x38) = (nearValue + farValue) / depth;
+        *(float*)((byte*)ptr + 0x30) = -(left + right) / width;
+        *(float*)((byte*)ptr + 0x34) = -(top + bottom) / height;
+        *(float*)((byte*)ptr + 0x38) = -(nearValue + farValue) / depth;
     }
 
 
@@ -295,7 +295,7 @@ unsafe partial class Module
 
     public static CObjectView* ObjectCastGetView(CObjectCast* ptr)
     {
-        return *(CObjectView**)((byte*)ptr + 0x2C);
+        return (CObjectView*)*(int*)((byte*)ptr + 0x2C);
     }
 
 
@@ -407,9 +407,9 @@ unsafe partial class Module
         // capacity.
         uint num = _Capacity * 4;
         _Firstb = (byte*)@new(num);
-        *(byte**)((byte*)ptr + 4) = _Firstb;
-        *(byte**)((byte*)ptr + 8) = _Firstb;
-        *(byte**)((byte*)ptr + 12) = _Firstb + num;
+        *(int*)((byte*)ptr + 4) = (int)_Firstb;
+        *(int*)((byte*)ptr + 8) = (int)_Firstb;
+        *(int*)((byte*)ptr + 12) = (int)(_Firstb + num);
         return true;
     }
 
@@ -564,8 +564,8 @@ unsafe partial class Module
             index = _Count;
             do
             {
-                *current = *_Val;
-                current = current + 1;
+                *(int*)current = *(int*)_Val;
+                current = (CEventBase**)((byte*)current + 4);
                 index = index - 1;
             } while (0 < index);
         }
@@ -614,7 +614,7 @@ unsafe partial class Module
             icon = *(int*)((byte*)ptr + 0x24);
             // Source and destination sizes are equal, so the image is copied 1:1 without
             // stretching.
-            StretchDIBits(hDC, x, y, icon, icon2, 0, 0, icon, icon2, *(void**)((byte*)ptr + 0x0C), *(tagBITMAPINFO**)((byte*)ptr + 0x1C), 0u, 0xcc0020);
+            StretchDIBits(hDC, x, y, icon, icon2, 0, 0, icon, icon2, (void*)*(int*)((byte*)ptr + 0x0C), (tagBITMAPINFO*)*(int*)((byte*)ptr + 0x1C), 0u, 0xcc0020);
         }
         return;
     }
@@ -783,7 +783,7 @@ unsafe partial class Module
 
     public static byte* DibGetBits(CDIB* ptr)
     {
-        return *(byte**)((byte*)ptr + 0x18);
+        return (byte*)*(int*)((byte*)ptr + 0x18);
     }
 
 
@@ -1153,7 +1153,7 @@ unsafe partial class Module
 
     public static CObjectShape* ObjectBlockGetShape(CObjectBlock* ptr)
     {
-        return *(CObjectShape**)((byte*)ptr + 0x304);
+        return (CObjectShape*)*(int*)((byte*)ptr + 0x304);
     }
 
 

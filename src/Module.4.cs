@@ -116,8 +116,8 @@
                     {
                         // Rows are read bottom-up from the buffer pointer at offset 356, three
                         // bytes per pixel with width as the row stride. Example: width 4, height
-                        // 3, iX 1, iY 1 gives byte offset ((3 - 1) * 4 + 1) * 3 = 27.
-                        byte* data = (byte*)(((h - iY) * width + iX) * 3 + *(int*)((byte*)b + 356));
+                        // 3, iX 1, iY 1 gives byte offset ((3 - 1 - 1) * 4 + 1) * 3 = 15.
+                        byte* data = (byte*)(((h - 1 - iY) * width + iX) * 3 + *(int*)((byte*)b + 356));
                         *byData1 = *data;
                         *byData2 = *(data + 1);
                         *byData3 = *(data + 2);

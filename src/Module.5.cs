@@ -109,6 +109,10 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* fgets(sbyte* p0, int p1, int p2);
 
+    [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int fopen(sbyte* p0, sbyte* p1);
+
     [DllImport("gdi32", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Ansi)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int DeleteDC(HDC__* p0);
@@ -200,8 +204,8 @@ internal partial class Module
         CObjectView** _Dest = _First;
         do
         {
-            *_Dest = *_Val;
-            ++_Dest;
+            *(int*)_Dest = *(int*)_Val;
+            _Dest = (CObjectView**)((byte*)_Dest + 4);
         }
         while (_Dest != _Last);
     }
@@ -248,8 +252,8 @@ internal partial class Module
         CObjectView** _Dest = _First;
         do
         {
-            *_Dest = *_Val;
-            ++_Dest;
+            *(int*)_Dest = *(int*)_Val;
+            _Dest = (CObjectView**)((byte*)_Dest + 4);
             --_Ucount;
         }
         while (0U < _Ucount);
@@ -280,8 +284,8 @@ internal partial class Module
         uint _Ucount = _Count;
         do
         {
-            *_First = *_Val;
-            ++_First;
+            *(int*)_First = *(int*)_Val;
+            _First = (CObjectView**)((byte*)_First + 4);
             --_Ucount;
         }
         while (0U < _Ucount);

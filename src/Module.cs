@@ -537,6 +537,14 @@ internal partial class Module
         }
     }
 
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool rw(CFile* b, sbyte* szFileName, sbyte* szMode)
+    {
+        // The C runtime's handle is kept at offset 0; a file that does not open leaves it 0.
+        *(int*)b = fopen(szFileName, szMode);
+        return *(int*)b != 0;
+    }
+
     public static unsafe sbyte* rx(CFile* b, sbyte* pData)
     {
         // At most 1023 characters plus the terminator are read, so pData must hold 1024 bytes; a
