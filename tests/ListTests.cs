@@ -1,0 +1,82 @@
+using System;
+using Xunit;
+using std;
+using static Native;
+
+public unsafe class ListTests
+{
+    static int Slot(CObjectView** slots, int i) => *(int*)((byte*)slots + 4 * i);
+
+    [Fact]
+    public void ViewListIsBoughtFilledWalkedCopiedAndTidied()
+    {
+        var list = Module.bal(New<bs>(16));
+        Assert.True(Module.baw(list, 4));
+        Assert.Equal(4u, Module.bat(list));
+        var first = (CObjectView**)*(int*)((byte*)list + 4);
+        // The slot after the three filled keeps its value.
+        *(int*)((byte*)first + 12) = 99;
+        var value = New<CObjectView>(8);
+        *(int*)value = 0x1234;
+        var last = Module.baz(list, first, 3, (CObjectView**)value);
+        Assert.Equal(12, (int)((byte*)last - (byte*)first));
+        *(int*)((byte*)list + 8) = (int)last;
+        Assert.Equal(3u, Module.baj(list));
+        Assert.Equal(99, Slot(first, 3));
+
+        var it = New<bs.iterator>(8);
+        Module.ban(list, it);
+        Module.bbc(it, 2);
+        Assert.Equal(0x1234, *(int*)Module.bar(it));
+        Module.bau(list, it);
+        Assert.Equal((int)last, *(int*)it);
+
+        // Copied forward, one slot on, then back to where it ends at the first slot's end.
+        *(int*)first = 1;
+        *(int*)((byte*)first + 4) = 2;
+        Module.bbp(list, first, (CObjectView**)((byte*)first + 8), (CObjectView**)((byte*)first + 4));
+        Assert.Equal(new[] { 1, 1, 2 }, new[] { Slot(first, 0), Slot(first, 1), Slot(first, 2) });
+        var start = Module.bbr((CObjectView**)((byte*)first + 8), (CObjectView**)((byte*)first + 12), (CObjectView**)((byte*)first + 4));
+        Assert.True(start == first);
+        Assert.Equal(2, Slot(first, 0));
+
+        Module.bay(list);
+        Assert.Equal(0u, Module.baj(list));
+        Assert.False(Module.baw(list, 0));
+    }
+
+    [Fact]
+    public void ListsPastTheirMaximumThrow()
+    {
+        Assert.Throws<InvalidOperationException>(() => Module.baw(New<bs>(16), 0x40000000));
+        Assert.Throws<InvalidOperationException>(() => Module.EventVectorBuy(New<std.EventVector>(16), 0x40000000));
+    }
+
+    [Fact]
+    public void StringsKeepShortTextInlineAndLongTextOnTheHeap()
+    {
+        var s = Module.pa(New<c>(28), Text("short"));
+        Assert.Equal("short", Read(Module.po(s)));
+        Assert.True(Module.po(s) == (sbyte*)((byte*)s + 4));
+
+        var longer = Module.pa(New<c>(28), Text("twenty characters ok"));
+        Assert.Equal(20u, Module.qb(longer));
+        Assert.Equal(31, *(int*)((byte*)longer + 24));
+        Assert.Equal("twenty characters ok", Read(Module.bea(longer)));
+
+        var copy = Module.pa(New<c>(28), longer);
+        Assert.Equal("twenty characters ok", Read(Module.po(copy)));
+        Assert.False(Module.po(copy) == Module.po(longer));
+
+        // Assigned from its own text, on the heap and inline.
+        Module.pm(copy, Module.po(copy) + 7, 10);
+        Assert.Equal("characters", Read(Module.po(copy)));
+        Module.pm(s, Module.po(s) + 2);
+        Assert.Equal("ort", Read(Module.po(s)));
+        Assert.Equal(3u, Module.qb(s));
+
+        Module.pb(longer);
+        Assert.Equal(15, *(int*)((byte*)longer + 24));
+        Assert.Equal("", Read(Module.po(longer)));
+    }
+}
