@@ -355,10 +355,7 @@ unsafe partial class Module
         glClear(0x4100U);
         glPushMatrix();
     }
-}
 
-unsafe partial class Module
-{
     /// <summary>
     /// The start: the application on a visible 640 x 480 window, then its message loop. Each message
     /// goes to bdl, WM_QUIT (0x12) ends the loop, and a pass with no message waiting runs bdt.
