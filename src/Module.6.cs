@@ -314,7 +314,7 @@ unsafe partial class Module
         {
             file = File.ReadAllBytes(new string(szFilePath));
         }
-        catch (IOException)
+        catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
         {
             return false;
         }
