@@ -101,10 +101,7 @@ unsafe partial class Module
                 m[row * 4 + col] = a[row * 4] * b[col] + a[row * 4 + 1] * b[4 + col] + a[row * 4 + 2] * b[8 + col] + a[row * 4 + 3] * b[12 + col];
             }
         }
-        for (int i = 0; i < 16; i++)
-        {
-            ((float*)ptr)[i] = m[i];
-        }
+        oe(ptr, (CGameMatrix*)m);
     }
 
     /// <summary>

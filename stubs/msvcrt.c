@@ -9,9 +9,9 @@
 #include <pthread.h>
 #include <stdint.h>
 #include <stddef.h>
+#include <sys/mman.h>
 
 void *memset(void *, int, size_t);
-#include <sys/mman.h>
 
 #define REGION_SIZE (1u << 30)
 #define HEADER 16u
