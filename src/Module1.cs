@@ -559,7 +559,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe static bool axa(CObjectToolbox* b, CResourceManager* pResourceManager)
     {
-        // The base setup through ajg only runs after the toolbox bar at +64 has set up
+        // The base setup through ObjectBaseCreate only runs after the toolbox bar at +64 has set up
         // successfully.
         if (CreateBar((CBar*)((nint)b + 64), pResourceManager, (CObjectBase*)b, false, true))
         {
@@ -857,12 +857,12 @@ internal partial class Module
     /// <summary>
     /// Binds the view and the cast to each other. The view keeps pCast at +64 and the cast keeps
     /// the view at +44, the same slot aze writes. The link and position are only set once the bar
-    /// at +40 has been set up with ace.
+    /// at +40 has been set up with CreateBar.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe static bool azi(CObjectView* b, CResourceManager* pResourceManager, CObjectCast* pCast, int iX, int iY)
     {
-        // If ace fails, the function returns with nothing on the view or cast changed.
+        // If CreateBar fails, the function returns with nothing on the view or cast changed.
         if (!CreateBar((CBar*)((nint)b + 40), pResourceManager, (CObjectBase*)b, true, true))
         {
             return false;
