@@ -418,7 +418,7 @@ unsafe partial class Module
     #region size() Implementations
 
     // vector<CGroup*>::size()
-    public static uint GroupVectorSize(std.bc* b)
+    public static uint GroupVectorSize(std.GroupVector* b)
     {
         int* p = (int*)b;
         uint f = (uint)p[1];
@@ -437,7 +437,7 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::size()
-    public static uint MaterialVectorSize(std.be* b)
+    public static uint MaterialVectorSize(std.MaterialVector* b)
     {
         int* p = (int*)b;
         uint f = (uint)p[1];
@@ -459,7 +459,7 @@ unsafe partial class Module
     #region vector<CGroup*> Implementation
 
     // vector<CGroup*> default constructor
-    public static std.bc* ConstructGroupVector(std.bc* b)
+    public static std.GroupVector* ConstructGroupVector(std.GroupVector* b)
     {
         // Layout: int 1 is first, int 2 is last (end of used elements), int 3 is end of capacity.
         // Int 0 is never touched by these helpers.
@@ -471,7 +471,7 @@ unsafe partial class Module
     }
 
     // vector<CGroup*> destructor
-    public static void DestroyGroupVector(std.bc* b)
+    public static void DestroyGroupVector(std.GroupVector* b)
     {
         int* p = (int*)b;
         uint first = (uint)p[1];
@@ -488,61 +488,61 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>::begin()
-    public static std.bc.iterator* GroupVectorBegin(std.bc* b, std.bc.iterator* f)
+    public static std.GroupVector.iterator* GroupVectorBegin(std.GroupVector* b, std.GroupVector.iterator* f)
     {
         *(int*)f = ((int*)b)[1];
         return f;
     }
 
     // vector<CGroup*> iterator default constructor
-    public static std.bc.iterator* ConstructGroupIterator(std.bc.iterator* b)
+    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
     // vector<CGroup*> iterator constructor from pointer
-    public static std.bc.iterator* ConstructGroupIterator(std.bc.iterator* b, CGroup** _Ptr)
+    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* b, CGroup** _Ptr)
     {
         *(CGroup***)b = _Ptr;
         return b;
     }
 
     // vector<CGroup*> iterator operator* (dereference)
-    public static CGroup** DereferenceGroupIterator(std.bc.iterator* b)
+    public static CGroup** DereferenceGroupIterator(std.GroupVector.iterator* b)
     {
         return *(CGroup***)b;
     }
 
     // vector<CGroup*> iterator operator+=
-    public static std.bc.iterator* AdvanceGroupIterator(std.bc.iterator* b, int _Off)
+    public static std.GroupVector.iterator* AdvanceGroupIterator(std.GroupVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     // vector<CGroup*> const_iterator default constructor
-    public static std.bc.const_iterator* ConstructGroupConstIterator(std.bc.const_iterator* b)
+    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
     // vector<CGroup*> const_iterator constructor from pointer
-    public static std.bc.const_iterator* ConstructGroupConstIterator(std.bc.const_iterator* b, CGroup** _Ptr)
+    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* b, CGroup** _Ptr)
     {
         *(CGroup***)b = _Ptr;
         return b;
     }
 
     // vector<CGroup*> const_iterator operator* (dereference)
-    public static CGroup** DereferenceGroupConstIterator(std.bc.const_iterator* b)
+    public static CGroup** DereferenceGroupConstIterator(std.GroupVector.const_iterator* b)
     {
         return *(CGroup***)b;
     }
 
     // vector<CGroup*>: allocate storage for _Capacity elements
-    public static bool BuyGroupVector(std.bc* b, uint _Capacity)
+    public static bool BuyGroupVector(std.GroupVector* b, uint _Capacity)
     {
         // The pointers are cleared first, so a zero request leaves an empty vector and returns
         // false.
@@ -571,12 +571,12 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>: destroy range (pointers need no destruction)
-    public static void DestroyGroupRange(std.bc* b, CGroup** _First, CGroup** _Last)
+    public static void DestroyGroupRange(std.GroupVector* b, CGroup** _First, CGroup** _Last)
     {
     }
 
     // vector<CGroup*>: release storage
-    public static void TidyGroupVector(std.bc* b)
+    public static void TidyGroupVector(std.GroupVector* b)
     {
         int* p = (int*)b;
         uint first = (uint)p[1];
@@ -590,7 +590,7 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>::max_size()
-    public static uint GroupVectorMaxSize(std.bc* b)
+    public static uint GroupVectorMaxSize(std.GroupVector* b)
     {
         return 1073741823;
     }
@@ -600,7 +600,7 @@ unsafe partial class Module
     #region vector<CMaterial*> Implementation
 
     // vector<CMaterial*> default constructor
-    public static std.be* ConstructMaterialVector(std.be* b)
+    public static std.MaterialVector* ConstructMaterialVector(std.MaterialVector* b)
     {
         int* p = (int*)b;
         p[1] = 0;
@@ -610,7 +610,7 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*> destructor
-    public static void DestroyMaterialVector(std.be* b)
+    public static void DestroyMaterialVector(std.MaterialVector* b)
     {
         int* p = (int*)b;
         uint first = (uint)p[1];
@@ -624,61 +624,61 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::begin()
-    public static std.be.iterator* MaterialVectorBegin(std.be* b, std.be.iterator* f)
+    public static std.MaterialVector.iterator* MaterialVectorBegin(std.MaterialVector* b, std.MaterialVector.iterator* f)
     {
         *(int*)f = ((int*)b)[1];
         return f;
     }
 
     // vector<CMaterial*> iterator default constructor
-    public static std.be.iterator* ConstructMaterialIterator(std.be.iterator* b)
+    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
     // vector<CMaterial*> iterator constructor from pointer
-    public static std.be.iterator* ConstructMaterialIterator(std.be.iterator* b, CMaterial** _Ptr)
+    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* b, CMaterial** _Ptr)
     {
         *(CMaterial***)b = _Ptr;
         return b;
     }
 
     // vector<CMaterial*> iterator operator* (dereference)
-    public static CMaterial** DereferenceMaterialIterator(std.be.iterator* b)
+    public static CMaterial** DereferenceMaterialIterator(std.MaterialVector.iterator* b)
     {
         return *(CMaterial***)b;
     }
 
     // vector<CMaterial*> iterator operator+=
-    public static std.be.iterator* AdvanceMaterialIterator(std.be.iterator* b, int _Off)
+    public static std.MaterialVector.iterator* AdvanceMaterialIterator(std.MaterialVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     // vector<CMaterial*> const_iterator default constructor
-    public static std.be.const_iterator* ConstructMaterialConstIterator(std.be.const_iterator* b)
+    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
     // vector<CMaterial*> const_iterator constructor from pointer
-    public static std.be.const_iterator* ConstructMaterialConstIterator(std.be.const_iterator* b, CMaterial** _Ptr)
+    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* b, CMaterial** _Ptr)
     {
         *(CMaterial***)b = _Ptr;
         return b;
     }
 
     // vector<CMaterial*> const_iterator operator* (dereference)
-    public static CMaterial** DereferenceMaterialConstIterator(std.be.const_iterator* b)
+    public static CMaterial** DereferenceMaterialConstIterator(std.MaterialVector.const_iterator* b)
     {
         return *(CMaterial***)b;
     }
 
     // vector<CMaterial*>: allocate storage for _Capacity elements
-    public static bool BuyMaterialVector(std.be* b, uint _Capacity)
+    public static bool BuyMaterialVector(std.MaterialVector* b, uint _Capacity)
     {
         int* p = (int*)b;
         p[1] = 0;
@@ -703,12 +703,12 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>: destroy range (pointers need no destruction)
-    public static void DestroyMaterialRange(std.be* b, CMaterial** _First, CMaterial** _Last)
+    public static void DestroyMaterialRange(std.MaterialVector* b, CMaterial** _First, CMaterial** _Last)
     {
     }
 
     // vector<CMaterial*>: release storage
-    public static void TidyMaterialVector(std.be* b)
+    public static void TidyMaterialVector(std.MaterialVector* b)
     {
         int* p = (int*)b;
         uint first = (uint)p[1];
@@ -722,7 +722,7 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::max_size()
-    public static uint MaterialVectorMaxSize(std.be* b)
+    public static uint MaterialVectorMaxSize(std.MaterialVector* b)
     {
         return 1073741823;
     }
@@ -732,31 +732,31 @@ unsafe partial class Module
     #region Allocator Implementation
 
     // CGroup* vector value holder constructor
-    public static std.bh* ConstructGroupVectorValue(std.bh* b, std.bf* _Al)
+    public static std.GroupVectorVal* ConstructGroupVectorValue(std.GroupVectorVal* b, std.GroupAllocator* _Al)
     {
         return b;
     }
 
     // CGroup* allocator default constructor
-    public static std.bf* ConstructGroupAllocator(std.bf* b)
+    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* b)
     {
         return b;
     }
 
     // CGroup* allocator copy constructor
-    public static std.bf* ConstructGroupAllocator(std.bf* b, std.bf* other)
+    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* b, std.GroupAllocator* other)
     {
         return b;
     }
 
     // CGroup* allocator deallocate
-    public static void DeallocateGroups(std.bf* b, CGroup** _Ptr, uint count)
+    public static void DeallocateGroups(std.GroupAllocator* b, CGroup** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     // CGroup* allocator allocate
-    public static CGroup** AllocateGroups(std.bf* b, uint _Count)
+    public static CGroup** AllocateGroups(std.GroupAllocator* b, uint _Count)
     {
         // _Count is shifted to bytes without a check, so counts above 1073741823 wrap. Callers
         // must keep to max_size.
@@ -764,43 +764,43 @@ unsafe partial class Module
     }
 
     // CGroup* allocator max_size()
-    public static uint GroupAllocatorMaxSize(std.bf* b)
+    public static uint GroupAllocatorMaxSize(std.GroupAllocator* b)
     {
         return 1073741823;
     }
 
     // CMaterial* vector value holder constructor
-    public static std.bi* ConstructMaterialVectorValue(std.bi* b, std.bg* _Al)
+    public static std.MaterialVectorVal* ConstructMaterialVectorValue(std.MaterialVectorVal* b, std.MaterialAllocator* _Al)
     {
         return b;
     }
 
     // CMaterial* allocator default constructor
-    public static std.bg* ConstructMaterialAllocator(std.bg* b)
+    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* b)
     {
         return b;
     }
 
     // CMaterial* allocator copy constructor
-    public static std.bg* ConstructMaterialAllocator(std.bg* b, std.bg* other)
+    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* b, std.MaterialAllocator* other)
     {
         return b;
     }
 
     // CMaterial* allocator deallocate
-    public static void DeallocateMaterials(std.bg* b, CMaterial** _Ptr, uint count)
+    public static void DeallocateMaterials(std.MaterialAllocator* b, CMaterial** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     // CMaterial* allocator allocate
-    public static CMaterial** AllocateMaterials(std.bg* b, uint _Count)
+    public static CMaterial** AllocateMaterials(std.MaterialAllocator* b, uint _Count)
     {
         return (CMaterial**)@new(_Count << 2);
     }
 
     // CMaterial* allocator max_size()
-    public static uint MaterialAllocatorMaxSize(std.bg* b)
+    public static uint MaterialAllocatorMaxSize(std.MaterialAllocator* b)
     {
         return 1073741823;
     }
@@ -810,12 +810,12 @@ unsafe partial class Module
     #region Pointer Range Helpers
 
     // destroy a range of CGroup* (nothing to do)
-    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.bf* _Al)
+    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.GroupAllocator* _Al)
     {
     }
 
     // destroy a range of CMaterial* (nothing to do)
-    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.bg* _Al)
+    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.MaterialAllocator* _Al)
     {
     }
 
@@ -861,12 +861,12 @@ unsafe partial class Module
     }
 
     // destroy a range of CGroup* (nothing to do)
-    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.bf* _Al, std._Scalar_ptr_iterator_tag category)
+    public static void DestroyGroupPointers(CGroup** _First, CGroup** _Last, std.GroupAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
     // fill _Count CGroup* slots with *_Val
-    public static void FillGroupPointers(CGroup** _First, uint _Count, CGroup** _Val, std.bf* allocator, std._Scalar_ptr_iterator_tag category)
+    public static void FillGroupPointers(CGroup** _First, uint _Count, CGroup** _Val, std.GroupAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint ctr;
         CGroup** slot = _First;
@@ -885,12 +885,12 @@ unsafe partial class Module
     }
 
     // destroy a range of CMaterial* (nothing to do)
-    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.bg* _Al, std._Scalar_ptr_iterator_tag category)
+    public static void DestroyMaterialPointers(CMaterial** _First, CMaterial** _Last, std.MaterialAllocator* _Al, std._Scalar_ptr_iterator_tag category)
     {
     }
 
     // fill _Count CMaterial* slots with *_Val
-    public static void FillMaterialPointers(CMaterial** _First, uint _Count, CMaterial** _Val, std.bg* allocator, std._Scalar_ptr_iterator_tag category)
+    public static void FillMaterialPointers(CMaterial** _First, uint _Count, CMaterial** _Val, std.MaterialAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint ctr;
         CMaterial** slot = _First;
@@ -926,14 +926,14 @@ unsafe partial class Module
     }
 
     // copy CGroup* elements into raw storage, returns end of destination
-    public static CGroup** UninitializedCopyGroupPointers(CGroup** _First, CGroup** _Last, CGroup** _Dest, std.bf* allocator, std._Scalar_ptr_iterator_tag category)
+    public static CGroup** UninitializedCopyGroupPointers(CGroup** _First, CGroup** _Last, CGroup** _Dest, std.GroupAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (CGroup**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
     }
 
     // copy CMaterial* elements into raw storage, returns end of destination
-    public static CMaterial** UninitializedCopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std.bg* allocator, std._Scalar_ptr_iterator_tag category)
+    public static CMaterial** UninitializedCopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std.MaterialAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (CMaterial**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);

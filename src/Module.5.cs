@@ -237,11 +237,11 @@ internal partial class Module
         return ((CObjectView**)((int)_Dest + _Count));
     }
 
-    public static unsafe void bbn(CObjectView** _First, CObjectView** _Last, std.ce* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void bbn(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void bbv(CObjectView** _First, uint _Count, CObjectView** _Val, std.ce* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void bbv(CObjectView** _First, uint _Count, CObjectView** _Val, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         // A zero count leaves the destination untouched.
         if (0U >= _Count)
@@ -259,7 +259,7 @@ internal partial class Module
         while (0U < _Ucount);
     }
 
-    public static unsafe CObjectView** bbw(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ce* _Al)
+    public static unsafe CObjectView** bbw(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
         return (bbz(_First, _Last, _Dest, _Al, _Ptag));
@@ -291,7 +291,7 @@ internal partial class Module
         while (0U < _Ucount);
     }
 
-    public static unsafe CObjectView** bbz(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ce* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CObjectView** bbz(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         memmove((void*)_Dest, (void*)_First, _Count);

@@ -8,7 +8,7 @@ unsafe partial class Module
     /// <summary>
     /// Assigns at most _Count characters of _Right, from _Roff on; UInt32.MaxValue takes them all.
     /// </summary>
-    public static std.c* pm(std.c* b, std.c* _Right, uint _Roff, uint _Count)
+    public static std.basic_string* pm(std.basic_string* b, std.basic_string* _Right, uint _Roff, uint _Count)
     {
         uint num = qb(_Right) - _Roff;
         if (_Count < num)
@@ -29,7 +29,7 @@ unsafe partial class Module
     /// <summary>
     /// Assigns _Count characters from _Ptr. Text inside the string itself goes through the form above.
     /// </summary>
-    public static std.c* pm(std.c* b, sbyte* _Ptr, uint _Count)
+    public static std.basic_string* pm(std.basic_string* b, sbyte* _Ptr, uint _Count)
     {
         if (ra(b, _Ptr))
         {
@@ -40,10 +40,10 @@ unsafe partial class Module
             // Past the capacity the text moves to a heap block of the count rounded up to 15 mod 16,
             // plus the terminator; 20 characters give a capacity of 31 in 32 bytes.
             uint capacity = _Count | 15u;
-            sbyte* text = qx((std.d*)b, capacity + 1u);
+            sbyte* text = qx((std.CharAllocator*)b, capacity + 1u);
             if (16u <= (uint)(*(int*)((nint)b + 24L)))
             {
-                qe((std.d*)b, po(b), 0u);
+                qe((std.CharAllocator*)b, po(b), 0u);
             }
             *(int*)((nint)b + 4L) = (int)text;
             *(int*)((nint)b + 24L) = (int)capacity;
@@ -55,23 +55,23 @@ unsafe partial class Module
     }
 
     // The lists' "too long" errors: past max_size, count * 4 would wrap, so none of them returns.
-    public static void abb(std.bc* b) { ThrowLengthError(); }
+    public static void abb(std.GroupVector* b) { ThrowLengthError(); }
 
-    public static void abg(std.be* b) { ThrowLengthError(); }
+    public static void abg(std.MaterialVector* b) { ThrowLengthError(); }
 
-    public static void qu(std.p* b) { ThrowLengthError(); }
+    public static void qu(std.ModelGroupVector* b) { ThrowLengthError(); }
 
-    public static void tx(std.i* b) { ThrowLengthError(); }
+    public static void tx(std.GameFaceVector* b) { ThrowLengthError(); }
 
-    public static void ua(std.k* b) { ThrowLengthError(); }
+    public static void ua(std.GameVec3Vector* b) { ThrowLengthError(); }
 
-    public static void uz(std.aw* b) { ThrowLengthError(); }
+    public static void uz(std.ModelVector* b) { ThrowLengthError(); }
 
-    public static void auu(std.bu* b) { ThrowLengthError(); }
+    public static void auu(std.ObjectCastVector* b) { ThrowLengthError(); }
 
-    public static void ayg(std.bw* b) { ThrowLengthError(); }
+    public static void ayg(std.IconVector* b) { ThrowLengthError(); }
 
-    public static void bbh(std.bs* b) { ThrowLengthError(); }
+    public static void bbh(std.ObjectViewVector* b) { ThrowLengthError(); }
 
     public static void EventVectorLengthError(std.EventVector* ptr) { ThrowLengthError(); }
 

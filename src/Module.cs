@@ -68,11 +68,11 @@ internal partial class Module
     {
         // The text of this object is kept at offset 12, so the message pointer is read through the
         // same inline-or-heap rule as po.
-        return po((std.c*)((nint)b + 12L));
+        return po((std.basic_string*)((nint)b + 12L));
     }
 
     [SpecialName]
-    public static unsafe std.c* pa(std.c* __unnamed000, std.c* _Right)
+    public static unsafe std.basic_string* pa(std.basic_string* __unnamed000, std.basic_string* _Right)
     {
         *(int*)((nint)__unnamed000 + 24L) = 15;
         *(int*)((nint)__unnamed000 + 20L) = 0;
@@ -83,7 +83,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void pb(std.c* b)
+    public static unsafe void pb(std.basic_string* b)
     {
         // Only a capacity of 16 or more owns a heap block, so only then is the pointer at offset 4
         // freed; an inline buffer must never be passed to delete.
@@ -96,7 +96,7 @@ internal partial class Module
         *(sbyte*)((nint)b + 4L) = 0;
     }
 
-    public static unsafe uint pj(std.p* b)
+    public static unsafe uint pj(std.ModelGroupVector* b)
     {
         // Offset 4 is the first element, 8 the end of the used part and 12 the end of the block;
         // with 4-byte pointer slots the count is (end - first) >> 2, so 0x1000 to 0x1010 gives 4.
@@ -107,7 +107,7 @@ internal partial class Module
             0);
     }
 
-    public static unsafe sbyte* po(std.c* b)
+    public static unsafe sbyte* po(std.basic_string* b)
     {
         // Capacity at offset 24 picks where the text lives: 16 or more means offset 4 holds a heap
         // pointer, otherwise the characters sit inline from offset 4, so 15 characters plus the
@@ -116,19 +116,19 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.s* pp(std.s* __unnamed000, std.d* _Al)
+    public static unsafe std.StringVal* pp(std.StringVal* __unnamed000, std.CharAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.d* pq(std.d* __unnamed000, std.d* __unnamed001)
+    public static unsafe std.CharAllocator* pq(std.CharAllocator* __unnamed000, std.CharAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.p* pr(std.p* __unnamed000)
+    public static unsafe std.ModelGroupVector* pr(std.ModelGroupVector* __unnamed000)
     {
         *(int*)((nint)__unnamed000 + 4L) = 0;
         *(int*)((nint)__unnamed000 + 8L) = 0;
@@ -136,7 +136,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void ps(std.p* b)
+    public static unsafe void ps(std.ModelGroupVector* b)
     {
         // The block is freed only when one was allocated; all three pointers are then cleared so
         // that a second call does nothing.
@@ -150,43 +150,43 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.p.iterator* pu(std.p* b, std.p.iterator* f)
+    public static unsafe std.ModelGroupVector.iterator* pu(std.ModelGroupVector* b, std.ModelGroupVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
     [SpecialName]
-    public static unsafe std.p.iterator* px(std.p.iterator* __unnamed000)
+    public static unsafe std.ModelGroupVector.iterator* px(std.ModelGroupVector.iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel.CGroup** py(std.p.iterator* b)
+    public static unsafe C3DModel.CGroup** py(std.ModelGroupVector.iterator* b)
     {
         return (C3DModel.CGroup**)(*(int*)b);
     }
 
-    public static unsafe uint qb(std.c* b)
+    public static unsafe uint qb(std.basic_string* b)
     {
         // Offset 20 holds the length in characters, not counting the terminator.
         return (uint)(*(int*)((nint)b + 20L));
     }
 
-    public static unsafe sbyte* bea(std.c* b)
+    public static unsafe sbyte* bea(std.basic_string* b)
     {
         // Same inline-or-heap choice as po.
         return 16u <= (uint)(*(int*)((nint)b + 24L)) ? (sbyte*)(*(int*)((nint)b + 4L)) : (sbyte*)((nint)b + 4L);
     }
 
-    public static unsafe void qe(std.d* b, sbyte* _Ptr, uint __unnamed001)
+    public static unsafe void qe(std.CharAllocator* b, sbyte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool qg(std.p* b, uint _Capacity)
+    public static unsafe bool qg(std.ModelGroupVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -215,11 +215,11 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void qh(std.p* b, C3DModel.CGroup** _First, C3DModel.CGroup** _Last)
+    public static unsafe void qh(std.ModelGroupVector* b, C3DModel.CGroup** _First, C3DModel.CGroup** _Last)
     {
     }
 
-    public static unsafe void qi(std.p* b)
+    public static unsafe void qi(std.ModelGroupVector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -232,90 +232,90 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.ad* qj(std.ad* __unnamed000, std.aa* _Al)
+    public static unsafe std.ModelGroupVectorVal* qj(std.ModelGroupVectorVal* __unnamed000, std.ModelGroupAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.aa* qk(std.aa* __unnamed000)
+    public static unsafe std.ModelGroupAllocator* qk(std.ModelGroupAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.p.iterator* px(std.p.iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    public static unsafe std.ModelGroupVector.iterator* px(std.ModelGroupVector.iterator* __unnamed000, C3DModel.CGroup** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.p.iterator* ql(std.p.iterator* b, int _Off)
+    public static unsafe std.ModelGroupVector.iterator* ql(std.ModelGroupVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     [SpecialName]
-    public static unsafe std.p.const_iterator* qm(std.p.const_iterator* __unnamed000)
+    public static unsafe std.ModelGroupVector.const_iterator* qm(std.ModelGroupVector.const_iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel.CGroup** qn(std.p.const_iterator* b)
+    public static unsafe C3DModel.CGroup** qn(std.ModelGroupVector.const_iterator* b)
     {
         return (C3DModel.CGroup**)(*(int*)b);
     }
 
-    public static unsafe uint qo(std.c* b)
+    public static unsafe uint qo(std.basic_string* b)
     {
         // This count limit is fixed and does not depend on the object.
         return 4294967294u;
     }
 
     [SpecialName]
-    public static unsafe std.u* qq(std.u* __unnamed000, std.u* __unnamed001)
+    public static unsafe std.GameFaceAllocator* qq(std.GameFaceAllocator* __unnamed000, std.GameFaceAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.z* qr(std.z* __unnamed000, std.z* __unnamed001)
+    public static unsafe std.GameVec3Allocator* qr(std.GameVec3Allocator* __unnamed000, std.GameVec3Allocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe uint qs(std.p* b)
+    public static unsafe uint qs(std.ModelGroupVector* b)
     {
         return 1073741823u;
     }
 
     [SpecialName]
-    public static unsafe std.aa* qk(std.aa* __unnamed000, std.aa* __unnamed001)
+    public static unsafe std.ModelGroupAllocator* qk(std.ModelGroupAllocator* __unnamed000, std.ModelGroupAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe void qv(std.aa* b, C3DModel.CGroup** _Ptr, uint __unnamed001)
+    public static unsafe void qv(std.ModelGroupAllocator* b, C3DModel.CGroup** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe C3DModel.CGroup** qw(std.aa* b, uint _Count)
+    public static unsafe C3DModel.CGroup** qw(std.ModelGroupAllocator* b, uint _Count)
     {
         return (C3DModel.CGroup**)@new(_Count << 2);
     }
 
     [SpecialName]
-    public static unsafe std.p.const_iterator* qm(std.p.const_iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    public static unsafe std.ModelGroupVector.const_iterator* qm(std.ModelGroupVector.const_iterator* __unnamed000, C3DModel.CGroup** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.c* pa(std.c* __unnamed000, sbyte* _Ptr)
+    public static unsafe std.basic_string* pa(std.basic_string* __unnamed000, sbyte* _Ptr)
     {
         *(int*)((nint)__unnamed000 + 24L) = 15;
         *(int*)((nint)__unnamed000 + 20L) = 0;
@@ -327,48 +327,48 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe sbyte* qx(std.d* b, uint _Count)
+    public static unsafe sbyte* qx(std.CharAllocator* b, uint _Count)
     {
         return (sbyte*)@new(_Count);
     }
 
-    public static unsafe uint qy(std.d* b)
+    public static unsafe uint qy(std.CharAllocator* b)
     {
         return UInt32.MaxValue;
     }
 
-    public static unsafe uint qz(std.aa* b)
+    public static unsafe uint qz(std.ModelGroupAllocator* b)
     {
         return 1073741823u;
     }
 
-    public static unsafe std.c* pm(std.c* b, sbyte* _Ptr)
+    public static unsafe std.basic_string* pm(std.basic_string* b, sbyte* _Ptr)
     {
         var count = strlen(_Ptr);
         return pm(b, _Ptr, count);
     }
 
     [SpecialName]
-    public static unsafe std.d* pq(std.d* __unnamed000)
+    public static unsafe std.CharAllocator* pq(std.CharAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool ra(std.c* b, sbyte* _Ptr)
+    public static unsafe bool ra(std.basic_string* b, sbyte* _Ptr)
     {
         // Finds where the character data starts, at the heap pointer when capacity is 16 or more,
         // else the inline bytes, so _Ptr can be tested against it.
-        std.c* b2;
+        std.basic_string* b2;
         int num;
         if (16u <= (uint)(*(int*)((nint)b + 24L)))
         {
-            b2 = (std.c*)((nint)b + 4L);
+            b2 = (std.basic_string*)((nint)b + 4L);
             num = *(int*)b2;
         }
         else
         {
-            b2 = (std.c*)((nint)b + 4L);
+            b2 = (std.basic_string*)((nint)b + 4L);
             num = (int)b2;
         }
         // True only when _Ptr lies inside [start, start + length), as in start 1000, length 5:
@@ -385,7 +385,7 @@ internal partial class Module
         return false;
     }
 
-    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.aa* _Al)
+    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al)
     {
     }
 
@@ -412,11 +412,11 @@ internal partial class Module
         return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.aa* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void rg(C3DModel.CGroup** _First, uint _Count, C3DModel.CGroup** _Val, std.aa* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void rg(C3DModel.CGroup** _First, uint _Count, C3DModel.CGroup** _Val, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -441,7 +441,7 @@ internal partial class Module
         return (C3DModel.CGroup**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe C3DModel.CGroup** ri(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.aa* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe C3DModel.CGroup** ri(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
@@ -559,7 +559,7 @@ internal partial class Module
         sd((C3DModel.CGroup*)b);
     }
 
-    public static unsafe uint su(std.i* b)
+    public static unsafe uint su(std.GameFaceVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         return (uint)((num != 0) ? 
@@ -567,7 +567,7 @@ internal partial class Module
             0);
     }
 
-    public static unsafe void te(std.i* b)
+    public static unsafe void te(std.GameFaceVector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -579,18 +579,18 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.i.iterator* tf(std.i* b, std.i.iterator* f)
+    public static unsafe std.GameFaceVector.iterator* tf(std.GameFaceVector* b, std.GameFaceVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
-    public static unsafe CGameFace** ti(std.i.iterator* b)
+    public static unsafe CGameFace** ti(std.GameFaceVector.iterator* b)
     {
         return (CGameFace**)(*(int*)b);
     }
 
-    public static unsafe void tk(std.k* b)
+    public static unsafe void tk(std.GameVec3Vector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -603,7 +603,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool to(std.i* b, uint _Capacity)
+    public static unsafe bool to(std.GameFaceVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -631,7 +631,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void tp(std.i* b)
+    public static unsafe void tp(std.GameFaceVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -639,7 +639,7 @@ internal partial class Module
             var default2 = default(std._Scalar_ptr_iterator_tag);
             // The elements in [first, used end) are handed to ud before the block is freed, so the
             // block is still valid while they are handled.
-            ud((CGameFace**)num, (CGameFace**)(*(int*)((nint)b + 8L)), (std.u*)b, default2);
+            ud((CGameFace**)num, (CGameFace**)(*(int*)((nint)b + 8L)), (std.GameFaceAllocator*)b, default2);
             delete(*(int*)((nint)b + 4L));
         }
         *(int*)((nint)b + 4L) = 0;
@@ -648,25 +648,25 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.i.iterator* tq(std.i.iterator* __unnamed000, CGameFace** _Ptr)
+    public static unsafe std.GameFaceVector.iterator* tq(std.GameFaceVector.iterator* __unnamed000, CGameFace** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.i.iterator* tr(std.i.iterator* b, int _Off)
+    public static unsafe std.GameFaceVector.iterator* tr(std.GameFaceVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public static unsafe CGameFace** ts(std.i.const_iterator* b)
+    public static unsafe CGameFace** ts(std.GameFaceVector.const_iterator* b)
     {
         return (CGameFace**)(*(int*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool tu(std.k* b, uint _Capacity)
+    public static unsafe bool tu(std.GameVec3Vector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -691,7 +691,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void tv(std.k* b)
+    public static unsafe void tv(std.GameVec3Vector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -699,7 +699,7 @@ internal partial class Module
             var default2 = default(std._Scalar_ptr_iterator_tag);
             // The elements are passed to uf while the block is still allocated; the free comes
             // after.
-            uf((CGameVec3**)num, (CGameVec3**)(*(int*)((nint)b + 8L)), (std.z*)b, default2);
+            uf((CGameVec3**)num, (CGameVec3**)(*(int*)((nint)b + 8L)), (std.GameVec3Allocator*)b, default2);
             delete(*(int*)((nint)b + 4L));
         }
         *(int*)((nint)b + 4L) = 0;
@@ -708,7 +708,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.i.const_iterator* ty(std.i.const_iterator* __unnamed000, CGameFace** _Ptr)
+    public static unsafe std.GameFaceVector.const_iterator* ty(std.GameFaceVector.const_iterator* __unnamed000, CGameFace** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
@@ -726,11 +726,11 @@ internal partial class Module
         return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void ud(CGameFace** _First, CGameFace** _Last, std.u* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void ud(CGameFace** _First, CGameFace** _Last, std.GameFaceAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void ue(CGameFace** _First, uint _Count, CGameFace** _Val, std.u* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void ue(CGameFace** _First, uint _Count, CGameFace** _Val, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -745,11 +745,11 @@ internal partial class Module
         }
     }
 
-    public static unsafe void uf(CGameVec3** _First, CGameVec3** _Last, std.z* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void uf(CGameVec3** _First, CGameVec3** _Last, std.GameVec3Allocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void ug(CGameVec3** _First, uint _Count, CGameVec3** _Val, std.z* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void ug(CGameVec3** _First, uint _Count, CGameVec3** _Val, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -776,13 +776,13 @@ internal partial class Module
         return (CGameVec3**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe CGameFace** uj(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.u* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CGameFace** uj(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe CGameVec3** uk(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.z* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CGameVec3** uk(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
@@ -794,11 +794,11 @@ internal partial class Module
         return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ax* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void vc(C3DModel** _First, uint _Count, C3DModel** _Val, std.ax* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void vc(C3DModel** _First, uint _Count, C3DModel** _Val, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -819,7 +819,7 @@ internal partial class Module
         return (C3DModel**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe C3DModel** ve(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ax* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe C3DModel** ve(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
@@ -833,7 +833,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.aw* vp(std.aw* __unnamed000)
+    public static unsafe std.ModelVector* vp(std.ModelVector* __unnamed000)
     {
         *(int*)((nint)__unnamed000 + 4L) = 0;
         *(int*)((nint)__unnamed000 + 8L) = 0;
@@ -841,7 +841,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void vq(std.aw* b)
+    public static unsafe void vq(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -853,13 +853,13 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.aw.iterator* vr(std.aw* b, std.aw.iterator* f)
+    public static unsafe std.ModelVector.iterator* vr(std.ModelVector* b, std.ModelVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
-    public static unsafe uint vs(std.aw* b)
+    public static unsafe uint vs(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         return (uint)((num != 0) ? 
@@ -868,19 +868,19 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.aw.iterator* vt(std.aw.iterator* __unnamed000)
+    public static unsafe std.ModelVector.iterator* vt(std.ModelVector.iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel** vu(std.aw.iterator* b)
+    public static unsafe C3DModel** vu(std.ModelVector.iterator* b)
     {
         return (C3DModel**)(*(int*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool vw(std.aw* b, uint _Capacity)
+    public static unsafe bool vw(std.ModelVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -904,11 +904,11 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void vx(std.aw* b, C3DModel** _First, C3DModel** _Last)
+    public static unsafe void vx(std.ModelVector* b, C3DModel** _First, C3DModel** _Last)
     {
     }
 
-    public static unsafe void vy(std.aw* b)
+    public static unsafe void vy(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -921,76 +921,76 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.ay* vz(std.ay* __unnamed000, std.ax* _Al)
+    public static unsafe std.ModelVectorVal* vz(std.ModelVectorVal* __unnamed000, std.ModelAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ax* wa(std.ax* __unnamed000)
+    public static unsafe std.ModelAllocator* wa(std.ModelAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.aw.iterator* vt(std.aw.iterator* __unnamed000, C3DModel** _Ptr)
+    public static unsafe std.ModelVector.iterator* vt(std.ModelVector.iterator* __unnamed000, C3DModel** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.aw.iterator* wb(std.aw.iterator* b, int _Off)
+    public static unsafe std.ModelVector.iterator* wb(std.ModelVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     [SpecialName]
-    public static unsafe std.aw.const_iterator* wc(std.aw.const_iterator* __unnamed000)
+    public static unsafe std.ModelVector.const_iterator* wc(std.ModelVector.const_iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel** wd(std.aw.const_iterator* b)
+    public static unsafe C3DModel** wd(std.ModelVector.const_iterator* b)
     {
         return (C3DModel**)(*(int*)b);
     }
 
-    public static unsafe uint we(std.aw* b)
+    public static unsafe uint we(std.ModelVector* b)
     {
         return 1073741823u;
     }
 
     [SpecialName]
-    public static unsafe std.ax* wa(std.ax* __unnamed000, std.ax* __unnamed001)
+    public static unsafe std.ModelAllocator* wa(std.ModelAllocator* __unnamed000, std.ModelAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe void wf(std.ax* b, C3DModel** _Ptr, uint __unnamed001)
+    public static unsafe void wf(std.ModelAllocator* b, C3DModel** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe C3DModel** wg(std.ax* b, uint _Count)
+    public static unsafe C3DModel** wg(std.ModelAllocator* b, uint _Count)
     {
         return (C3DModel**)@new(_Count << 2);
     }
 
     [SpecialName]
-    public static unsafe std.aw.const_iterator* wc(std.aw.const_iterator* __unnamed000, C3DModel** _Ptr)
+    public static unsafe std.ModelVector.const_iterator* wc(std.ModelVector.const_iterator* __unnamed000, C3DModel** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe uint wh(std.ax* b)
+    public static unsafe uint wh(std.ModelAllocator* b)
     {
         return 1073741823u;
     }
 
-    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ax* _Al)
+    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al)
     {
     }
 

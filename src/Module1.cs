@@ -117,7 +117,7 @@ internal partial class Module
     /// Element count of the pointer list is (end - first) / 4, since each entry is a 4-byte
     /// pointer. An unallocated list, with first == 0, reports 0.
     /// </summary>
-    public unsafe static uint atw(bu* b)
+    public unsafe static uint atw(ObjectCastVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -127,7 +127,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static bu* aty(bu* b)
+    public unsafe static ObjectCastVector* aty(ObjectCastVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -139,7 +139,7 @@ internal partial class Module
     /// Frees the storage if any exists and resets all three pointers to null. This leaves the list
     /// empty and unallocated, so it can be freed again or reserved anew.
     /// </summary>
-    public unsafe static void atz(bu* b)
+    public unsafe static void atz(ObjectCastVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -152,19 +152,19 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static bu.iterator* aua(bu* b, bu.iterator* f)
+    public unsafe static ObjectCastVector.iterator* aua(ObjectCastVector* b, ObjectCastVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4);
         return f;
     }
 
-    public unsafe static bu.iterator* aud(bu.iterator* b)
+    public unsafe static ObjectCastVector.iterator* aud(ObjectCastVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectCast** aue(bu.iterator* b)
+    public unsafe static CObjectCast** aue(ObjectCastVector.iterator* b)
     {
         return *(CObjectCast***)b;
     }
@@ -172,7 +172,7 @@ internal partial class Module
     /// <summary>
     /// Capacity is (storage end - first) / 4. For example, 40 reserved bytes give 10.
     /// </summary>
-    public unsafe static uint aug(bu* b)
+    public unsafe static uint aug(ObjectCastVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -182,7 +182,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static bu.iterator* auh(bu* b, bu.iterator* f)
+    public unsafe static ObjectCastVector.iterator* auh(ObjectCastVector* b, ObjectCastVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 8);
         return f;
@@ -193,7 +193,7 @@ internal partial class Module
     /// capacity of 0 returns false and leaves all three pointers null.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool auj(bu* b, uint _Capacity)
+    public unsafe static bool auj(ObjectCastVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -220,11 +220,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void auk(bu* b, CObjectCast** _First, CObjectCast** _Last)
+    public unsafe static void auk(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last)
     {
     }
 
-    public unsafe static void aul(bu* b)
+    public unsafe static void aul(ObjectCastVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -241,24 +241,24 @@ internal partial class Module
     /// Fills _Count slots starting at _Ptr with *_Val. Returns the slot just past the last one
     /// written.
     /// </summary>
-    public unsafe static CObjectCast** aum(bu* b, CObjectCast** _Ptr, uint _Count, CObjectCast** _Val)
+    public unsafe static CObjectCast** aum(ObjectCastVector* b, CObjectCast** _Ptr, uint _Count, CObjectCast** _Val)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        avi(_Ptr, _Count, _Val, (cf*)b, tag);
+        avi(_Ptr, _Count, _Val, (ObjectCastAllocator*)b, tag);
         return (CObjectCast**)((int)(_Count * 4) + (nint)_Ptr);
     }
 
-    public unsafe static cy* aun(cy* b, cf* _Al)
+    public unsafe static ObjectCastVectorVal* aun(ObjectCastVectorVal* b, ObjectCastAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static cf* auo(cf* b)
+    public unsafe static ObjectCastAllocator* auo(ObjectCastAllocator* b)
     {
         return b;
     }
 
-    public unsafe static bu.iterator* aud(bu.iterator* b, CObjectCast** _Ptr)
+    public unsafe static ObjectCastVector.iterator* aud(ObjectCastVector.iterator* b, CObjectCast** _Ptr)
     {
         *(CObjectCast***)b = _Ptr;
         return b;
@@ -268,50 +268,50 @@ internal partial class Module
     /// Moves the iterator by _Off elements, which is _Off * 4 bytes. A negative _Off moves it
     /// backwards.
     /// </summary>
-    public unsafe static bu.iterator* aup(bu.iterator* b, int _Off)
+    public unsafe static ObjectCastVector.iterator* aup(ObjectCastVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public unsafe static bu.const_iterator* auq(bu.const_iterator* b)
+    public unsafe static ObjectCastVector.const_iterator* auq(ObjectCastVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectCast** aur(bu.const_iterator* b)
+    public unsafe static CObjectCast** aur(ObjectCastVector.const_iterator* b)
     {
         return *(CObjectCast***)b;
     }
 
-    public unsafe static uint aus(bu* b)
+    public unsafe static uint aus(ObjectCastVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static cf* auo(cf* b, cf* __unnamed000)
+    public unsafe static ObjectCastAllocator* auo(ObjectCastAllocator* b, ObjectCastAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void auv(cf* b, CObjectCast** _Ptr, uint __unnamed001)
+    public unsafe static void auv(ObjectCastAllocator* b, CObjectCast** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CObjectCast** auw(cf* b, uint _Count)
+    public unsafe static CObjectCast** auw(ObjectCastAllocator* b, uint _Count)
     {
         return (CObjectCast**)@new(_Count << 2);
     }
 
-    public unsafe static bu.const_iterator* auq(bu.const_iterator* b, CObjectCast** _Ptr)
+    public unsafe static ObjectCastVector.const_iterator* auq(ObjectCastVector.const_iterator* b, CObjectCast** _Ptr)
     {
         *(CObjectCast***)b = _Ptr;
         return b;
     }
 
-    public unsafe static uint auy(cf* b)
+    public unsafe static uint auy(ObjectCastAllocator* b)
     {
         return 1073741823u;
     }
@@ -319,25 +319,25 @@ internal partial class Module
     /// <summary>
     /// Gives the distance between two iterators in elements, not bytes.
     /// </summary>
-    public unsafe static int auz(bu.const_iterator* b, bu.const_iterator* _Right)
+    public unsafe static int auz(ObjectCastVector.const_iterator* b, ObjectCastVector.const_iterator* _Right)
     {
         return (*(int*)b - *(int*)_Right) >> 2;
     }
 
-    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, cf* _Al)
+    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al)
     {
     }
 
-    public unsafe static void avb(CObjectCast** _First, uint _Count, CObjectCast** _Val, cf* _Al)
+    public unsafe static void avb(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
         avi(_First, _Count, _Val, _Al, tag);
     }
 
-    public unsafe static CObjectCast** avc(bu* b, CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Ptr)
+    public unsafe static CObjectCast** avc(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Ptr)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return avm(_First, _Last, _Ptr, (cf*)b, tag);
+        return avm(_First, _Last, _Ptr, (ObjectCastAllocator*)b, tag);
     }
 
     /// <summary>
@@ -383,11 +383,11 @@ internal partial class Module
         return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
-    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, cf* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public unsafe static void avi(CObjectCast** _First, uint _Count, CObjectCast** _Val, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static void avi(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num;
         CObjectCast** ptr = _First;
@@ -404,7 +404,7 @@ internal partial class Module
         }
     }
 
-    public unsafe static CObjectCast** avj(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, cf* _Al)
+    public unsafe static CObjectCast** avj(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
         return avm(_First, _Last, _Dest, _Al, tag);
@@ -438,7 +438,7 @@ internal partial class Module
     /// <summary>
     /// Forward copy like avh. It returns the end of the written range, so calls can be chained.
     /// </summary>
-    public unsafe static CObjectCast** avm(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, cf* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static CObjectCast** avm(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
@@ -587,7 +587,7 @@ internal partial class Module
         *(int*)((nint)b + 96) = iY;
     }
 
-    public unsafe static bw* axu(bw* b)
+    public unsafe static IconVector* axu(IconVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -595,7 +595,7 @@ internal partial class Module
         return b;
     }
 
-    public unsafe static void axv(bw* b)
+    public unsafe static void axv(IconVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -608,7 +608,7 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static bw.iterator* ahe(bw.iterator* b)
+    public unsafe static IconVector.iterator* ahe(IconVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
@@ -618,7 +618,7 @@ internal partial class Module
     /// Reserves an icon list following the same rules as auj. Over 1073741823 entries goes to ayg.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool axz(bw* b, uint _Capacity)
+    public unsafe static bool axz(IconVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -641,11 +641,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void aya(bw* b, CIcon** _First, CIcon** _Last)
+    public unsafe static void aya(IconVector* b, CIcon** _First, CIcon** _Last)
     {
     }
 
-    public unsafe static void ayb(bw* b)
+    public unsafe static void ayb(IconVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -658,48 +658,48 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static dd* ayc(dd* b, cg* _Al)
+    public unsafe static IconVectorVal* ayc(IconVectorVal* b, IconAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static cg* ayd(cg* b)
+    public unsafe static IconAllocator* ayd(IconAllocator* b)
     {
         return b;
     }
 
-    public unsafe static bw.const_iterator* ahh(bw.const_iterator* b)
+    public unsafe static IconVector.const_iterator* ahh(IconVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static uint aye(bw* b)
+    public unsafe static uint aye(IconVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static cg* ayd(cg* b, cg* __unnamed000)
+    public unsafe static IconAllocator* ayd(IconAllocator* b, IconAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void ayh(cg* b, CIcon** _Ptr, uint __unnamed001)
+    public unsafe static void ayh(IconAllocator* b, CIcon** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CIcon** ayi(cg* b, uint _Count)
+    public unsafe static CIcon** ayi(IconAllocator* b, uint _Count)
     {
         return (CIcon**)@new(_Count << 2);
     }
 
-    public unsafe static uint ayj(cg* b)
+    public unsafe static uint ayj(IconAllocator* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static void ayk(CIcon** _First, CIcon** _Last, cg* _Al)
+    public unsafe static void ayk(CIcon** _First, CIcon** _Last, IconAllocator* _Al)
     {
     }
 
@@ -720,11 +720,11 @@ internal partial class Module
         return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
-    public unsafe static void ayk(CIcon** _First, CIcon** _Last, cg* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static void ayk(CIcon** _First, CIcon** _Last, IconAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public unsafe static void ayo(CIcon** _First, uint _Count, CIcon** _Val, cg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static void ayo(CIcon** _First, uint _Count, CIcon** _Val, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num;
         CIcon** ptr = _First;
@@ -750,7 +750,7 @@ internal partial class Module
         return (CIcon**)memmove((void*)((nint)_Dest - (int)num), (void*)_First, num);
     }
 
-    public unsafe static CIcon** ayq(CIcon** _First, CIcon** _Last, CIcon** _Dest, cg* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static CIcon** ayq(CIcon** _First, CIcon** _Last, CIcon** _Dest, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
@@ -897,7 +897,7 @@ internal partial class Module
     /// <summary>
     /// Same size rule as atw, for the view list: (end - first) / 4, and 0 when unallocated.
     /// </summary>
-    public unsafe static uint baj(bs* b)
+    public unsafe static uint baj(ObjectViewVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -907,7 +907,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static bs* bal(bs* b)
+    public unsafe static ObjectViewVector* bal(ObjectViewVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -915,7 +915,7 @@ internal partial class Module
         return b;
     }
 
-    public unsafe static void bam(bs* b)
+    public unsafe static void bam(ObjectViewVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -928,19 +928,19 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static bs.iterator* ban(bs* b, bs.iterator* f)
+    public unsafe static ObjectViewVector.iterator* ban(ObjectViewVector* b, ObjectViewVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4);
         return f;
     }
 
-    public unsafe static bs.iterator* baq(bs.iterator* b)
+    public unsafe static ObjectViewVector.iterator* baq(ObjectViewVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectView** bar(bs.iterator* b)
+    public unsafe static CObjectView** bar(ObjectViewVector.iterator* b)
     {
         return *(CObjectView***)b;
     }
@@ -948,7 +948,7 @@ internal partial class Module
     /// <summary>
     /// Capacity of the view list, computed as in aug.
     /// </summary>
-    public unsafe static uint bat(bs* b)
+    public unsafe static uint bat(ObjectViewVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -958,7 +958,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static bs.iterator* bau(bs* b, bs.iterator* f)
+    public unsafe static ObjectViewVector.iterator* bau(ObjectViewVector* b, ObjectViewVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 8);
         return f;
@@ -969,7 +969,7 @@ internal partial class Module
     /// null pointers, and over 1073741823 entries goes to bbh.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool baw(bs* b, uint _Capacity)
+    public unsafe static bool baw(ObjectViewVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -992,11 +992,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void bax(bs* b, CObjectView** _First, CObjectView** _Last)
+    public unsafe static void bax(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last)
     {
     }
 
-    public unsafe static void bay(bs* b)
+    public unsafe static void bay(ObjectViewVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -1012,95 +1012,95 @@ internal partial class Module
     /// <summary>
     /// Fills _Count view slots from _Ptr with *_Val and returns the slot just past the last one.
     /// </summary>
-    public unsafe static CObjectView** baz(bs* b, CObjectView** _Ptr, uint _Count, CObjectView** _Val)
+    public unsafe static CObjectView** baz(ObjectViewVector* b, CObjectView** _Ptr, uint _Count, CObjectView** _Val)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        bbv(_Ptr, _Count, _Val, (ce*)b, tag);
+        bbv(_Ptr, _Count, _Val, (ObjectViewAllocator*)b, tag);
         return (CObjectView**)((int)(_Count * 4) + (nint)_Ptr);
     }
 
-    public unsafe static di* bba(di* b, ce* _Al)
+    public unsafe static ObjectViewVectorVal* bba(ObjectViewVectorVal* b, ObjectViewAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static ce* bbb(ce* b)
+    public unsafe static ObjectViewAllocator* bbb(ObjectViewAllocator* b)
     {
         return b;
     }
 
-    public unsafe static bs.iterator* baq(bs.iterator* b, CObjectView** _Ptr)
+    public unsafe static ObjectViewVector.iterator* baq(ObjectViewVector.iterator* b, CObjectView** _Ptr)
     {
         *(CObjectView***)b = _Ptr;
         return b;
     }
 
-    public unsafe static bs.iterator* bbc(bs.iterator* b, int _Off)
+    public unsafe static ObjectViewVector.iterator* bbc(ObjectViewVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public unsafe static bs.const_iterator* bbd(bs.const_iterator* b)
+    public unsafe static ObjectViewVector.const_iterator* bbd(ObjectViewVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectView** bbe(bs.const_iterator* b)
+    public unsafe static CObjectView** bbe(ObjectViewVector.const_iterator* b)
     {
         return *(CObjectView***)b;
     }
 
-    public unsafe static uint bbf(bs* b)
+    public unsafe static uint bbf(ObjectViewVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static ce* bbb(ce* b, ce* __unnamed000)
+    public unsafe static ObjectViewAllocator* bbb(ObjectViewAllocator* b, ObjectViewAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void bbi(ce* b, CObjectView** _Ptr, uint __unnamed001)
+    public unsafe static void bbi(ObjectViewAllocator* b, CObjectView** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CObjectView** bbj(ce* b, uint _Count)
+    public unsafe static CObjectView** bbj(ObjectViewAllocator* b, uint _Count)
     {
         return (CObjectView**)@new(_Count << 2);
     }
 
-    public unsafe static bs.const_iterator* bbd(bs.const_iterator* b, CObjectView** _Ptr)
+    public unsafe static ObjectViewVector.const_iterator* bbd(ObjectViewVector.const_iterator* b, CObjectView** _Ptr)
     {
         *(CObjectView***)b = _Ptr;
         return b;
     }
 
-    public unsafe static uint bbl(ce* b)
+    public unsafe static uint bbl(ObjectViewAllocator* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static int bbm(bs.const_iterator* b, bs.const_iterator* _Right)
+    public unsafe static int bbm(ObjectViewVector.const_iterator* b, ObjectViewVector.const_iterator* _Right)
     {
         return (*(int*)b - *(int*)_Right) >> 2;
     }
 
-    public unsafe static void bbn(CObjectView** _First, CObjectView** _Last, ce* _Al)
+    public unsafe static void bbn(CObjectView** _First, CObjectView** _Last, ObjectViewAllocator* _Al)
     {
     }
 
-    public unsafe static void bbo(CObjectView** _First, uint _Count, CObjectView** _Val, ce* _Al)
+    public unsafe static void bbo(CObjectView** _First, uint _Count, CObjectView** _Val, ObjectViewAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
         bbv(_First, _Count, _Val, _Al, tag);
     }
 
-    public unsafe static CObjectView** bbp(bs* b, CObjectView** _First, CObjectView** _Last, CObjectView** _Ptr)
+    public unsafe static CObjectView** bbp(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last, CObjectView** _Ptr)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return bbz(_First, _Last, _Ptr, (ce*)b, tag);
+        return bbz(_First, _Last, _Ptr, (ObjectViewAllocator*)b, tag);
     }
 }

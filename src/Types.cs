@@ -75,48 +75,47 @@ namespace std
     internal struct _Scalar_ptr_iterator_tag { }
     internal struct logic_error { }
     internal struct a { }
-    internal struct aa { }
-    internal struct ad { }
-    internal struct aw { internal struct iterator { } internal struct const_iterator { } }
-    internal struct ax { }
-    internal struct ay { }
-    internal struct bc { internal struct iterator { } internal struct const_iterator { } }
-    internal struct be { internal struct iterator { } internal struct const_iterator { } }
-    internal struct bf { }
-    internal struct bg { }
-    internal struct bh { }
-    internal struct bi { }
-    internal struct bs { internal struct iterator { } internal struct const_iterator { } }
-    internal struct bu { internal struct iterator { } internal struct const_iterator { } }
-    internal struct bw { internal struct iterator { } internal struct const_iterator { } }
-    internal struct c { }
-    internal struct ce { }
-    internal struct cf { }
-    internal struct cg { }
-    internal struct cy { }
-    internal struct d { }
-    internal struct dd { }
-    internal struct di { }
-    internal struct i { internal struct iterator { } internal struct const_iterator { } }
-    internal struct k { }
-    internal struct p { internal struct iterator { } internal struct const_iterator { } }
-    internal struct s { }
-    internal struct u { }
-    internal struct z { }
     internal struct BlockGroupAllocator { }
     internal struct BlockGroupVector { internal struct iterator { } internal struct const_iterator { } }
     internal struct BlockGroupVectorVal { }
+    internal struct CharAllocator { }
     internal struct EventAllocator { }
     internal struct EventConstIterator { }
     internal struct EventIterator { }
     internal struct EventList { }
     internal struct EventVector { internal struct iterator { } internal struct const_iterator { } }
     internal struct EventVectorVal { }
+    internal struct GameFaceAllocator { }
+    internal struct GameFaceVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct GameVec3Allocator { }
+    internal struct GameVec3Vector { }
+    internal struct GroupAllocator { }
+    internal struct GroupVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct GroupVectorVal { }
+    internal struct IconAllocator { }
     internal struct IconVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct IconVectorVal { }
+    internal struct MaterialAllocator { }
+    internal struct MaterialVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct MaterialVectorVal { }
+    internal struct ModelAllocator { }
+    internal struct ModelGroupAllocator { }
+    internal struct ModelGroupVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct ModelGroupVectorVal { }
+    internal struct ModelVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct ModelVectorVal { }
     internal struct ObjectBlockAllocator { }
     internal struct ObjectBlockVector { internal struct iterator { } internal struct const_iterator { } }
     internal struct ObjectBlockVectorVal { }
+    internal struct ObjectCastAllocator { }
+    internal struct ObjectCastVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct ObjectCastVectorVal { }
     internal struct ObjectShapeAllocator { }
     internal struct ObjectShapeVector { internal struct iterator { } internal struct const_iterator { } }
     internal struct ObjectShapeVectorVal { }
+    internal struct ObjectViewAllocator { }
+    internal struct ObjectViewVector { internal struct iterator { } internal struct const_iterator { } }
+    internal struct ObjectViewVectorVal { }
+    internal struct StringVal { }
+    internal struct basic_string { }
 }

@@ -10,7 +10,7 @@ public unsafe class ListTests
     [Fact]
     public void ViewListIsBoughtFilledWalkedCopiedAndTidied()
     {
-        var list = Module.bal(New<bs>(16));
+        var list = Module.bal(New<ObjectViewVector>(16));
         Assert.True(Module.baw(list, 4));
         Assert.Equal(4u, Module.bat(list));
         var first = (CObjectView**)*(int*)((byte*)list + 4);
@@ -24,7 +24,7 @@ public unsafe class ListTests
         Assert.Equal(3u, Module.baj(list));
         Assert.Equal(99, Slot(first, 3));
 
-        var it = New<bs.iterator>(8);
+        var it = New<ObjectViewVector.iterator>(8);
         Module.ban(list, it);
         Module.bbc(it, 2);
         Assert.Equal(0x1234, *(int*)Module.bar(it));
@@ -48,23 +48,23 @@ public unsafe class ListTests
     [Fact]
     public void ListsPastTheirMaximumThrow()
     {
-        Assert.Throws<InvalidOperationException>(() => Module.baw(New<bs>(16), 0x40000000));
+        Assert.Throws<InvalidOperationException>(() => Module.baw(New<ObjectViewVector>(16), 0x40000000));
         Assert.Throws<InvalidOperationException>(() => Module.EventVectorBuy(New<std.EventVector>(16), 0x40000000));
     }
 
     [Fact]
     public void StringsKeepShortTextInlineAndLongTextOnTheHeap()
     {
-        var s = Module.pa(New<c>(28), Text("short"));
+        var s = Module.pa(New<basic_string>(28), Text("short"));
         Assert.Equal("short", Read(Module.po(s)));
         Assert.True(Module.po(s) == (sbyte*)((byte*)s + 4));
 
-        var longer = Module.pa(New<c>(28), Text("twenty characters ok"));
+        var longer = Module.pa(New<basic_string>(28), Text("twenty characters ok"));
         Assert.Equal(20u, Module.qb(longer));
         Assert.Equal(31, *(int*)((byte*)longer + 24));
         Assert.Equal("twenty characters ok", Read(Module.bea(longer)));
 
-        var copy = Module.pa(New<c>(28), longer);
+        var copy = Module.pa(New<basic_string>(28), longer);
         Assert.Equal("twenty characters ok", Read(Module.po(copy)));
         Assert.False(Module.po(copy) == Module.po(longer));
 
