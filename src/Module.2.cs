@@ -34,7 +34,7 @@ unsafe partial class Module
         uint nextVertex = (uint)*link;
         if (nextVertex != 0u)
         {
-            Module.bdx((void*)nextVertex);
+            Module.delete_array((void*)nextVertex);
             *link = 0;
         }
     }
@@ -333,9 +333,9 @@ unsafe partial class Module
     // CMaterial deleting destructor
     public static void* DeleteMaterial(CMaterial* b, uint f)
     {
-        // Bit 0 of f decides whether the memory itself is released after ws runs. When it is set,
-        // the returned pointer is already freed and must not be dereferenced.
-        ws(b);
+        // Bit 0 of f decides whether the memory itself is released after DestroyMaterial runs. When
+        // it is set, the returned pointer is already freed and must not be dereferenced.
+        DestroyMaterial(b);
         if ((f & 1) != 0)
             delete((void*)b);
 
@@ -357,13 +357,13 @@ unsafe partial class Module
         uint textureId = (uint)fields[5];
         if (textureId != 0)
         {
-            Module.bdx((void*)textureId);
+            Module.delete_array((void*)textureId);
         }
 
         uint alphaTex = (uint)fields[2];
         if (alphaTex != 0)
         {
-            Module.bdx((void*)alphaTex);
+            Module.delete_array((void*)alphaTex);
         }
 
         if (fields[1] == 1)
@@ -371,7 +371,7 @@ unsafe partial class Module
             uint colorData = (uint)fields[7];
             if (colorData != 0)
             {
-                Module.bdx((void*)colorData);
+                Module.delete_array((void*)colorData);
             }
         }
 
@@ -380,20 +380,20 @@ unsafe partial class Module
             uint pixelBuffer = (uint)fields[3];
             if (pixelBuffer != 0)
             {
-                Module.bdx((void*)pixelBuffer);
+                Module.delete_array((void*)pixelBuffer);
             }
         }
 
         uint zBufferArray = (uint)fields[6];
         if (zBufferArray != 0)
         {
-            Module.bdx((void*)zBufferArray);
+            Module.delete_array((void*)zBufferArray);
         }
 
         if (fields[1] == 0)
         {
-            // These two buffers go through delete rather than bdx, so they must have come from the
-            // matching allocator.
+            // These two buffers go through delete rather than delete_array, so they must have come
+            // from the matching allocator.
             uint bitmapPtr = (uint)fields[8];
             if (bitmapPtr != 0)
             {
@@ -555,10 +555,10 @@ unsafe partial class Module
             return false;
         }
         // 1073741823 is the largest count whose byte size (count * 4) still fits in 32 bits.
-        // Larger requests go to abb before the multiply.
+        // Larger requests go to GroupVectorLengthError before the multiply.
         if (1073741823u < _Capacity)
         {
-            abb(b);
+            GroupVectorLengthError(b);
         }
         uint byteCount = _Capacity * 4u;
         int first = (int)@new(byteCount);
@@ -692,7 +692,7 @@ unsafe partial class Module
         // allocation.
         if (1073741823u < _Capacity)
         {
-            abg(b);
+            MaterialVectorLengthError(b);
         }
         uint byteCount = _Capacity * 4u;
         int first = (int)@new(byteCount);

@@ -79,11 +79,11 @@ internal partial class Module
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bdx(void* p0);
+    public static extern unsafe void delete_array(void* p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void bdx(uint p0);
+    public static extern void delete_array(uint p0);
 
     [DllImport("msvcrt", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi)]
     [SuppressUnmanagedCodeSecurity]
@@ -189,13 +189,13 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int PeekMessageA(tagMSG* p0, HWND__* p1, uint p2, uint p3, uint p4);
 
-    public static uint nu;
+    public static uint frameTimeGuard;
 
-    public static uint ns;
+    public static uint frameTimeNow;
 
-    public static uint nr;
+    public static uint frameTimeLast;
 
-    public static unsafe void bbq(CObjectView** _First, CObjectView** _Last, CObjectView** _Val)
+    public static unsafe void Fill(CObjectView** _First, CObjectView** _Last, CObjectView** _Val)
     {
         if (_First == _Last)
         {
@@ -210,25 +210,25 @@ internal partial class Module
         while (_Dest != _Last);
     }
 
-    public static unsafe CObjectView** bbr(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest)
+    public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest)
     {
         std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
-        return (bbx(_First, _Last, _Dest, _Ptag));
+        return (MoveBackward(_First, _Last, _Dest, _Ptag));
     }
 
-    public static unsafe CObjectView** bbs(uint _Count, CObjectView** __unnamed001)
+    public static unsafe CObjectView** Allocate(uint _Count, CObjectView** __unnamed001)
     {
         // The count is elements, not bytes; each element takes 4 bytes.
         return ((CObjectView**)@new(_Count * 4));
     }
 
-    public static unsafe std._Scalar_ptr_iterator_tag bbt(CObjectView** __unnamed000, CObjectView** __unnamed001)
+    public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(CObjectView** __unnamed000, CObjectView** __unnamed001)
     {
         std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
         return result;
     }
 
-    public static unsafe CObjectView** bbu(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CObjectView** Move(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         // The byte count is the element count times 4, because pointers are 4 bytes on this 32-bit
         // layout; for example 12 bytes apart gives 3 elements and 12 bytes.
@@ -237,11 +237,11 @@ internal partial class Module
         return ((CObjectView**)((int)_Dest + _Count));
     }
 
-    public static unsafe void bbn(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void bbv(CObjectView** _First, uint _Count, CObjectView** _Val, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(CObjectView** _First, uint _Count, CObjectView** _Val, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         // A zero count leaves the destination untouched.
         if (0U >= _Count)
@@ -259,13 +259,13 @@ internal partial class Module
         while (0U < _Ucount);
     }
 
-    public static unsafe CObjectView** bbw(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al)
+    public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
-        return (bbz(_First, _Last, _Dest, _Al, _Ptag));
+        return (UninitializedMove(_First, _Last, _Dest, _Al, _Ptag));
     }
 
-    public static unsafe CObjectView** bbx(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         // This copies backward: the destination is the end of the target range, so the result is
@@ -275,7 +275,7 @@ internal partial class Module
         return (_Dest);
     }
 
-    public static unsafe void bby(CObjectView** _First, uint _Count, CObjectView** _Val)
+    public static unsafe void FillN(CObjectView** _First, uint _Count, CObjectView** _Val)
     {
         if (0U >= _Count)
         {
@@ -291,7 +291,7 @@ internal partial class Module
         while (0U < _Ucount);
     }
 
-    public static unsafe CObjectView** bbz(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         memmove((void*)_Dest, (void*)_First, _Count);
@@ -300,19 +300,19 @@ internal partial class Module
 
     #region Functions
     [SpecialName]
-    public static unsafe CDisplay* bca(CDisplay* _this)
+    public static unsafe CDisplay* DisplayConstruct(CDisplay* _this)
     {
         CDisplay* _this2;
         _this2 = _this;
         return _this2;
     }
 
-    public static unsafe void bcb(CDisplay* _this)
+    public static unsafe void DisplayDestroy(CDisplay* _this)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bcc(CDisplay* _this)
+    public static unsafe bool DisplayCreate(CDisplay* _this)
     {
         CDisplay* _this2;
         _this2 = _this;
@@ -334,7 +334,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void bcd(CDisplay* _this)
+    public static unsafe void DisplayChange(CDisplay* _this)
     {
         _devicemodeA* v8;
         v8 = (_devicemodeA*)_this;
@@ -344,7 +344,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bck(CFace* _this)
+    public static unsafe bool FaceCreate(CFace* _this)
     {
         CFace* _this2;
         CFace* pTmp8;
@@ -367,13 +367,13 @@ internal partial class Module
         while (0U < _Count);
         pTmp8 = (CFace*)((int)_this2 + 4);
         // The three calls run in order on the embedded object at offset 4.
-        rp((CGameFace*)pTmp8);
-        rq((CGameFace*)pTmp8);
-        rr((CGameFace*)pTmp8);
+        GameFaceComputeNormal((CGameFace*)pTmp8);
+        GameFaceNormalize((CGameFace*)pTmp8);
+        GameFaceComputeDistance((CGameFace*)pTmp8);
         return true;
     }
 
-    public static unsafe void bcl(CFace* _this)
+    public static unsafe void FaceRelease(CFace* _this)
     {
     }
 
@@ -381,7 +381,7 @@ internal partial class Module
     {
     }
 
-    public static unsafe int bcs(CFile* _this, sbyte* pData)
+    public static unsafe int FileWrite(CFile* _this, sbyte* pData)
     {
         uint v3;
         v3 = strlen((sbyte*)pData);
@@ -391,7 +391,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CResourceManager* bct(CResourceManager* _this)
+    public static unsafe CResourceManager* ResourceManagerConstruct(CResourceManager* _this)
     {
         CResourceManager* _this2;
         _this2 = _this;
@@ -444,12 +444,12 @@ internal partial class Module
         return _this2;
     }
 
-    public static unsafe void bcu(CResourceManager* _this)
+    public static unsafe void ResourceManagerDestroy(CResourceManager* _this)
     {
-        bcw(_this);
+        ResourceManagerRelease(_this);
     }
 
-    public static unsafe void* bcx(CDisplay* _this, uint _Flags)
+    public static unsafe void* DisplayDelete(CDisplay* _this, uint _Flags)
     {
         CDisplay* _this2;
         _this2 = _this;
@@ -462,31 +462,31 @@ internal partial class Module
         return _this2;
     }
 
-    public static unsafe void bcy(CResourceManager* _this)
+    public static unsafe void ResourceManagerUpdate(CResourceManager* _this)
     {
-        afc(*(int*)((int)_this + 24), *(int*)((int)_this + 104));
+        EventManagerUpdate(*(int*)((int)_this + 24), *(int*)((int)_this + 104));
     }
 
-    public static unsafe void bcz(CResourceManager* _this)
+    public static unsafe void ResourceManagerRender(CResourceManager* _this)
     {
-        afd(*(int*)((int)_this + 24));
+        EventManagerRender(*(int*)((int)_this + 24));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bdc(CWindow* _this)
+    public static unsafe bool WindowCreate(CWindow* _this)
     {
         return true;
     }
 
-    public static unsafe void bdd(CWindow* _this)
+    public static unsafe void WindowRelease(CWindow* _this)
     {
     }
 
-    public static unsafe void bde(CWindow* _this)
+    public static unsafe void WindowIdle(CWindow* _this)
     {
     }
 
-    public static unsafe int bdl(CWindow* _this, HWND__* hWnd, uint uMsg, uint wParam, int lParam)
+    public static unsafe int WindowProc(CWindow* _this, HWND__* hWnd, uint uMsg, uint wParam, int lParam)
     {
         switch (uMsg)
         {
@@ -496,8 +496,8 @@ internal partial class Module
             PostQuitMessage(0);
             break;
         case 6U:
-            // Message 6 is WM_ACTIVATE: a nonzero wParam means the window is active, and zero
-            // means it is inactive. The flag at offset 1044 gates frame updates in bdt.
+            // Message 6 is WM_ACTIVATE: a nonzero wParam means the window is active, and zero means
+            // it is inactive. The flag at offset 1044 gates frame updates in WindowApplicationIdle.
             if (wParam != 0U)
             {
                 *((sbyte*)((int)_this + 1044)) = 1;
@@ -514,19 +514,19 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bdm(CWindow* _this)
+    public static unsafe bool WindowIsActive(CWindow* _this)
     {
         return (*((sbyte*)((int)_this + 1044)) != 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bdq(CWindowApplication* _this)
+    public static unsafe bool WindowApplicationCreate(CWindowApplication* _this)
     {
         CWindowApplication* _this2;
         CResourceManager* pv4;
         _this2 = _this;
         // The window DC is stored before it is checked, so field 1052 holds 0 when the call fails,
-        // and bdr later releases whatever is stored there.
+        // and WindowApplicationRelease later releases whatever is stored there.
         int pTmp6 = (int)GetDC(*((HWND__**)((int)_this2 + 4)));
         *((int*)((int)_this2 + 1052)) = pTmp6;
         if (pTmp6 == 0)
@@ -534,13 +534,13 @@ internal partial class Module
             return false;
         }
         bool _Execute = false;
-        // The 116-byte allocation must cover bct's writes, which reach offset 112.
+        // The 116-byte allocation must cover ResourceManagerConstruct's writes, which reach offset 112.
         CResourceManager* pTmp7 = (CResourceManager*)@new(116U);
         try
         {
             if (pTmp7 != null)
             {
-                pv4 = bct(pTmp7);
+                pv4 = ResourceManagerConstruct(pTmp7);
                 _Execute = true;
             }
             else
@@ -564,8 +564,8 @@ internal partial class Module
             return false;
         }
         // The resource manager gets the window DC and the values at offsets 1036 and 1040. On
-        // failure it stays in field 1048, and bdr frees it.
-        if (!bcv((CResourceManager*)pv4, (CWindow*)_this2, *((int*)((int)_this2 + 1052)), *((int*)((int)_this2 + 1036)), *((int*)((int)_this2 + 1040))))
+        // failure it stays in field 1048, and WindowApplicationRelease frees it.
+        if (!ResourceManagerCreate((CResourceManager*)pv4, (CWindow*)_this2, *((int*)((int)_this2 + 1052)), *((int*)((int)_this2 + 1036)), *((int*)((int)_this2 + 1040))))
         {
             return false;
         }
@@ -573,7 +573,7 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void bdr(CWindowApplication* _this)
+    public static unsafe void WindowApplicationRelease(CWindowApplication* _this)
     {
         CWindowApplication* _this2;
         _this2 = _this;
@@ -583,20 +583,20 @@ internal partial class Module
         if (pTmp6 != null)
         {
             void* pTmp9 = (void*)pTmp6;
-            bcu((CResourceManager*)pTmp9);
+            ResourceManagerDestroy((CResourceManager*)pTmp9);
             delete(pTmp9);
             *((int*)((int)_this2 + 1048)) = 0;
         }
         // The DC is released even when no resource manager exists, which pairs it with the GetDC
-        // in bdq.
+        // in WindowApplicationCreate.
         ReleaseDC(*((HWND__**)((int)_this2 + 4)), *((HDC__**)((int)_this2 + 1052)));
     }
 
-    public static unsafe void* bds(CResourceManager* _this, uint _Flags)
+    public static unsafe void* ResourceManagerDelete(CResourceManager* _this, uint _Flags)
     {
         CResourceManager* _this2;
         _this2 = _this;
-        bcu(_this2);
+        ResourceManagerDestroy(_this2);
         if ((_Flags & 1U) != 0U)
         {
             delete(_this2);
@@ -604,7 +604,7 @@ internal partial class Module
         return _this2;
     }
 
-    public static unsafe void bdt(CWindowApplication* _this)
+    public static unsafe void WindowApplicationIdle(CWindowApplication* _this)
     {
         CWindowApplication* _this2;
         _this2 = _this;
@@ -613,30 +613,30 @@ internal partial class Module
         SetCursor(*((HICON__**)((int)_this2 + 1056)));
         if (*((sbyte*)((int)_this2 + 1044)) != 0)
         {
-            if ((nu & 1U) == 0U)
+            if ((frameTimeGuard & 1U) == 0U)
             {
-                nu |= 1U;
-                ns = timeGetTime();
+                frameTimeGuard |= 1U;
+                frameTimeNow = timeGetTime();
             }
-            if ((nu & 2U) == 0U)
+            if ((frameTimeGuard & 2U) == 0U)
             {
-                // The first-call guards seed nr as 33 ms before ns, so the next comparison sees a
-                // difference of about 33 and the first active pass draws only once more than 33 ms
-                // have elapsed.
-                nu |= 2U;
-                nr = ns - 33U;
+                // The first-call guards seed frameTimeLast as 33 ms before frameTimeNow, so the next
+                // comparison sees a difference of about 33 and the first active pass draws only once
+                // more than 33 ms have elapsed.
+                frameTimeGuard |= 2U;
+                frameTimeLast = frameTimeNow - 33U;
             }
-            ns = timeGetTime();
+            frameTimeNow = timeGetTime();
             // Unsigned subtraction keeps the interval correct across the timeGetTime wraparound;
-            // for example ns = 5 and nr = 4294967290 gives 11. The strict ">" means an update
-            // happens only after at least 34 ms.
-            if (ns - nr > 33U)
+            // for example frameTimeNow = 5 and frameTimeLast = 4294967290 gives 11. The strict ">"
+            // means an update happens only after at least 34 ms.
+            if (frameTimeNow - frameTimeLast > 33U)
             {
-                // bcy must run before bcz on the same resource manager in each frame; nr is
-                // advanced only after both have run.
-                bcy((CResourceManager*)(*((int*)((int)_this2 + 1048))));
-                bcz((CResourceManager*)(*((int*)((int)_this2 + 1048))));
-                nr = ns;
+                // ResourceManagerUpdate must run before ResourceManagerRender on the same resource
+                // manager in each frame; frameTimeLast is advanced only after both have run.
+                ResourceManagerUpdate((CResourceManager*)(*((int*)((int)_this2 + 1048))));
+                ResourceManagerRender((CResourceManager*)(*((int*)((int)_this2 + 1048))));
+                frameTimeLast = frameTimeNow;
             }
             else
             {

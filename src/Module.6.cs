@@ -8,70 +8,70 @@ unsafe partial class Module
     /// <summary>
     /// Assigns at most _Count characters of _Right, from _Roff on; UInt32.MaxValue takes them all.
     /// </summary>
-    public static std.basic_string* pm(std.basic_string* b, std.basic_string* _Right, uint _Roff, uint _Count)
+    public static std.basic_string* StringAssign(std.basic_string* b, std.basic_string* _Right, uint _Roff, uint _Count)
     {
-        uint num = qb(_Right) - _Roff;
+        uint num = StringSize(_Right) - _Roff;
         if (_Count < num)
         {
             num = _Count;
         }
         if (b != _Right)
         {
-            return pm(b, po(_Right) + _Roff, num);
+            return StringAssign(b, StringCStr(_Right) + _Roff, num);
         }
         // A part of the string's own text already fits its buffer: it moves down and is cut there.
-        memmove(po(b), po(b) + _Roff, num);
+        memmove(StringCStr(b), StringCStr(b) + _Roff, num);
         *(int*)((nint)b + 20L) = (int)num;
-        po(b)[num] = 0;
+        StringCStr(b)[num] = 0;
         return b;
     }
 
     /// <summary>
     /// Assigns _Count characters from _Ptr. Text inside the string itself goes through the form above.
     /// </summary>
-    public static std.basic_string* pm(std.basic_string* b, sbyte* _Ptr, uint _Count)
+    public static std.basic_string* StringAssign(std.basic_string* b, sbyte* _Ptr, uint _Count)
     {
-        if (ra(b, _Ptr))
+        if (StringInside(b, _Ptr))
         {
-            return pm(b, b, (uint)(_Ptr - po(b)), _Count);
+            return StringAssign(b, b, (uint)(_Ptr - StringCStr(b)), _Count);
         }
         if ((uint)(*(int*)((nint)b + 24L)) < _Count)
         {
             // Past the capacity the text moves to a heap block of the count rounded up to 15 mod 16,
             // plus the terminator; 20 characters give a capacity of 31 in 32 bytes.
             uint capacity = _Count | 15u;
-            sbyte* text = qx((std.CharAllocator*)b, capacity + 1u);
+            sbyte* text = CharAllocatorAllocate((std.CharAllocator*)b, capacity + 1u);
             if (16u <= (uint)(*(int*)((nint)b + 24L)))
             {
-                qe((std.CharAllocator*)b, po(b), 0u);
+                CharAllocatorDeallocate((std.CharAllocator*)b, StringCStr(b), 0u);
             }
             *(int*)((nint)b + 4L) = (int)text;
             *(int*)((nint)b + 24L) = (int)capacity;
         }
-        memmove(po(b), _Ptr, _Count);
+        memmove(StringCStr(b), _Ptr, _Count);
         *(int*)((nint)b + 20L) = (int)_Count;
-        po(b)[_Count] = 0;
+        StringCStr(b)[_Count] = 0;
         return b;
     }
 
     // The lists' "too long" errors: past max_size, count * 4 would wrap, so none of them returns.
-    public static void abb(std.GroupVector* b) { ThrowLengthError(); }
+    public static void GroupVectorLengthError(std.GroupVector* b) { ThrowLengthError(); }
 
-    public static void abg(std.MaterialVector* b) { ThrowLengthError(); }
+    public static void MaterialVectorLengthError(std.MaterialVector* b) { ThrowLengthError(); }
 
     public static void qu(std.ModelGroupVector* b) { ThrowLengthError(); }
 
-    public static void tx(std.GameFaceVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.GameFaceVector* b) { ThrowLengthError(); }
 
-    public static void ua(std.GameVec3Vector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.GameVec3Vector* b) { ThrowLengthError(); }
 
-    public static void uz(std.ModelVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ModelVector* b) { ThrowLengthError(); }
 
-    public static void auu(std.ObjectCastVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectCastVector* b) { ThrowLengthError(); }
 
-    public static void ayg(std.IconVector* b) { ThrowLengthError(); }
+    public static void IconVectorLengthError(std.IconVector* b) { ThrowLengthError(); }
 
-    public static void bbh(std.ObjectViewVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectViewVector* b) { ThrowLengthError(); }
 
     public static void EventVectorLengthError(std.EventVector* ptr) { ThrowLengthError(); }
 
@@ -101,7 +101,7 @@ unsafe partial class Module
                 m[row * 4 + col] = a[row * 4] * b[col] + a[row * 4 + 1] * b[4 + col] + a[row * 4 + 2] * b[8 + col] + a[row * 4 + 3] * b[12 + col];
             }
         }
-        oe(ptr, (CGameMatrix*)m);
+        GameMatrixAssign(ptr, (CGameMatrix*)m);
     }
 
     /// <summary>
@@ -116,75 +116,76 @@ unsafe partial class Module
         float y = v[0] * m[1] + v[1] * m[5] + v[2] * m[9] + m[13];
         float z = v[0] * m[2] + v[1] * m[6] + v[2] * m[10] + m[14];
         float w = v[0] * m[3] + v[1] * m[7] + v[2] * m[11] + m[15];
-        rj(result, x / w, y / w, z / w);
+        GameVec3Construct(result, x / w, y / w, z / w);
     }
 
     public static void SetPosition(CObjectCast* b, float fX, float fY, float fZ)
     {
-        rj(GetPosition((CObjectBase*)b), fX, fY, fZ);
+        GameVec3Construct(GetPosition((CObjectBase*)b), fX, fY, fZ);
     }
 
     /// <summary>
     /// The face's normal at +4: (p2 - p1) x (p3 - p1), from the three point links at +16, +20, +24.
     /// </summary>
-    public static void rp(CGameFace* b)
+    public static void GameFaceComputeNormal(CGameFace* b)
     {
         float* p1 = (float*)*(int*)((byte*)b + 16);
         float* p2 = (float*)*(int*)((byte*)b + 20);
         float* p3 = (float*)*(int*)((byte*)b + 24);
         float ux = p2[0] - p1[0], uy = p2[1] - p1[1], uz = p2[2] - p1[2];
         float vx = p3[0] - p1[0], vy = p3[1] - p1[1], vz = p3[2] - p1[2];
-        rj((CGameVec3*)((byte*)b + 4), uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
+        GameVec3Construct((CGameVec3*)((byte*)b + 4), uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
     }
 
-    public static void rq(CGameFace* b)
+    public static void GameFaceNormalize(CGameFace* b)
     {
-        wl((CGameVec3*)((byte*)b + 4));
+        GameVec3Normalize((CGameVec3*)((byte*)b + 4));
     }
 
     /// <summary>
     /// The plane's distance at +28, -(normal . p1), so that normal . p + distance is 0 on the plane.
     /// </summary>
-    public static void rr(CGameFace* b)
+    public static void GameFaceComputeDistance(CGameFace* b)
     {
         *(float*)((byte*)b + 28) = -GameVec3Dot((CGameVec3*)((byte*)b + 4), (CGameVec3*)*(int*)((byte*)b + 16));
     }
 
     /// <summary>
-    /// Every kind's draw projects the cast's position by matTotal into +180, where atb and ash read it.
+    /// Every kind's draw projects the cast's position by matTotal into +180, where
+    /// ObjectCastGetProjectedPosition and ObjectCastDrawGDI read it.
     /// </summary>
-    public static void arf(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind0(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        GameVec3Multiply(GetPosition((CObjectBase*)b), atb(b), matTotal);
+        GameVec3Multiply(GetPosition((CObjectBase*)b), ObjectCastGetProjectedPosition(b), matTotal);
     }
 
-    public static void asn(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind1And2(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        arf(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
     }
 
-    public static void aso(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind3(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        arf(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
     }
 
-    public static void asp(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind5To10(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        arf(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool axk(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public static bool ObjectToolboxRender(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
-        axb(b, pGraphics, matWorld, matTotal, iIndex);
+        ObjectToolboxDraw(b, pGraphics, matWorld, matTotal, iIndex);
         return true;
     }
 
-    public static void ws(C3DObjectOpenGL.CMaterial* b)
+    public static void DestroyMaterial(C3DObjectOpenGL.CMaterial* b)
     {
     }
 
-    public static void sd(C3DModel.CGroup* b)
+    public static void ModelGroupDestroy(C3DModel.CGroup* b)
     {
     }
 
@@ -223,7 +224,7 @@ unsafe partial class Module
     /// The manager keeps the resource manager at +24 and the current event at +0x1C (8 bytes).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool bcv(CResourceManager* _this, CWindow* pWindow, int hDC, int iWidth, int iHeight)
+    public static bool ResourceManagerCreate(CResourceManager* _this, CWindow* pWindow, int hDC, int iWidth, int iHeight)
     {
         CEventManager* pManager = (CEventManager*)@new(36U);
         if (pManager == null)
@@ -249,9 +250,9 @@ unsafe partial class Module
     }
 
     /// <summary>
-    /// Releases what bcv built and clears +24, so a second call does nothing.
+    /// Releases what ResourceManagerCreate built and clears +24, so a second call does nothing.
     /// </summary>
-    public static void bcw(CResourceManager* _this)
+    public static void ResourceManagerRelease(CResourceManager* _this)
     {
         CEventManager* pManager = (CEventManager*)*(int*)((byte*)_this + 24);
         if (pManager == null)
@@ -274,7 +275,7 @@ unsafe partial class Module
     /// Each frame: a requested ID other than the current event's makes the event of that ID (or
     /// none) current; then the current event, if any, updates.
     /// </summary>
-    public static void afc(int pEventManager, int iEventID)
+    public static void EventManagerUpdate(int pEventManager, int iEventID)
     {
         CEventManager* pManager = (CEventManager*)pEventManager;
         CEventBase* pEvent = (CEventBase*)*(int*)((byte*)pManager + 0x1C);
@@ -289,7 +290,7 @@ unsafe partial class Module
         }
     }
 
-    public static void afd(int pEventManager)
+    public static void EventManagerRender(int pEventManager)
     {
         CEventBase* pEvent = (CEventBase*)*(int*)((byte*)pEventManager + 0x1C);
         if (pEvent != null)
@@ -355,7 +356,8 @@ unsafe partial class Module
 
     /// <summary>
     /// The start: the application on a visible 640 x 480 window, then its message loop. Each message
-    /// goes to bdl, WM_QUIT (0x12) ends the loop, and a pass with no message waiting runs bdt.
+    /// goes to WindowProc, WM_QUIT (0x12) ends the loop, and a pass with no message waiting runs
+    /// WindowApplicationIdle.
     /// </summary>
     public static int Main()
     {
@@ -369,9 +371,9 @@ unsafe partial class Module
         *(int*)((byte*)app + 4) = (int)hWnd;
         *(int*)((byte*)app + 1036) = 640;
         *(int*)((byte*)app + 1040) = 480;
-        if (!bdq(app))
+        if (!WindowApplicationCreate(app))
         {
-            bdr(app);
+            WindowApplicationRelease(app);
             delete((void*)app);
             return 1;
         }
@@ -381,16 +383,16 @@ unsafe partial class Module
         {
             if (PeekMessageA(msg, null, 0U, 0U, 1U) == 0)
             {
-                bdt(app);
+                WindowApplicationIdle(app);
                 continue;
             }
             if (*(uint*)((byte*)msg + 4) == 0x12U)
             {
                 break;
             }
-            bdl((CWindow*)app, (HWND__*)*(int*)msg, *(uint*)((byte*)msg + 4), *(uint*)((byte*)msg + 8), *(int*)((byte*)msg + 12));
+            WindowProc((CWindow*)app, (HWND__*)*(int*)msg, *(uint*)((byte*)msg + 4), *(uint*)((byte*)msg + 8), *(int*)((byte*)msg + 12));
         }
-        bdr(app);
+        WindowApplicationRelease(app);
         delete((void*)msg);
         delete((void*)app);
         return 0;

@@ -13,7 +13,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CGameMatrix* oe(CGameMatrix* __unnamed000, CGameMatrix* __unnamed001)
+    public static unsafe CGameMatrix* GameMatrixAssign(CGameMatrix* __unnamed000, CGameMatrix* __unnamed001)
     {
         int index = 0;
         float* ptr = (float*)__unnamed000;
@@ -34,7 +34,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CGameVec4* of(CGameVec4* __unnamed000, CGameVec4* __unnamed001)
+    public static unsafe CGameVec4* GameVec4Assign(CGameVec4* __unnamed000, CGameVec4* __unnamed001)
     {
         *(int*)__unnamed000 = *(int*)__unnamed001;
         *(int*)((nint)__unnamed000 + 4L) = *(int*)((nint)__unnamed001 + 4L);
@@ -43,17 +43,17 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void og(sbyte* _Left, sbyte* _Right)
+    public static unsafe void CharTraitsAssign(sbyte* _Left, sbyte* _Right)
     {
         *_Left = *_Right;
     }
 
-    public static unsafe uint oh(sbyte* _First)
+    public static unsafe uint CharTraitsLength(sbyte* _First)
     {
         return strlen(_First);
     }
 
-    public static unsafe sbyte* oj(sbyte* _First1, sbyte* _First2, uint _Count)
+    public static unsafe sbyte* CharTraitsMove(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         return (sbyte*)memmove(_First1, _First2, _Count);
     }
@@ -64,26 +64,26 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe sbyte* oo(std.logic_error* b)
+    public static unsafe sbyte* LogicErrorWhat(std.logic_error* b)
     {
         // The text of this object is kept at offset 12, so the message pointer is read through the
-        // same inline-or-heap rule as po.
-        return po((std.basic_string*)((nint)b + 12L));
+        // same inline-or-heap rule as StringCStr.
+        return StringCStr((std.basic_string*)((nint)b + 12L));
     }
 
     [SpecialName]
-    public static unsafe std.basic_string* pa(std.basic_string* __unnamed000, std.basic_string* _Right)
+    public static unsafe std.basic_string* StringConstruct(std.basic_string* __unnamed000, std.basic_string* _Right)
     {
         *(int*)((nint)__unnamed000 + 24L) = 15;
         *(int*)((nint)__unnamed000 + 20L) = 0;
         *(sbyte*)((nint)__unnamed000 + 4L) = 0;
         // Copies all of _Right from position 0; UInt32.MaxValue as the count means "up to the
         // end", whatever the length.
-        pm(__unnamed000, _Right, 0u, UInt32.MaxValue);
+        StringAssign(__unnamed000, _Right, 0u, UInt32.MaxValue);
         return __unnamed000;
     }
 
-    public static unsafe void pb(std.basic_string* b)
+    public static unsafe void StringTidy(std.basic_string* b)
     {
         // Only a capacity of 16 or more owns a heap block, so only then is the pointer at offset 4
         // freed; an inline buffer must never be passed to delete.
@@ -96,7 +96,7 @@ internal partial class Module
         *(sbyte*)((nint)b + 4L) = 0;
     }
 
-    public static unsafe uint pj(std.ModelGroupVector* b)
+    public static unsafe uint Size(std.ModelGroupVector* b)
     {
         // Offset 4 is the first element, 8 the end of the used part and 12 the end of the block;
         // with 4-byte pointer slots the count is (end - first) >> 2, so 0x1000 to 0x1010 gives 4.
@@ -107,7 +107,7 @@ internal partial class Module
             0);
     }
 
-    public static unsafe sbyte* po(std.basic_string* b)
+    public static unsafe sbyte* StringCStr(std.basic_string* b)
     {
         // Capacity at offset 24 picks where the text lives: 16 or more means offset 4 holds a heap
         // pointer, otherwise the characters sit inline from offset 4, so 15 characters plus the
@@ -116,19 +116,19 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.StringVal* pp(std.StringVal* __unnamed000, std.CharAllocator* _Al)
+    public static unsafe std.StringVal* StringValConstruct(std.StringVal* __unnamed000, std.CharAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.CharAllocator* pq(std.CharAllocator* __unnamed000, std.CharAllocator* __unnamed001)
+    public static unsafe std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* __unnamed000, std.CharAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVector* pr(std.ModelGroupVector* __unnamed000)
+    public static unsafe std.ModelGroupVector* ConstructVector(std.ModelGroupVector* __unnamed000)
     {
         *(int*)((nint)__unnamed000 + 4L) = 0;
         *(int*)((nint)__unnamed000 + 8L) = 0;
@@ -136,7 +136,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void ps(std.ModelGroupVector* b)
+    public static unsafe void Destroy(std.ModelGroupVector* b)
     {
         // The block is freed only when one was allocated; all three pointers are then cleared so
         // that a second call does nothing.
@@ -150,43 +150,43 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.ModelGroupVector.iterator* pu(std.ModelGroupVector* b, std.ModelGroupVector.iterator* f)
+    public static unsafe std.ModelGroupVector.iterator* Begin(std.ModelGroupVector* b, std.ModelGroupVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVector.iterator* px(std.ModelGroupVector.iterator* __unnamed000)
+    public static unsafe std.ModelGroupVector.iterator* ConstructIterator(std.ModelGroupVector.iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel.CGroup** py(std.ModelGroupVector.iterator* b)
+    public static unsafe C3DModel.CGroup** Dereference(std.ModelGroupVector.iterator* b)
     {
         return (C3DModel.CGroup**)(*(int*)b);
     }
 
-    public static unsafe uint qb(std.basic_string* b)
+    public static unsafe uint StringSize(std.basic_string* b)
     {
         // Offset 20 holds the length in characters, not counting the terminator.
         return (uint)(*(int*)((nint)b + 20L));
     }
 
-    public static unsafe sbyte* bea(std.basic_string* b)
+    public static unsafe sbyte* StringData(std.basic_string* b)
     {
-        // Same inline-or-heap choice as po.
+        // Same inline-or-heap choice as StringCStr.
         return 16u <= (uint)(*(int*)((nint)b + 24L)) ? (sbyte*)(*(int*)((nint)b + 4L)) : (sbyte*)((nint)b + 4L);
     }
 
-    public static unsafe void qe(std.CharAllocator* b, sbyte* _Ptr, uint __unnamed001)
+    public static unsafe void CharAllocatorDeallocate(std.CharAllocator* b, sbyte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool qg(std.ModelGroupVector* b, uint _Capacity)
+    public static unsafe bool Buy(std.ModelGroupVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -215,11 +215,11 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void qh(std.ModelGroupVector* b, C3DModel.CGroup** _First, C3DModel.CGroup** _Last)
+    public static unsafe void DestroyElements(std.ModelGroupVector* b, C3DModel.CGroup** _First, C3DModel.CGroup** _Last)
     {
     }
 
-    public static unsafe void qi(std.ModelGroupVector* b)
+    public static unsafe void Tidy(std.ModelGroupVector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -232,90 +232,90 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVectorVal* qj(std.ModelGroupVectorVal* __unnamed000, std.ModelGroupAllocator* _Al)
+    public static unsafe std.ModelGroupVectorVal* ConstructVectorVal(std.ModelGroupVectorVal* __unnamed000, std.ModelGroupAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupAllocator* qk(std.ModelGroupAllocator* __unnamed000)
+    public static unsafe std.ModelGroupAllocator* ConstructAllocator(std.ModelGroupAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVector.iterator* px(std.ModelGroupVector.iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    public static unsafe std.ModelGroupVector.iterator* ConstructIterator(std.ModelGroupVector.iterator* __unnamed000, C3DModel.CGroup** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.ModelGroupVector.iterator* ql(std.ModelGroupVector.iterator* b, int _Off)
+    public static unsafe std.ModelGroupVector.iterator* Advance(std.ModelGroupVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVector.const_iterator* qm(std.ModelGroupVector.const_iterator* __unnamed000)
+    public static unsafe std.ModelGroupVector.const_iterator* ConstructIterator(std.ModelGroupVector.const_iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel.CGroup** qn(std.ModelGroupVector.const_iterator* b)
+    public static unsafe C3DModel.CGroup** Dereference(std.ModelGroupVector.const_iterator* b)
     {
         return (C3DModel.CGroup**)(*(int*)b);
     }
 
-    public static unsafe uint qo(std.basic_string* b)
+    public static unsafe uint StringMaxSize(std.basic_string* b)
     {
         // This count limit is fixed and does not depend on the object.
         return 4294967294u;
     }
 
     [SpecialName]
-    public static unsafe std.GameFaceAllocator* qq(std.GameFaceAllocator* __unnamed000, std.GameFaceAllocator* __unnamed001)
+    public static unsafe std.GameFaceAllocator* ConstructAllocator(std.GameFaceAllocator* __unnamed000, std.GameFaceAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.GameVec3Allocator* qr(std.GameVec3Allocator* __unnamed000, std.GameVec3Allocator* __unnamed001)
+    public static unsafe std.GameVec3Allocator* ConstructAllocator(std.GameVec3Allocator* __unnamed000, std.GameVec3Allocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe uint qs(std.ModelGroupVector* b)
+    public static unsafe uint MaxSize(std.ModelGroupVector* b)
     {
         return 1073741823u;
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupAllocator* qk(std.ModelGroupAllocator* __unnamed000, std.ModelGroupAllocator* __unnamed001)
+    public static unsafe std.ModelGroupAllocator* ConstructAllocator(std.ModelGroupAllocator* __unnamed000, std.ModelGroupAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe void qv(std.ModelGroupAllocator* b, C3DModel.CGroup** _Ptr, uint __unnamed001)
+    public static unsafe void Deallocate(std.ModelGroupAllocator* b, C3DModel.CGroup** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe C3DModel.CGroup** qw(std.ModelGroupAllocator* b, uint _Count)
+    public static unsafe C3DModel.CGroup** Allocate(std.ModelGroupAllocator* b, uint _Count)
     {
         return (C3DModel.CGroup**)@new(_Count << 2);
     }
 
     [SpecialName]
-    public static unsafe std.ModelGroupVector.const_iterator* qm(std.ModelGroupVector.const_iterator* __unnamed000, C3DModel.CGroup** _Ptr)
+    public static unsafe std.ModelGroupVector.const_iterator* ConstructIterator(std.ModelGroupVector.const_iterator* __unnamed000, C3DModel.CGroup** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.basic_string* pa(std.basic_string* __unnamed000, sbyte* _Ptr)
+    public static unsafe std.basic_string* StringConstruct(std.basic_string* __unnamed000, sbyte* _Ptr)
     {
         *(int*)((nint)__unnamed000 + 24L) = 15;
         *(int*)((nint)__unnamed000 + 20L) = 0;
@@ -323,39 +323,39 @@ internal partial class Module
         // The length is taken with strlen, so _Ptr must be zero-terminated; an empty string gives
         // count 0 and leaves the object empty.
         var count = strlen(_Ptr);
-        pm(__unnamed000, _Ptr, count);
+        StringAssign(__unnamed000, _Ptr, count);
         return __unnamed000;
     }
 
-    public static unsafe sbyte* qx(std.CharAllocator* b, uint _Count)
+    public static unsafe sbyte* CharAllocatorAllocate(std.CharAllocator* b, uint _Count)
     {
         return (sbyte*)@new(_Count);
     }
 
-    public static unsafe uint qy(std.CharAllocator* b)
+    public static unsafe uint CharAllocatorMaxSize(std.CharAllocator* b)
     {
         return UInt32.MaxValue;
     }
 
-    public static unsafe uint qz(std.ModelGroupAllocator* b)
+    public static unsafe uint MaxSize(std.ModelGroupAllocator* b)
     {
         return 1073741823u;
     }
 
-    public static unsafe std.basic_string* pm(std.basic_string* b, sbyte* _Ptr)
+    public static unsafe std.basic_string* StringAssign(std.basic_string* b, sbyte* _Ptr)
     {
         var count = strlen(_Ptr);
-        return pm(b, _Ptr, count);
+        return StringAssign(b, _Ptr, count);
     }
 
     [SpecialName]
-    public static unsafe std.CharAllocator* pq(std.CharAllocator* __unnamed000)
+    public static unsafe std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool ra(std.basic_string* b, sbyte* _Ptr)
+    public static unsafe bool StringInside(std.basic_string* b, sbyte* _Ptr)
     {
         // Finds where the character data starts, at the heap pointer when capacity is 16 or more,
         // else the inline bytes, so _Ptr can be tested against it.
@@ -385,26 +385,26 @@ internal partial class Module
         return false;
     }
 
-    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al)
+    public static unsafe void DestroyRange(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al)
     {
     }
 
-    public static unsafe C3DModel.CGroup** rc(uint _Count, C3DModel.CGroup** __unnamed001)
+    public static unsafe C3DModel.CGroup** Allocate(uint _Count, C3DModel.CGroup** __unnamed001)
     {
         return (C3DModel.CGroup**)@new(_Count << 2);
     }
 
-    public static unsafe sbyte* rd(uint _Count, sbyte* __unnamed001)
+    public static unsafe sbyte* Allocate(uint _Count, sbyte* __unnamed001)
     {
         return (sbyte*)@new(_Count);
     }
 
-    public static unsafe std._Scalar_ptr_iterator_tag re(C3DModel.CGroup** __unnamed000, C3DModel.CGroup** __unnamed001)
+    public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(C3DModel.CGroup** __unnamed000, C3DModel.CGroup** __unnamed001)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    public static unsafe C3DModel.CGroup** rf(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe C3DModel.CGroup** Move(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         // The byte count is the element count times 4, so 3 pointers move 12 bytes; memmove allows
         // the source and destination to overlap. The result is one past the last slot written.
@@ -412,11 +412,11 @@ internal partial class Module
         return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void rb(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void rg(C3DModel.CGroup** _First, uint _Count, C3DModel.CGroup** _Val, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(C3DModel.CGroup** _First, uint _Count, C3DModel.CGroup** _Val, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -433,7 +433,7 @@ internal partial class Module
         }
     }
 
-    public static unsafe C3DModel.CGroup** rh(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe C3DModel.CGroup** MoveBackward(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         // Copies backward into the area that ends at _Dest: the bytes land at _Dest - count, and
@@ -441,7 +441,7 @@ internal partial class Module
         return (C3DModel.CGroup**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe C3DModel.CGroup** ri(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe C3DModel.CGroup** UninitializedMove(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.ModelGroupAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
@@ -459,7 +459,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CGameVec3* rj(CGameVec3* __unnamed000)
+    public static unsafe CGameVec3* GameVec3Construct(CGameVec3* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         *(int*)((nint)__unnamed000 + 4L) = 0;
@@ -468,7 +468,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CGameVec3* rj(CGameVec3* __unnamed000, float X, float Y, float Z)
+    public static unsafe CGameVec3* GameVec3Construct(CGameVec3* __unnamed000, float X, float Y, float Z)
     {
         *(float*)__unnamed000 = X;
         *(float*)((nint)__unnamed000 + 4L) = Y;
@@ -476,7 +476,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe CGameVec3* rk(CGameVec3* b, CGameVec3* f, CGameVec3* pt)
+    public static unsafe CGameVec3* GameVec3Subtract(CGameVec3* b, CGameVec3* f, CGameVec3* pt)
     {
         // The result is b minus pt per component; y and z are read before f is written, so f may
         // be the same object as b or pt.
@@ -488,7 +488,7 @@ internal partial class Module
         return f;
     }
 
-    public static unsafe float rl(CGameVec3* b)
+    public static unsafe float GameVec3LengthSquared(CGameVec3* b)
     {
         var num = *(float*)((nint)b + 8L);
         var num2 = *(float*)((nint)b + 4L);
@@ -497,7 +497,7 @@ internal partial class Module
         return num3 * num3 + num2 * num2 + num * num;
     }
 
-    public static unsafe float rm(CGameVec3* b)
+    public static unsafe float GameVec3Length(CGameVec3* b)
     {
         var num = *(float*)((nint)b + 8L);
         var num2 = *(float*)((nint)b + 4L);
@@ -507,7 +507,7 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CGameFace* ro(CGameFace* __unnamed000, int iNum, CGameVec3* p1, CGameVec3* p2, CGameVec3* p3)
+    public static unsafe CGameFace* GameFaceConstruct(CGameFace* __unnamed000, int iNum, CGameVec3* p1, CGameVec3* p2, CGameVec3* p3)
     {
         *(int*)__unnamed000 = iNum;
         *(int*)((nint)__unnamed000 + 4L) = 0;
@@ -520,13 +520,13 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe CFile* ru(CFile* __unnamed000)
+    public static unsafe CFile* FileConstruct(CFile* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe void rv(CFile* b)
+    public static unsafe void FileClose(CFile* b)
     {
         // The handle is closed only when a file is open, so it is harmless on an object whose
         // handle is still zero.
@@ -538,14 +538,14 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool rw(CFile* b, sbyte* szFileName, sbyte* szMode)
+    public static unsafe bool FileOpen(CFile* b, sbyte* szFileName, sbyte* szMode)
     {
         // The C runtime's handle is kept at offset 0; a file that does not open leaves it 0.
         *(int*)b = fopen(szFileName, szMode);
         return *(int*)b != 0;
     }
 
-    public static unsafe sbyte* rx(CFile* b, sbyte* pData)
+    public static unsafe sbyte* FileReadLine(CFile* b, sbyte* pData)
     {
         // At most 1023 characters plus the terminator are read, so pData must hold 1024 bytes; a
         // longer line arrives over several calls, and the return is null at end of file or on
@@ -553,13 +553,13 @@ internal partial class Module
         return fgets(pData, 1024, *(int*)b);
     }
 
-    public static unsafe void sj(C3DModelDXFOpenGL.CGroup* b)
+    public static unsafe void ModelDXFOpenGLGroupDestroy(C3DModelDXFOpenGL.CGroup* b)
     {
         // The derived group is passed on as its base type.
-        sd((C3DModel.CGroup*)b);
+        ModelGroupDestroy((C3DModel.CGroup*)b);
     }
 
-    public static unsafe uint su(std.GameFaceVector* b)
+    public static unsafe uint Size(std.GameFaceVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         return (uint)((num != 0) ? 
@@ -567,7 +567,7 @@ internal partial class Module
             0);
     }
 
-    public static unsafe void te(std.GameFaceVector* b)
+    public static unsafe void Destroy(std.GameFaceVector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -579,18 +579,18 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.GameFaceVector.iterator* tf(std.GameFaceVector* b, std.GameFaceVector.iterator* f)
+    public static unsafe std.GameFaceVector.iterator* Begin(std.GameFaceVector* b, std.GameFaceVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
-    public static unsafe CGameFace** ti(std.GameFaceVector.iterator* b)
+    public static unsafe CGameFace** Dereference(std.GameFaceVector.iterator* b)
     {
         return (CGameFace**)(*(int*)b);
     }
 
-    public static unsafe void tk(std.GameVec3Vector* b)
+    public static unsafe void Destroy(std.GameVec3Vector* b)
     {
         int num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -603,7 +603,7 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool to(std.GameFaceVector* b, uint _Capacity)
+    public static unsafe bool Buy(std.GameFaceVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -612,11 +612,11 @@ internal partial class Module
         {
             return false;
         }
-        // Above 1073741823 slots, times 4 would overflow 32 bits, so tx handles it and nothing is
-        // allocated.
+        // Above 1073741823 slots, times 4 would overflow 32 bits, so ThrowLengthError handles it
+        // and nothing is allocated.
         if (1073741823u < _Capacity)
         {
-            tx(b);
+            ThrowLengthError(b);
         }
         else
         {
@@ -631,15 +631,15 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void tp(std.GameFaceVector* b)
+    public static unsafe void Tidy(std.GameFaceVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
         {
             var default2 = default(std._Scalar_ptr_iterator_tag);
-            // The elements in [first, used end) are handed to ud before the block is freed, so the
-            // block is still valid while they are handled.
-            ud((CGameFace**)num, (CGameFace**)(*(int*)((nint)b + 8L)), (std.GameFaceAllocator*)b, default2);
+            // The elements in [first, used end) are handed to DestroyRange before the block is
+            // freed, so the block is still valid while they are handled.
+            DestroyRange((CGameFace**)num, (CGameFace**)(*(int*)((nint)b + 8L)), (std.GameFaceAllocator*)b, default2);
             delete(*(int*)((nint)b + 4L));
         }
         *(int*)((nint)b + 4L) = 0;
@@ -648,25 +648,25 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.GameFaceVector.iterator* tq(std.GameFaceVector.iterator* __unnamed000, CGameFace** _Ptr)
+    public static unsafe std.GameFaceVector.iterator* ConstructIterator(std.GameFaceVector.iterator* __unnamed000, CGameFace** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.GameFaceVector.iterator* tr(std.GameFaceVector.iterator* b, int _Off)
+    public static unsafe std.GameFaceVector.iterator* Advance(std.GameFaceVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public static unsafe CGameFace** ts(std.GameFaceVector.const_iterator* b)
+    public static unsafe CGameFace** Dereference(std.GameFaceVector.const_iterator* b)
     {
         return (CGameFace**)(*(int*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool tu(std.GameVec3Vector* b, uint _Capacity)
+    public static unsafe bool Buy(std.GameVec3Vector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -675,10 +675,10 @@ internal partial class Module
         {
             return false;
         }
-        // Same 1073741823 limit as to, so the 4-byte size cannot wrap.
+        // Same 1073741823 limit as the face list's Buy, so the 4-byte size cannot wrap.
         if (1073741823u < _Capacity)
         {
-            ua(b);
+            ThrowLengthError(b);
         }
         else
         {
@@ -691,15 +691,15 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void tv(std.GameVec3Vector* b)
+    public static unsafe void Tidy(std.GameVec3Vector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
         {
             var default2 = default(std._Scalar_ptr_iterator_tag);
-            // The elements are passed to uf while the block is still allocated; the free comes
-            // after.
-            uf((CGameVec3**)num, (CGameVec3**)(*(int*)((nint)b + 8L)), (std.GameVec3Allocator*)b, default2);
+            // The elements are passed to DestroyRange while the block is still allocated; the free
+            // comes after.
+            DestroyRange((CGameVec3**)num, (CGameVec3**)(*(int*)((nint)b + 8L)), (std.GameVec3Allocator*)b, default2);
             delete(*(int*)((nint)b + 4L));
         }
         *(int*)((nint)b + 4L) = 0;
@@ -708,29 +708,29 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.GameFaceVector.const_iterator* ty(std.GameFaceVector.const_iterator* __unnamed000, CGameFace** _Ptr)
+    public static unsafe std.GameFaceVector.const_iterator* ConstructIterator(std.GameFaceVector.const_iterator* __unnamed000, CGameFace** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe CGameFace** ub(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CGameFace** Move(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe CGameVec3** uc(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CGameVec3** Move(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void ud(CGameFace** _First, CGameFace** _Last, std.GameFaceAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(CGameFace** _First, CGameFace** _Last, std.GameFaceAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void ue(CGameFace** _First, uint _Count, CGameFace** _Val, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(CGameFace** _First, uint _Count, CGameFace** _Val, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -745,11 +745,11 @@ internal partial class Module
         }
     }
 
-    public static unsafe void uf(CGameVec3** _First, CGameVec3** _Last, std.GameVec3Allocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(CGameVec3** _First, CGameVec3** _Last, std.GameVec3Allocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void ug(CGameVec3** _First, uint _Count, CGameVec3** _Val, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(CGameVec3** _First, uint _Count, CGameVec3** _Val, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -764,41 +764,41 @@ internal partial class Module
         }
     }
 
-    public static unsafe CGameFace** uh(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CGameFace** MoveBackward(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameFace**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe CGameVec3** ui(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CGameVec3** MoveBackward(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameVec3**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe CGameFace** uj(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CGameFace** UninitializedMove(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.GameFaceAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe CGameVec3** uk(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CGameVec3** UninitializedMove(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.GameVec3Allocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe C3DModel** va(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe C3DModel** Move(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
-    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public static unsafe void vc(C3DModel** _First, uint _Count, C3DModel** _Val, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(C3DModel** _First, uint _Count, C3DModel** _Val, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         if (0u < _Count)
         {
@@ -813,27 +813,27 @@ internal partial class Module
         }
     }
 
-    public static unsafe C3DModel** vd(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe C3DModel** MoveBackward(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel**)memmove((void*)((nint)_Dest - (int)count), _First, count);
     }
 
-    public static unsafe C3DModel** ve(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe C3DModel** UninitializedMove(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ModelAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool vi(C3DModelManager* b, CResourceManager* pResourceManager)
+    public static unsafe bool ModelManagerCreate(C3DModelManager* b, CResourceManager* pResourceManager)
     {
         *(int*)((nint)b + 24L) = (int)pResourceManager;
         return true;
     }
 
     [SpecialName]
-    public static unsafe std.ModelVector* vp(std.ModelVector* __unnamed000)
+    public static unsafe std.ModelVector* ConstructVector(std.ModelVector* __unnamed000)
     {
         *(int*)((nint)__unnamed000 + 4L) = 0;
         *(int*)((nint)__unnamed000 + 8L) = 0;
@@ -841,7 +841,7 @@ internal partial class Module
         return __unnamed000;
     }
 
-    public static unsafe void vq(std.ModelVector* b)
+    public static unsafe void Destroy(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -853,13 +853,13 @@ internal partial class Module
         *(int*)((nint)b + 12L) = 0;
     }
 
-    public static unsafe std.ModelVector.iterator* vr(std.ModelVector* b, std.ModelVector.iterator* f)
+    public static unsafe std.ModelVector.iterator* Begin(std.ModelVector* b, std.ModelVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4L);
         return f;
     }
 
-    public static unsafe uint vs(std.ModelVector* b)
+    public static unsafe uint Size(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         return (uint)((num != 0) ? 
@@ -868,19 +868,19 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.ModelVector.iterator* vt(std.ModelVector.iterator* __unnamed000)
+    public static unsafe std.ModelVector.iterator* ConstructIterator(std.ModelVector.iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel** vu(std.ModelVector.iterator* b)
+    public static unsafe C3DModel** Dereference(std.ModelVector.iterator* b)
     {
         return (C3DModel**)(*(int*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool vw(std.ModelVector* b, uint _Capacity)
+    public static unsafe bool Buy(std.ModelVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4L) = 0;
         *(int*)((nint)b + 8L) = 0;
@@ -890,10 +890,10 @@ internal partial class Module
             return false;
         }
 
-        // Same 1073741823 limit on the slot count as qg.
+        // Same 1073741823 limit on the slot count as the model group list's Buy.
         if (1073741823u < _Capacity)
         {
-            uz(b);
+            ThrowLengthError(b);
         }
 
         var count = (uint)(_Capacity * 4);
@@ -904,11 +904,11 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe void vx(std.ModelVector* b, C3DModel** _First, C3DModel** _Last)
+    public static unsafe void DestroyElements(std.ModelVector* b, C3DModel** _First, C3DModel** _Last)
     {
     }
 
-    public static unsafe void vy(std.ModelVector* b)
+    public static unsafe void Tidy(std.ModelVector* b)
     {
         var num = *(int*)((nint)b + 4L);
         if (num != 0)
@@ -921,85 +921,85 @@ internal partial class Module
     }
 
     [SpecialName]
-    public static unsafe std.ModelVectorVal* vz(std.ModelVectorVal* __unnamed000, std.ModelAllocator* _Al)
+    public static unsafe std.ModelVectorVal* ConstructVectorVal(std.ModelVectorVal* __unnamed000, std.ModelAllocator* _Al)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ModelAllocator* wa(std.ModelAllocator* __unnamed000)
+    public static unsafe std.ModelAllocator* ConstructAllocator(std.ModelAllocator* __unnamed000)
     {
         return __unnamed000;
     }
 
     [SpecialName]
-    public static unsafe std.ModelVector.iterator* vt(std.ModelVector.iterator* __unnamed000, C3DModel** _Ptr)
+    public static unsafe std.ModelVector.iterator* ConstructIterator(std.ModelVector.iterator* __unnamed000, C3DModel** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe std.ModelVector.iterator* wb(std.ModelVector.iterator* b, int _Off)
+    public static unsafe std.ModelVector.iterator* Advance(std.ModelVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
     [SpecialName]
-    public static unsafe std.ModelVector.const_iterator* wc(std.ModelVector.const_iterator* __unnamed000)
+    public static unsafe std.ModelVector.const_iterator* ConstructIterator(std.ModelVector.const_iterator* __unnamed000)
     {
         *(int*)__unnamed000 = 0;
         return __unnamed000;
     }
 
-    public static unsafe C3DModel** wd(std.ModelVector.const_iterator* b)
+    public static unsafe C3DModel** Dereference(std.ModelVector.const_iterator* b)
     {
         return (C3DModel**)(*(int*)b);
     }
 
-    public static unsafe uint we(std.ModelVector* b)
+    public static unsafe uint MaxSize(std.ModelVector* b)
     {
         return 1073741823u;
     }
 
     [SpecialName]
-    public static unsafe std.ModelAllocator* wa(std.ModelAllocator* __unnamed000, std.ModelAllocator* __unnamed001)
+    public static unsafe std.ModelAllocator* ConstructAllocator(std.ModelAllocator* __unnamed000, std.ModelAllocator* __unnamed001)
     {
         return __unnamed000;
     }
 
-    public static unsafe void wf(std.ModelAllocator* b, C3DModel** _Ptr, uint __unnamed001)
+    public static unsafe void Deallocate(std.ModelAllocator* b, C3DModel** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public static unsafe C3DModel** wg(std.ModelAllocator* b, uint _Count)
+    public static unsafe C3DModel** Allocate(std.ModelAllocator* b, uint _Count)
     {
         return (C3DModel**)@new(_Count << 2);
     }
 
     [SpecialName]
-    public static unsafe std.ModelVector.const_iterator* wc(std.ModelVector.const_iterator* __unnamed000, C3DModel** _Ptr)
+    public static unsafe std.ModelVector.const_iterator* ConstructIterator(std.ModelVector.const_iterator* __unnamed000, C3DModel** _Ptr)
     {
         *(int*)__unnamed000 = (int)_Ptr;
         return __unnamed000;
     }
 
-    public static unsafe uint wh(std.ModelAllocator* b)
+    public static unsafe uint MaxSize(std.ModelAllocator* b)
     {
         return 1073741823u;
     }
 
-    public static unsafe void vb(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al)
+    public static unsafe void DestroyRange(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al)
     {
     }
 
-    public static unsafe C3DModel** wi(uint _Count, C3DModel** __unnamed001)
+    public static unsafe C3DModel** Allocate(uint _Count, C3DModel** __unnamed001)
     {
         return (C3DModel**)@new(_Count << 2);
     }
 
-    public static unsafe std._Scalar_ptr_iterator_tag wj(C3DModel** __unnamed000, C3DModel** __unnamed001)
+    public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(C3DModel** __unnamed000, C3DModel** __unnamed001)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -1020,7 +1020,7 @@ internal partial class Module
         return (float)sin(_X);
     }
 
-    public static unsafe void wk(CGameVec3* b, float f)
+    public static unsafe void GameVec3Multiply(CGameVec3* b, float f)
     {
         *(float*)b = *(float*)b * f;
         *(float*)((nint)b + 4L) = *(float*)((nint)b + 4L) * f;
@@ -1028,12 +1028,12 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool wl(CGameVec3* b)
+    public static unsafe bool GameVec3Normalize(CGameVec3* b)
     {
         var num = *(float*)((nint)b + 8L);
         var num2 = *(float*)((nint)b + 4L);
         var num3 = *(float*)((nint)b);
-        // Length of the vector, as in rm.
+        // Length of the vector, as in GameVec3Length.
         var num4 = (float)sqrt((num3 * num3 + num2 * num2) + (num * num));
         // A zero-length vector cannot be scaled to unit length, so it is left as it is and false
         // is returned.
@@ -1047,14 +1047,14 @@ internal partial class Module
         return true;
     }
 
-    public static unsafe HDC__** wn(C3DObjectOpenGL.CJDIB* b)
+    public static unsafe HDC__** JDIBGetDCPointer(C3DObjectOpenGL.CJDIB* b)
     {
         // Returns the address of the device-context field at offset 48, so callers can read or
         // replace it there.
         return (HDC__**)((nint)b + 48L);
     }
 
-    public static unsafe byte* wo(C3DObjectOpenGL.CJDIB* b)
+    public static unsafe byte* JDIBGetBits(C3DObjectOpenGL.CJDIB* b)
     {
         // The pixel data pointer is read from offset 28; it is only as valid as the surface that
         // owns it.

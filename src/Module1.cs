@@ -9,7 +9,7 @@ internal partial class Module
     /// set and the state at +48 differs from the one last seen at +52, the frame and the sub-step
     /// counter restart from zero first, so a new state always begins at frame 0.
     /// </summary>
-    public unsafe static void ase(CObjectCast* b, int iFrameMax, [MarshalAs(UnmanagedType.U1)] bool bLoop)
+    public unsafe static void ObjectCastAdvanceFrame(CObjectCast* b, int iFrameMax, [MarshalAs(UnmanagedType.U1)] bool bLoop)
     {
         if (bLoop && *(int*)((nint)b + 48) != *(int*)((nint)b + 52))
         {
@@ -43,7 +43,7 @@ internal partial class Module
     /// Draws a filled black circle of radius 6 centred on the object's projected x,y at +180/+184.
     /// For example, a point at (100, 50) gives the box (94, 44)-(106, 56).
     /// </summary>
-    public unsafe static void ash(CObjectCast* b, HDC__* hDC, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public unsafe static void ObjectCastDrawGDI(CObjectCast* b, HDC__* hDC, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
         int num;
         int num2;
@@ -62,21 +62,21 @@ internal partial class Module
     /// Records the current kind at +68, then hands drawing to the routine for that kind. Kind 4 and
     /// any value outside 0..10 draw nothing.
     /// </summary>
-    public unsafe static void asm(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public unsafe static void ObjectCastDraw(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
         int num = *(int*)((nint)b + 64);
         *(int*)((nint)b + 68) = num;
         switch (num)
         {
             case 0:
-                arf(b, pGraphics, matWorld, matTotal);
+                ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
                 break;
             case 1:
             case 2:
-                asn(b, pGraphics, matWorld, matTotal);
+                ObjectCastDrawKind1And2(b, pGraphics, matWorld, matTotal);
                 break;
             case 3:
-                aso(b, pGraphics, matWorld, matTotal);
+                ObjectCastDrawKind3(b, pGraphics, matWorld, matTotal);
                 break;
             case 4:
                 break;
@@ -86,7 +86,7 @@ internal partial class Module
             case 8:
             case 9:
             case 10:
-                asp(b, pGraphics, matWorld, matTotal);
+                ObjectCastDrawKind5To10(b, pGraphics, matWorld, matTotal);
                 break;
         }
     }
@@ -99,15 +99,15 @@ internal partial class Module
 
     /// <summary>
     /// Returns a pointer into the object, not a copy. Writes through it move the drawn position
-    /// that ash reads.
+    /// that ObjectCastDrawGDI reads.
     /// </summary>
-    public unsafe static CGameVec3* atb(CObjectCast* b)
+    public unsafe static CGameVec3* ObjectCastGetProjectedPosition(CObjectCast* b)
     {
         return (CGameVec3*)((nint)b + 180);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool atg(CObjectCastManager* b, CResourceManager* pResourceManager)
+    public unsafe static bool ObjectCastManagerCreate(CObjectCastManager* b, CResourceManager* pResourceManager)
     {
         *(int*)((nint)b + 24) = (int)pResourceManager;
         return true;
@@ -117,7 +117,7 @@ internal partial class Module
     /// Element count of the pointer list is (end - first) / 4, since each entry is a 4-byte
     /// pointer. An unallocated list, with first == 0, reports 0.
     /// </summary>
-    public unsafe static uint atw(ObjectCastVector* b)
+    public unsafe static uint Size(ObjectCastVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -127,7 +127,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static ObjectCastVector* aty(ObjectCastVector* b)
+    public unsafe static ObjectCastVector* ConstructVector(ObjectCastVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -139,7 +139,7 @@ internal partial class Module
     /// Frees the storage if any exists and resets all three pointers to null. This leaves the list
     /// empty and unallocated, so it can be freed again or reserved anew.
     /// </summary>
-    public unsafe static void atz(ObjectCastVector* b)
+    public unsafe static void Destroy(ObjectCastVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -152,19 +152,19 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static ObjectCastVector.iterator* aua(ObjectCastVector* b, ObjectCastVector.iterator* f)
+    public unsafe static ObjectCastVector.iterator* Begin(ObjectCastVector* b, ObjectCastVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4);
         return f;
     }
 
-    public unsafe static ObjectCastVector.iterator* aud(ObjectCastVector.iterator* b)
+    public unsafe static ObjectCastVector.iterator* ConstructIterator(ObjectCastVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectCast** aue(ObjectCastVector.iterator* b)
+    public unsafe static CObjectCast** Dereference(ObjectCastVector.iterator* b)
     {
         return *(CObjectCast***)b;
     }
@@ -172,7 +172,7 @@ internal partial class Module
     /// <summary>
     /// Capacity is (storage end - first) / 4. For example, 40 reserved bytes give 10.
     /// </summary>
-    public unsafe static uint aug(ObjectCastVector* b)
+    public unsafe static uint Capacity(ObjectCastVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -182,7 +182,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static ObjectCastVector.iterator* auh(ObjectCastVector* b, ObjectCastVector.iterator* f)
+    public unsafe static ObjectCastVector.iterator* End(ObjectCastVector* b, ObjectCastVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 8);
         return f;
@@ -193,7 +193,7 @@ internal partial class Module
     /// capacity of 0 returns false and leaves all three pointers null.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool auj(ObjectCastVector* b, uint _Capacity)
+    public unsafe static bool Buy(ObjectCastVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -204,10 +204,10 @@ internal partial class Module
         }
 
         // 1073741823 is the largest count whose byte size, count * 4, still fits in 32 bits.
-        // Larger requests go to auu.
+        // Larger requests go to ThrowLengthError.
         if (1073741823u < _Capacity)
         {
-            auu(b);
+            ThrowLengthError(b);
         }
 
         // For example, _Capacity 10 allocates 40 bytes at p, giving first = end = p and storage
@@ -220,11 +220,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void auk(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last)
+    public unsafe static void DestroyElements(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last)
     {
     }
 
-    public unsafe static void aul(ObjectCastVector* b)
+    public unsafe static void Tidy(ObjectCastVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -241,24 +241,24 @@ internal partial class Module
     /// Fills _Count slots starting at _Ptr with *_Val. Returns the slot just past the last one
     /// written.
     /// </summary>
-    public unsafe static CObjectCast** aum(ObjectCastVector* b, CObjectCast** _Ptr, uint _Count, CObjectCast** _Val)
+    public unsafe static CObjectCast** UninitializedFill(ObjectCastVector* b, CObjectCast** _Ptr, uint _Count, CObjectCast** _Val)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        avi(_Ptr, _Count, _Val, (ObjectCastAllocator*)b, tag);
+        UninitializedFillN(_Ptr, _Count, _Val, (ObjectCastAllocator*)b, tag);
         return (CObjectCast**)((int)(_Count * 4) + (nint)_Ptr);
     }
 
-    public unsafe static ObjectCastVectorVal* aun(ObjectCastVectorVal* b, ObjectCastAllocator* _Al)
+    public unsafe static ObjectCastVectorVal* ConstructVectorVal(ObjectCastVectorVal* b, ObjectCastAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static ObjectCastAllocator* auo(ObjectCastAllocator* b)
+    public unsafe static ObjectCastAllocator* ConstructAllocator(ObjectCastAllocator* b)
     {
         return b;
     }
 
-    public unsafe static ObjectCastVector.iterator* aud(ObjectCastVector.iterator* b, CObjectCast** _Ptr)
+    public unsafe static ObjectCastVector.iterator* ConstructIterator(ObjectCastVector.iterator* b, CObjectCast** _Ptr)
     {
         *(CObjectCast***)b = _Ptr;
         return b;
@@ -268,50 +268,50 @@ internal partial class Module
     /// Moves the iterator by _Off elements, which is _Off * 4 bytes. A negative _Off moves it
     /// backwards.
     /// </summary>
-    public unsafe static ObjectCastVector.iterator* aup(ObjectCastVector.iterator* b, int _Off)
+    public unsafe static ObjectCastVector.iterator* Advance(ObjectCastVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public unsafe static ObjectCastVector.const_iterator* auq(ObjectCastVector.const_iterator* b)
+    public unsafe static ObjectCastVector.const_iterator* ConstructIterator(ObjectCastVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectCast** aur(ObjectCastVector.const_iterator* b)
+    public unsafe static CObjectCast** Dereference(ObjectCastVector.const_iterator* b)
     {
         return *(CObjectCast***)b;
     }
 
-    public unsafe static uint aus(ObjectCastVector* b)
+    public unsafe static uint MaxSize(ObjectCastVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static ObjectCastAllocator* auo(ObjectCastAllocator* b, ObjectCastAllocator* __unnamed000)
+    public unsafe static ObjectCastAllocator* ConstructAllocator(ObjectCastAllocator* b, ObjectCastAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void auv(ObjectCastAllocator* b, CObjectCast** _Ptr, uint __unnamed001)
+    public unsafe static void Deallocate(ObjectCastAllocator* b, CObjectCast** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CObjectCast** auw(ObjectCastAllocator* b, uint _Count)
+    public unsafe static CObjectCast** Allocate(ObjectCastAllocator* b, uint _Count)
     {
         return (CObjectCast**)@new(_Count << 2);
     }
 
-    public unsafe static ObjectCastVector.const_iterator* auq(ObjectCastVector.const_iterator* b, CObjectCast** _Ptr)
+    public unsafe static ObjectCastVector.const_iterator* ConstructIterator(ObjectCastVector.const_iterator* b, CObjectCast** _Ptr)
     {
         *(CObjectCast***)b = _Ptr;
         return b;
     }
 
-    public unsafe static uint auy(ObjectCastAllocator* b)
+    public unsafe static uint MaxSize(ObjectCastAllocator* b)
     {
         return 1073741823u;
     }
@@ -319,31 +319,31 @@ internal partial class Module
     /// <summary>
     /// Gives the distance between two iterators in elements, not bytes.
     /// </summary>
-    public unsafe static int auz(ObjectCastVector.const_iterator* b, ObjectCastVector.const_iterator* _Right)
+    public unsafe static int Difference(ObjectCastVector.const_iterator* b, ObjectCastVector.const_iterator* _Right)
     {
         return (*(int*)b - *(int*)_Right) >> 2;
     }
 
-    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al)
+    public unsafe static void DestroyRange(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al)
     {
     }
 
-    public unsafe static void avb(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* _Al)
+    public unsafe static void UninitializedFillN(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        avi(_First, _Count, _Val, _Al, tag);
+        UninitializedFillN(_First, _Count, _Val, _Al, tag);
     }
 
-    public unsafe static CObjectCast** avc(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Ptr)
+    public unsafe static CObjectCast** UninitializedMove(ObjectCastVector* b, CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Ptr)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return avm(_First, _Last, _Ptr, (ObjectCastAllocator*)b, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (ObjectCastAllocator*)b, tag);
     }
 
     /// <summary>
     /// Stores *_Val into every slot of [_First, _Last). An empty range writes nothing.
     /// </summary>
-    public unsafe static void avd(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Val)
+    public unsafe static void Fill(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Val)
     {
         if (_First != _Last)
         {
@@ -356,18 +356,18 @@ internal partial class Module
         }
     }
 
-    public unsafe static CObjectCast** ave(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest)
+    public unsafe static CObjectCast** MoveBackward(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return avk(_First, _Last, _Dest, tag);
+        return MoveBackward(_First, _Last, _Dest, tag);
     }
 
-    public unsafe static CObjectCast** avf(uint _Count, CObjectCast** __unnamed001)
+    public unsafe static CObjectCast** Allocate(uint _Count, CObjectCast** __unnamed001)
     {
         return (CObjectCast**)@new(_Count << 2);
     }
 
-    public unsafe static _Scalar_ptr_iterator_tag avg(CObjectCast** __unnamed000, CObjectCast** __unnamed001)
+    public unsafe static _Scalar_ptr_iterator_tag PointerCategory(CObjectCast** __unnamed000, CObjectCast** __unnamed001)
     {
         _Scalar_ptr_iterator_tag result = default;
         return result;
@@ -377,17 +377,17 @@ internal partial class Module
     /// Copies [_First, _Last) to _Dest and returns _Dest plus the byte count. memmove keeps this
     /// correct when the ranges overlap.
     /// </summary>
-    public unsafe static CObjectCast** avh(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static CObjectCast** Move(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
-    public unsafe static void ava(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static void DestroyRange(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public unsafe static void avi(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static void UninitializedFillN(CObjectCast** _First, uint _Count, CObjectCast** _Val, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num;
         CObjectCast** ptr = _First;
@@ -404,23 +404,23 @@ internal partial class Module
         }
     }
 
-    public unsafe static CObjectCast** avj(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* _Al)
+    public unsafe static CObjectCast** UninitializedMove(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return avm(_First, _Last, _Dest, _Al, tag);
+        return UninitializedMove(_First, _Last, _Dest, _Al, tag);
     }
 
     /// <summary>
     /// Copies [_First, _Last) so that the copy ends at _Dest, and returns the start of the copy.
     /// For example, 3 entries with _Dest = q are written to q-12 .. q.
     /// </summary>
-    public unsafe static CObjectCast** avk(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static CObjectCast** MoveBackward(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CObjectCast**)memmove((void*)((nint)_Dest - (int)num), (void*)_First, num);
     }
 
-    public unsafe static void avl(CObjectCast** _First, uint _Count, CObjectCast** _Val)
+    public unsafe static void FillN(CObjectCast** _First, uint _Count, CObjectCast** _Val)
     {
         if (0 < _Count)
         {
@@ -436,15 +436,15 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Forward copy like avh. It returns the end of the written range, so calls can be chained.
+    /// Forward copy like Move. It returns the end of the written range, so calls can be chained.
     /// </summary>
-    public unsafe static CObjectCast** avm(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static CObjectCast** UninitializedMove(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
-    public unsafe static CGameVec2* akh(CGameVec2* b, float _x, float _y)
+    public unsafe static CGameVec2* GameVec2Construct(CGameVec2* b, float _x, float _y)
     {
         *(float*)b = _x;
         *(float*)((nint)b + 4) = _y;
@@ -455,7 +455,7 @@ internal partial class Module
     /// Adds the 3-vector q to the x, y and z of b and writes the result to f, carrying w over
     /// unchanged. All parts of b are read before f is written, so f may be the same as b.
     /// </summary>
-    public unsafe static CGameVec4* avn(CGameVec4* b, CGameVec4* f, CGameVec3* q)
+    public unsafe static CGameVec4* GameVec4Add(CGameVec4* b, CGameVec4* f, CGameVec3* q)
     {
         float num = *(float*)((nint)b + 12);
         float num2 = *(float*)((nint)q + 8) + *(float*)((nint)b + 8);
@@ -468,9 +468,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Subtracts q from the x, y and z of b into f, keeping w, with the same aliasing rule as avn.
+    /// Subtracts q from the x, y and z of b into f, keeping w, with the same aliasing rule as
+    /// GameVec4Add.
     /// </summary>
-    public unsafe static CGameVec4* avp(CGameVec4* b, CGameVec4* f, CGameVec3* q)
+    public unsafe static CGameVec4* GameVec4Subtract(CGameVec4* b, CGameVec4* f, CGameVec3* q)
     {
         float num = *(float*)((nint)b + 12);
         float num2 = *(float*)((nint)b + 8) - *(float*)((nint)q + 8);
@@ -482,12 +483,12 @@ internal partial class Module
         return f;
     }
 
-    public unsafe static void avs(CObjectBase* b, uint dwID)
+    public unsafe static void ObjectBaseSetID(CObjectBase* b, uint dwID)
     {
         *(int*)((nint)b + 8) = (int)dwID;
     }
 
-    public unsafe static CGameVec3* ajx(CObjectBlock* b)
+    public unsafe static CGameVec3* ObjectBlockGetPosition(CObjectBlock* b)
     {
         return (CGameVec3*)((nint)b + 776);
     }
@@ -497,7 +498,7 @@ internal partial class Module
     /// 3t^2(1-t)*P3 + t^3*P4. At t = 0.5 the weights are 0.125, 0.375, 0.375 and 0.125. t = 0 gives
     /// P1 and t = 1 gives P4.
     /// </summary>
-    public static float awg(float fT, float fP1, float fP2, float fP3, float fP4)
+    public static float Bezier(float fT, float fP1, float fP2, float fP3, float fP4)
     {
         float num = 1f - fT;
         float num2 = fT * fT;
@@ -508,7 +509,7 @@ internal partial class Module
     /// Releases the four handle slots from +40 to +52 and zeroes each one. A second call then skips
     /// them, so nothing is released twice.
     /// </summary>
-    public unsafe static void awl(CObjectShape* b)
+    public unsafe static void ObjectShapeRelease(CObjectShape* b)
     {
         CObjectShape* ptr = (CObjectShape*)((nint)b + 40);
         uint num = 4u;
@@ -517,7 +518,7 @@ internal partial class Module
             int num2 = *(int*)ptr;
             if (num2 != 0)
             {
-                bdx((uint)num2);
+                delete_array((uint)num2);
                 *(int*)ptr = 0;
             }
 
@@ -528,16 +529,16 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool awm(CObjectShape* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public unsafe static bool ObjectShapeRender(CObjectShape* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
         return true;
     }
 
-    public unsafe static void awq(CObjectTask* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public unsafe static void ObjectTaskDraw(CObjectTask* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
     }
 
-    public unsafe static void awr(CObjectTask* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    public unsafe static void ObjectTaskGetRect(CObjectTask* b, int* iX, int* iY, int* iWidth, int* iHeight)
     {
         *iX = *(int*)((nint)b + 176);
         *iY = *(int*)((nint)b + 180);
@@ -545,19 +546,19 @@ internal partial class Module
         *iHeight = *(int*)((nint)b + 188);
     }
 
-    public unsafe static void aws(CObjectTask* b, int iX, int iY)
+    public unsafe static void ObjectTaskSetPosition(CObjectTask* b, int iX, int iY)
     {
         *(int*)((nint)b + 176) = iX;
         *(int*)((nint)b + 180) = iY;
     }
 
-    public unsafe static int awz(CIcon* b)
+    public unsafe static int IconGetEventID(CIcon* b)
     {
         return *(int*)((nint)b + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool axa(CObjectToolbox* b, CResourceManager* pResourceManager)
+    public unsafe static bool ObjectToolboxCreate(CObjectToolbox* b, CResourceManager* pResourceManager)
     {
         // The base setup through ObjectBaseCreate only runs after the toolbox bar at +64 has set up
         // successfully.
@@ -569,11 +570,11 @@ internal partial class Module
         return false;
     }
 
-    public unsafe static void axb(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public unsafe static void ObjectToolboxDraw(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
     }
 
-    public unsafe static void axe(CObjectToolbox* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    public unsafe static void ObjectToolboxGetRect(CObjectToolbox* b, int* iX, int* iY, int* iWidth, int* iHeight)
     {
         *iX = *(int*)((nint)b + 92);
         *iY = *(int*)((nint)b + 96);
@@ -581,13 +582,13 @@ internal partial class Module
         *iHeight = *(int*)((nint)b + 104);
     }
 
-    public unsafe static void axf(CObjectToolbox* b, int iX, int iY)
+    public unsafe static void ObjectToolboxSetPosition(CObjectToolbox* b, int iX, int iY)
     {
         *(int*)((nint)b + 92) = iX;
         *(int*)((nint)b + 96) = iY;
     }
 
-    public unsafe static IconVector* axu(IconVector* b)
+    public unsafe static IconVector* IconVectorConstruct(IconVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -595,7 +596,7 @@ internal partial class Module
         return b;
     }
 
-    public unsafe static void axv(IconVector* b)
+    public unsafe static void IconVectorDestroy(IconVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -608,17 +609,18 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static IconVector.iterator* ahe(IconVector.iterator* b)
+    public unsafe static IconVector.iterator* IconIteratorConstruct(IconVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
     /// <summary>
-    /// Reserves an icon list following the same rules as auj. Over 1073741823 entries goes to ayg.
+    /// Reserves an icon list following the same rules as the cast list's Buy. Over 1073741823
+    /// entries goes to IconVectorLengthError.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool axz(IconVector* b, uint _Capacity)
+    public unsafe static bool IconVectorBuy(IconVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -630,7 +632,7 @@ internal partial class Module
 
         if (1073741823u < _Capacity)
         {
-            ayg(b);
+            IconVectorLengthError(b);
         }
 
         uint num = _Capacity * 4;
@@ -641,11 +643,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void aya(IconVector* b, CIcon** _First, CIcon** _Last)
+    public unsafe static void IconVectorDestroyRange(IconVector* b, CIcon** _First, CIcon** _Last)
     {
     }
 
-    public unsafe static void ayb(IconVector* b)
+    public unsafe static void IconVectorTidy(IconVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -658,73 +660,73 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static IconVectorVal* ayc(IconVectorVal* b, IconAllocator* _Al)
+    public unsafe static IconVectorVal* IconVectorValConstruct(IconVectorVal* b, IconAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static IconAllocator* ayd(IconAllocator* b)
+    public unsafe static IconAllocator* IconAllocatorConstruct(IconAllocator* b)
     {
         return b;
     }
 
-    public unsafe static IconVector.const_iterator* ahh(IconVector.const_iterator* b)
+    public unsafe static IconVector.const_iterator* IconConstIteratorConstruct(IconVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static uint aye(IconVector* b)
+    public unsafe static uint IconVectorMaxSize(IconVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static IconAllocator* ayd(IconAllocator* b, IconAllocator* __unnamed000)
+    public unsafe static IconAllocator* IconAllocatorConstruct(IconAllocator* b, IconAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void ayh(IconAllocator* b, CIcon** _Ptr, uint __unnamed001)
+    public unsafe static void IconAllocatorDeallocate(IconAllocator* b, CIcon** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CIcon** ayi(IconAllocator* b, uint _Count)
+    public unsafe static CIcon** IconAllocatorAllocate(IconAllocator* b, uint _Count)
     {
         return (CIcon**)@new(_Count << 2);
     }
 
-    public unsafe static uint ayj(IconAllocator* b)
+    public unsafe static uint IconAllocatorMaxSize(IconAllocator* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static void ayk(CIcon** _First, CIcon** _Last, IconAllocator* _Al)
+    public unsafe static void IconDestroyRange(CIcon** _First, CIcon** _Last, IconAllocator* _Al)
     {
     }
 
-    public unsafe static CIcon** ayl(uint _Count, CIcon** __unnamed001)
+    public unsafe static CIcon** IconAllocate(uint _Count, CIcon** __unnamed001)
     {
         return (CIcon**)@new(_Count << 2);
     }
 
-    public unsafe static _Scalar_ptr_iterator_tag aym(CIcon** __unnamed000, CIcon** __unnamed001)
+    public unsafe static _Scalar_ptr_iterator_tag IconPtrCategory(CIcon** __unnamed000, CIcon** __unnamed001)
     {
         _Scalar_ptr_iterator_tag result = default;
         return result;
     }
 
-    public unsafe static CIcon** ayn(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static CIcon** IconCopyImpl(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
-    public unsafe static void ayk(CIcon** _First, CIcon** _Last, IconAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static void IconDestroyRange(CIcon** _First, CIcon** _Last, IconAllocator* _Al, _Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
-    public unsafe static void ayo(CIcon** _First, uint _Count, CIcon** _Val, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static void IconUninitializedFill(CIcon** _First, uint _Count, CIcon** _Val, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num;
         CIcon** ptr = _First;
@@ -742,30 +744,30 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Backward-placed copy like avk: the copy ends at _Dest and its start is returned.
+    /// Backward-placed copy like MoveBackward: the copy ends at _Dest and its start is returned.
     /// </summary>
-    public unsafe static CIcon** ayp(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
+    public unsafe static CIcon** IconCopyBackward(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag __unnamed003)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CIcon**)memmove((void*)((nint)_Dest - (int)num), (void*)_First, num);
     }
 
-    public unsafe static CIcon** ayq(CIcon** _First, CIcon** _Last, CIcon** _Dest, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
+    public unsafe static CIcon** IconUninitializedCopy(CIcon** _First, CIcon** _Last, CIcon** _Dest, IconAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004)
     {
         uint num = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
         return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, num) + (int)num);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool ayw(CObjectToolboxEdit* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public unsafe static bool ObjectToolboxEditRender(CObjectToolboxEdit* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
-        return axk((CObjectToolbox*)b, pGraphics, matWorld, matTotal, iIndex);
+        return ObjectToolboxRender((CObjectToolbox*)b, pGraphics, matWorld, matTotal, iIndex);
     }
 
     /// <summary>
     /// Sets all sixteen floats of the 4x4 matrix to zero.
     /// </summary>
-    public unsafe static void ayz(CGameMatrix* b)
+    public unsafe static void GameMatrixZero(CGameMatrix* b)
     {
         *(float*)((nint)b + 28) = 0f;
         *(float*)((nint)b + 24) = 0f;
@@ -792,7 +794,7 @@ internal partial class Module
     /// 1.01, 1 and -1.01.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool aza(CGameMatrix* b, float fFOV, float fAspect, float fNearPlane, float fFarPlane)
+    public unsafe static bool GameMatrixPerspective(CGameMatrix* b, float fFOV, float fAspect, float fNearPlane, float fFarPlane)
     {
         float num = fFarPlane - fNearPlane;
         // Planes closer than 0.01 apart would make the depth scale far / (far - near) blow up, so
@@ -817,7 +819,7 @@ internal partial class Module
         float num8 = fFarPlane / num;
         // The matrix is cleared first because only five elements are set below and the rest must
         // be zero.
-        ayz(b);
+        GameMatrixZero(b);
         *(float*)b = num5;
         *(float*)((nint)b + 20) = num7;
         *(float*)((nint)b + 40) = num8;
@@ -835,7 +837,7 @@ internal partial class Module
     /// The reported width is one more than the stored width, while the height is returned as
     /// stored.
     /// </summary>
-    public unsafe static void azc(CObjectView* b, int* iX, int* iY, int* iWidth, int* iHeight)
+    public unsafe static void ObjectViewGetRect(CObjectView* b, int* iX, int* iY, int* iWidth, int* iHeight)
     {
         *iX = *(int*)((nint)b + 68);
         *iY = *(int*)((nint)b + 72);
@@ -843,24 +845,24 @@ internal partial class Module
         *iHeight = *(int*)((nint)b + 80);
     }
 
-    public unsafe static void azd(CObjectView* b, int iX, int iY)
+    public unsafe static void ObjectViewSetPosition(CObjectView* b, int iX, int iY)
     {
         *(int*)((nint)b + 68) = iX;
         *(int*)((nint)b + 72) = iY;
     }
 
-    public unsafe static void aze(CObjectCast* b, CObjectView* pView)
+    public unsafe static void ObjectCastSetView(CObjectCast* b, CObjectView* pView)
     {
         *(int*)((nint)b + 44) = (int)pView;
     }
 
     /// <summary>
     /// Binds the view and the cast to each other. The view keeps pCast at +64 and the cast keeps
-    /// the view at +44, the same slot aze writes. The link and position are only set once the bar
-    /// at +40 has been set up with CreateBar.
+    /// the view at +44, the same slot ObjectCastSetView writes. The link and position are only set
+    /// once the bar at +40 has been set up with CreateBar.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool azi(CObjectView* b, CResourceManager* pResourceManager, CObjectCast* pCast, int iX, int iY)
+    public unsafe static bool ObjectViewCreate(CObjectView* b, CResourceManager* pResourceManager, CObjectCast* pCast, int iX, int iY)
     {
         // If CreateBar fails, the function returns with nothing on the view or cast changed.
         if (!CreateBar((CBar*)((nint)b + 40), pResourceManager, (CObjectBase*)b, true, true))
@@ -888,16 +890,17 @@ internal partial class Module
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool azu(CObjectViewManager* b, CResourceManager* pResourceManager)
+    public unsafe static bool ObjectViewManagerCreate(CObjectViewManager* b, CResourceManager* pResourceManager)
     {
         *(int*)((nint)b + 24) = (int)pResourceManager;
         return true;
     }
 
     /// <summary>
-    /// Same size rule as atw, for the view list: (end - first) / 4, and 0 when unallocated.
+    /// Same size rule as the cast list's Size, for the view list: (end - first) / 4, and 0 when
+    /// unallocated.
     /// </summary>
-    public unsafe static uint baj(ObjectViewVector* b)
+    public unsafe static uint Size(ObjectViewVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -907,7 +910,7 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static ObjectViewVector* bal(ObjectViewVector* b)
+    public unsafe static ObjectViewVector* ConstructVector(ObjectViewVector* b)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -915,7 +918,7 @@ internal partial class Module
         return b;
     }
 
-    public unsafe static void bam(ObjectViewVector* b)
+    public unsafe static void Destroy(ObjectViewVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -928,27 +931,27 @@ internal partial class Module
         *(int*)((nint)b + 12) = 0;
     }
 
-    public unsafe static ObjectViewVector.iterator* ban(ObjectViewVector* b, ObjectViewVector.iterator* f)
+    public unsafe static ObjectViewVector.iterator* Begin(ObjectViewVector* b, ObjectViewVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 4);
         return f;
     }
 
-    public unsafe static ObjectViewVector.iterator* baq(ObjectViewVector.iterator* b)
+    public unsafe static ObjectViewVector.iterator* ConstructIterator(ObjectViewVector.iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectView** bar(ObjectViewVector.iterator* b)
+    public unsafe static CObjectView** Dereference(ObjectViewVector.iterator* b)
     {
         return *(CObjectView***)b;
     }
 
     /// <summary>
-    /// Capacity of the view list, computed as in aug.
+    /// Capacity of the view list, computed as in the cast list's Capacity.
     /// </summary>
-    public unsafe static uint bat(ObjectViewVector* b)
+    public unsafe static uint Capacity(ObjectViewVector* b)
     {
         if (*(int*)((nint)b + 4) != 0)
         {
@@ -958,18 +961,18 @@ internal partial class Module
         return 0u;
     }
 
-    public unsafe static ObjectViewVector.iterator* bau(ObjectViewVector* b, ObjectViewVector.iterator* f)
+    public unsafe static ObjectViewVector.iterator* End(ObjectViewVector* b, ObjectViewVector.iterator* f)
     {
         *(int*)f = *(int*)((nint)b + 8);
         return f;
     }
 
     /// <summary>
-    /// Reserves a view list following the same rules as auj. A capacity of 0 returns false with
-    /// null pointers, and over 1073741823 entries goes to bbh.
+    /// Reserves a view list following the same rules as the cast list's Buy. A capacity of 0
+    /// returns false with null pointers, and over 1073741823 entries goes to ThrowLengthError.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public unsafe static bool baw(ObjectViewVector* b, uint _Capacity)
+    public unsafe static bool Buy(ObjectViewVector* b, uint _Capacity)
     {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
@@ -981,7 +984,7 @@ internal partial class Module
 
         if (1073741823u < _Capacity)
         {
-            bbh(b);
+            ThrowLengthError(b);
         }
 
         uint num = _Capacity * 4;
@@ -992,11 +995,11 @@ internal partial class Module
         return true;
     }
 
-    public unsafe static void bax(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last)
+    public unsafe static void DestroyElements(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last)
     {
     }
 
-    public unsafe static void bay(ObjectViewVector* b)
+    public unsafe static void Tidy(ObjectViewVector* b)
     {
         uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0u)
@@ -1012,95 +1015,95 @@ internal partial class Module
     /// <summary>
     /// Fills _Count view slots from _Ptr with *_Val and returns the slot just past the last one.
     /// </summary>
-    public unsafe static CObjectView** baz(ObjectViewVector* b, CObjectView** _Ptr, uint _Count, CObjectView** _Val)
+    public unsafe static CObjectView** UninitializedFill(ObjectViewVector* b, CObjectView** _Ptr, uint _Count, CObjectView** _Val)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        bbv(_Ptr, _Count, _Val, (ObjectViewAllocator*)b, tag);
+        UninitializedFillN(_Ptr, _Count, _Val, (ObjectViewAllocator*)b, tag);
         return (CObjectView**)((int)(_Count * 4) + (nint)_Ptr);
     }
 
-    public unsafe static ObjectViewVectorVal* bba(ObjectViewVectorVal* b, ObjectViewAllocator* _Al)
+    public unsafe static ObjectViewVectorVal* ConstructVectorVal(ObjectViewVectorVal* b, ObjectViewAllocator* _Al)
     {
         return b;
     }
 
-    public unsafe static ObjectViewAllocator* bbb(ObjectViewAllocator* b)
+    public unsafe static ObjectViewAllocator* ConstructAllocator(ObjectViewAllocator* b)
     {
         return b;
     }
 
-    public unsafe static ObjectViewVector.iterator* baq(ObjectViewVector.iterator* b, CObjectView** _Ptr)
+    public unsafe static ObjectViewVector.iterator* ConstructIterator(ObjectViewVector.iterator* b, CObjectView** _Ptr)
     {
         *(CObjectView***)b = _Ptr;
         return b;
     }
 
-    public unsafe static ObjectViewVector.iterator* bbc(ObjectViewVector.iterator* b, int _Off)
+    public unsafe static ObjectViewVector.iterator* Advance(ObjectViewVector.iterator* b, int _Off)
     {
         *(int*)b = *(int*)b + (_Off << 2);
         return b;
     }
 
-    public unsafe static ObjectViewVector.const_iterator* bbd(ObjectViewVector.const_iterator* b)
+    public unsafe static ObjectViewVector.const_iterator* ConstructIterator(ObjectViewVector.const_iterator* b)
     {
         *(int*)b = 0;
         return b;
     }
 
-    public unsafe static CObjectView** bbe(ObjectViewVector.const_iterator* b)
+    public unsafe static CObjectView** Dereference(ObjectViewVector.const_iterator* b)
     {
         return *(CObjectView***)b;
     }
 
-    public unsafe static uint bbf(ObjectViewVector* b)
+    public unsafe static uint MaxSize(ObjectViewVector* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static ObjectViewAllocator* bbb(ObjectViewAllocator* b, ObjectViewAllocator* __unnamed000)
+    public unsafe static ObjectViewAllocator* ConstructAllocator(ObjectViewAllocator* b, ObjectViewAllocator* __unnamed000)
     {
         return b;
     }
 
-    public unsafe static void bbi(ObjectViewAllocator* b, CObjectView** _Ptr, uint __unnamed001)
+    public unsafe static void Deallocate(ObjectViewAllocator* b, CObjectView** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    public unsafe static CObjectView** bbj(ObjectViewAllocator* b, uint _Count)
+    public unsafe static CObjectView** Allocate(ObjectViewAllocator* b, uint _Count)
     {
         return (CObjectView**)@new(_Count << 2);
     }
 
-    public unsafe static ObjectViewVector.const_iterator* bbd(ObjectViewVector.const_iterator* b, CObjectView** _Ptr)
+    public unsafe static ObjectViewVector.const_iterator* ConstructIterator(ObjectViewVector.const_iterator* b, CObjectView** _Ptr)
     {
         *(CObjectView***)b = _Ptr;
         return b;
     }
 
-    public unsafe static uint bbl(ObjectViewAllocator* b)
+    public unsafe static uint MaxSize(ObjectViewAllocator* b)
     {
         return 1073741823u;
     }
 
-    public unsafe static int bbm(ObjectViewVector.const_iterator* b, ObjectViewVector.const_iterator* _Right)
+    public unsafe static int Difference(ObjectViewVector.const_iterator* b, ObjectViewVector.const_iterator* _Right)
     {
         return (*(int*)b - *(int*)_Right) >> 2;
     }
 
-    public unsafe static void bbn(CObjectView** _First, CObjectView** _Last, ObjectViewAllocator* _Al)
+    public unsafe static void DestroyRange(CObjectView** _First, CObjectView** _Last, ObjectViewAllocator* _Al)
     {
     }
 
-    public unsafe static void bbo(CObjectView** _First, uint _Count, CObjectView** _Val, ObjectViewAllocator* _Al)
+    public unsafe static void UninitializedFillN(CObjectView** _First, uint _Count, CObjectView** _Val, ObjectViewAllocator* _Al)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        bbv(_First, _Count, _Val, _Al, tag);
+        UninitializedFillN(_First, _Count, _Val, _Al, tag);
     }
 
-    public unsafe static CObjectView** bbp(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last, CObjectView** _Ptr)
+    public unsafe static CObjectView** UninitializedMove(ObjectViewVector* b, CObjectView** _First, CObjectView** _Last, CObjectView** _Ptr)
     {
         _Scalar_ptr_iterator_tag tag = default;
-        return bbz(_First, _Last, _Ptr, (ObjectViewAllocator*)b, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (ObjectViewAllocator*)b, tag);
     }
 }

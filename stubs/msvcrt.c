@@ -1,5 +1,5 @@
 /* Stand-in for msvcrt.dll, the Microsoft C runtime, built as libmsvcrt.so.
- * `new`/`delete` (and `bdx`, operator delete[]) serve zeroed memory from a region mapped below 2 GiB,
+ * `new`/`delete` (and `delete_array`, operator delete[]) serve zeroed memory from a region mapped below 2 GiB,
  * since the program keeps addresses in 4-byte fields; a block freed goes on a free list for reuse.
  * The file functions keep C library FILE pointers in a small table and hand out its indexes as the
  * 4-byte handles. The work itself is handed on to libc's and libm's own functions, found past this
@@ -74,7 +74,7 @@ void delete(uint32_t address)
     pthread_mutex_unlock(&lock);
 }
 
-void bdx(uint32_t address) { delete(address); }
+void delete_array(uint32_t address) { delete(address); }
 
 void *memmove(void *dest, const void *src, uint32_t count)
 {

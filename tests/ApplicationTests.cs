@@ -15,7 +15,7 @@ public unsafe class ApplicationTests
         *(int*)((byte*)app + 4) = (int)hWnd;
         *(int*)((byte*)app + 1036) = 640;
         *(int*)((byte*)app + 1040) = 480;
-        Assert.True(Module.bdq(app));
+        Assert.True(Module.WindowApplicationCreate(app));
         var rm = (CResourceManager*)*(int*)((byte*)app + 1048);
         int main = Current(rm);
         Assert.NotEqual(0, main);
@@ -24,54 +24,55 @@ public unsafe class ApplicationTests
         var msg = New<tagMSG>(28);
         Assert.Equal(1, Module.PeekMessageA(msg, null, 0, 0, 1));
         Assert.Equal(6u, *(uint*)((byte*)msg + 4));
-        Module.bdl((CWindow*)app, hWnd, 6, *(uint*)((byte*)msg + 8), 0);
-        Assert.True(Module.bdm((CWindow*)app));
+        Module.WindowProc((CWindow*)app, hWnd, 6, *(uint*)((byte*)msg + 8), 0);
+        Assert.True(Module.WindowIsActive((CWindow*)app));
 
-        // Active: within a few passes a frame runs bcy, which drops the unknown event requested.
+        // Active: within a few passes a frame runs ResourceManagerUpdate, which drops the unknown
+        // event requested.
         Module.ResourceManagerSetEvent(rm, 7);
         var clock = Stopwatch.StartNew();
-        while (Current(rm) != 0 && clock.ElapsedMilliseconds < 2000) Module.bdt(app);
+        while (Current(rm) != 0 && clock.ElapsedMilliseconds < 2000) Module.WindowApplicationIdle(app);
         Assert.Equal(0, Current(rm));
-        Assert.Equal(Module.ns, Module.nr);
+        Assert.Equal(Module.frameTimeNow, Module.frameTimeLast);
 
         // Inactive: no frame runs, however long it waits.
-        Module.bdl((CWindow*)app, hWnd, 6, 0, 0);
-        Assert.False(Module.bdm((CWindow*)app));
+        Module.WindowProc((CWindow*)app, hWnd, 6, 0, 0);
+        Assert.False(Module.WindowIsActive((CWindow*)app));
         Module.ResourceManagerSetEvent(rm, 0);
         Thread.Sleep(50);
-        Module.bdt(app);
+        Module.WindowApplicationIdle(app);
         Assert.Equal(0, Current(rm));
 
         // WM_DESTROY posts WM_QUIT.
-        Module.bdl((CWindow*)app, hWnd, 2, 0, 0);
+        Module.WindowProc((CWindow*)app, hWnd, 2, 0, 0);
         Assert.Equal(1, Module.PeekMessageA(msg, null, 0, 0, 1));
         Assert.Equal(0x12u, *(uint*)((byte*)msg + 4));
 
-        Module.bdr(app);
+        Module.WindowApplicationRelease(app);
         Assert.Equal(0, *(int*)((byte*)app + 1048));
-        Module.bdr(app);
+        Module.WindowApplicationRelease(app);
     }
 
     [Fact]
     public void CurrentEventSwitchesByRequestedId()
     {
-        var rm = Module.bct(New<CResourceManager>(116));
-        Assert.True(Module.bcv(rm, null, 0, 640, 480));
+        var rm = Module.ResourceManagerConstruct(New<CResourceManager>(116));
+        Assert.True(Module.ResourceManagerCreate(rm, null, 0, 640, 480));
         int main = Current(rm);
         Assert.Equal(0, Module.EventBaseGetID((CEventBase*)main));
         Assert.Equal((int)rm, *(int*)(main + 8));
 
         Module.ResourceManagerSetEvent(rm, 5);
-        Module.bcy(rm);
-        Module.bcz(rm);
+        Module.ResourceManagerUpdate(rm);
+        Module.ResourceManagerRender(rm);
         Assert.Equal(0, Current(rm));
         Module.ResourceManagerSetEvent(rm, 0);
-        Module.bcy(rm);
+        Module.ResourceManagerUpdate(rm);
         Assert.Equal(main, Current(rm));
 
-        Module.bcu(rm);
+        Module.ResourceManagerDestroy(rm);
         Assert.Equal(0, *(int*)((byte*)rm + 24));
-        Module.bcw(rm);
+        Module.ResourceManagerRelease(rm);
     }
 
     [Fact]
@@ -101,14 +102,14 @@ public unsafe class ApplicationTests
     public void DisplayModeReadsTheScreen()
     {
         var display = New<CDisplay>(156);
-        Assert.True(Module.bcc(display));
+        Assert.True(Module.DisplayCreate(display));
         Assert.Equal(156, *(short*)((byte*)display + 36));
         Assert.Equal(1024, *(int*)((byte*)display + 108));
         Assert.Equal(768, *(int*)((byte*)display + 112));
         // An NT-family system: the refresh rate's flag and value too.
         Assert.Equal(0x180000 | 0x400000, *(int*)((byte*)display + 40));
         Assert.Equal(60, *(int*)((byte*)display + 120));
-        Module.bcd(display);
-        Assert.True(Module.bcx(display, 1) == display);
+        Module.DisplayChange(display);
+        Assert.True(Module.DisplayDelete(display, 1) == display);
     }
 }

@@ -30,7 +30,7 @@ public unsafe class GraphicsTests
         var icon = New<CIcon>(140);
         var rm = New<CResourceManager>(116);
         Assert.True(Module.IconCreate(icon, rm, 7, Text(Bitmap("off", 10)), Text(Bitmap("on", 100)), 10, 20, 30, 40));
-        Assert.Equal(7, Module.awz(icon));
+        Assert.Equal(7, Module.IconGetEventID(icon));
         var off = (CDIB*)((byte*)icon + 0x1C);
         var on = (CDIB*)((byte*)icon + 0x54);
         Assert.Equal(2, *(int*)((byte*)off + 0x24));

@@ -26,9 +26,9 @@ public unsafe class MathTests
         var a = Vec(3, 4, 0);
         var b = Vec(1, 2, 3);
         Near(Module.GameVec3Add(a, Vec(0, 0, 0), b), 4, 6, 3);
-        Near(Module.rk(a, Vec(0, 0, 0), b), 2, 2, -3);
-        Near(25, Module.rl(a));
-        Near(5, Module.rm(a));
+        Near(Module.GameVec3Subtract(a, Vec(0, 0, 0), b), 2, 2, -3);
+        Near(25, Module.GameVec3LengthSquared(a));
+        Near(5, Module.GameVec3Length(a));
         Near(11, Module.GameVec3Dot(a, b));
         Near(Module.GameVec3Multiply(b, Vec(0, 0, 0), 2f), 2, 4, 6);
         Module.GameVec3MultiplyComponents(b, Vec(2, 3, 4));
@@ -37,19 +37,19 @@ public unsafe class MathTests
         Near(b, 1, 3, 6);
         Module.GameVec3Subtract(b, Vec(1, 1, 1));
         Near(b, 0, 2, 5);
-        Module.wk(a, 2);
-        Assert.True(Module.wl(a));
+        Module.GameVec3Multiply(a, 2);
+        Assert.True(Module.GameVec3Normalize(a));
         Near(a, 0.6f, 0.8f, 0);
         var zero = Vec(0, 0, 0);
-        Assert.False(Module.wl(zero));
+        Assert.False(Module.GameVec3Normalize(zero));
         Near(zero, 0, 0, 0);
-        var v2 = Module.akh(New<CGameVec2>(8), 6, 8);
+        var v2 = Module.GameVec2Construct(New<CGameVec2>(8), 6, 8);
         Near(100, Module.GameVec2LengthSquared(v2));
         Near(10, Module.GameVec2Length(v2));
         // The 4-vectors add and subtract a 3-vector, keeping w.
         var v4 = Module.GameVec4Construct(New<CGameVec4>(16), 1, 2, 3, 7);
-        Module.avn(v4, v4, Vec(1, 1, 1));
-        Module.avp(v4, v4, Vec(0, 0, 2));
+        Module.GameVec4Add(v4, v4, Vec(1, 1, 1));
+        Module.GameVec4Subtract(v4, v4, Vec(0, 0, 2));
         Assert.Equal(new float[] { 2, 3, 2, 7 }, new[] { F(v4)[0], F(v4)[1], F(v4)[2], F(v4)[3] });
     }
 
@@ -115,19 +115,19 @@ public unsafe class MathTests
     public void PerspectiveMapsNearAndFarAndRefusesDegenerateInput()
     {
         var m = Matrix();
-        Assert.True(Module.aza(m, 3.141593f / 2, 1, 1, 101));
+        Assert.True(Module.GameMatrixPerspective(m, 3.141593f / 2, 1, 1, 101));
         Near(1.01f, F(m)[10]);
         Near(Transform(m, 0, 0, 1), 0, 0, 0);
         Near(Transform(m, 101, 0, 101), 1, 0, 1);
-        Assert.False(Module.aza(m, 3.141593f / 2, 1, 5, 5.005f));
-        Assert.False(Module.aza(m, 0, 1, 1, 101));
+        Assert.False(Module.GameMatrixPerspective(m, 3.141593f / 2, 1, 5, 5.005f));
+        Assert.False(Module.GameMatrixPerspective(m, 0, 1, 1, 101));
     }
 
     [Fact]
     public void BezierRunsFromFirstToLastPoint()
     {
-        Near(2, Module.awg(0, 2, 5, 7, 9));
-        Near(9, Module.awg(1, 2, 5, 7, 9));
-        Near(0.75f, Module.awg(0.5f, 0, 1, 1, 0));
+        Near(2, Module.Bezier(0, 2, 5, 7, 9));
+        Near(9, Module.Bezier(1, 2, 5, 7, 9));
+        Near(0.75f, Module.Bezier(0.5f, 0, 1, 1, 0));
     }
 }

@@ -7,7 +7,7 @@ internal static unsafe class Native
 
     public static T* New<T>(uint size) where T : unmanaged => (T*)Module.@new(size);
 
-    public static CGameVec3* Vec(float x, float y, float z) => Module.rj(New<CGameVec3>(12), x, y, z);
+    public static CGameVec3* Vec(float x, float y, float z) => Module.GameVec3Construct(New<CGameVec3>(12), x, y, z);
 
     public static float* F(void* p) => (float*)p;
 

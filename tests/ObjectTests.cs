@@ -10,20 +10,20 @@ public unsafe class ObjectTests
     {
         var cast = New<CObjectCast>(196);
         int Frame() => *(int*)((byte*)cast + 56);
-        Module.ase(cast, 2, true);
+        Module.ObjectCastAdvanceFrame(cast, 2, true);
         Assert.Equal(0, Frame());
-        Module.ase(cast, 2, true);
+        Module.ObjectCastAdvanceFrame(cast, 2, true);
         Assert.Equal(1, Frame());
-        Module.ase(cast, 2, true);
-        Module.ase(cast, 2, true);
+        Module.ObjectCastAdvanceFrame(cast, 2, true);
+        Module.ObjectCastAdvanceFrame(cast, 2, true);
         Assert.Equal(0, Frame());
-        Module.ase(cast, 2, false);
-        Module.ase(cast, 2, false);
-        Module.ase(cast, 2, false);
-        Module.ase(cast, 2, false);
+        Module.ObjectCastAdvanceFrame(cast, 2, false);
+        Module.ObjectCastAdvanceFrame(cast, 2, false);
+        Module.ObjectCastAdvanceFrame(cast, 2, false);
+        Module.ObjectCastAdvanceFrame(cast, 2, false);
         Assert.Equal(2, Frame());
         *(int*)((byte*)cast + 48) = 3;
-        Module.ase(cast, 2, true);
+        Module.ObjectCastAdvanceFrame(cast, 2, true);
         Assert.Equal(0, Frame());
     }
 
@@ -36,15 +36,15 @@ public unsafe class ObjectTests
         Module.GameMatrixScale(total, 10);
         foreach (int kind in new[] { 0, 2, 3, 7, 4, 11 })
         {
-            Module.rj(Module.atb(cast), 0, 0, 0);
+            Module.GameVec3Construct(Module.ObjectCastGetProjectedPosition(cast), 0, 0, 0);
             *(int*)((byte*)cast + 64) = kind;
-            Module.asm(cast, null, null, total);
+            Module.ObjectCastDraw(cast, null, null, total);
             Assert.Equal(kind, *(int*)((byte*)cast + 68));
-            Assert.Equal(kind == 4 || kind == 11 ? 0f : 20f, F(Module.atb(cast))[1]);
+            Assert.Equal(kind == 4 || kind == 11 ? 0f : 20f, F(Module.ObjectCastGetProjectedPosition(cast))[1]);
         }
         Module.SetPosition(cast, 5);
         Assert.Equal(new float[] { 0, 0, 5 }, new[] { F(Module.GetPosition((CObjectBase*)cast))[0], F((byte*)cast + 16)[0], F((byte*)cast + 20)[0] });
-        Module.ash(cast, null, null, total, 0);
+        Module.ObjectCastDrawGDI(cast, null, null, total, 0);
     }
 
     [Fact]
@@ -61,33 +61,33 @@ public unsafe class ObjectTests
     {
         var rm = New<CResourceManager>(116);
         var toolbox = New<CObjectToolbox>(112);
-        Assert.True(Module.axa(toolbox, rm));
+        Assert.True(Module.ObjectToolboxCreate(toolbox, rm));
         Assert.Equal((int)rm, *(int*)((byte*)toolbox + 64));
         Assert.Equal((int)toolbox, *(int*)((byte*)toolbox + 68));
         Assert.Equal(new byte[] { 0, 1 }, new[] { *((byte*)toolbox + 84), *((byte*)toolbox + 85) });
         Assert.Equal((int)rm, *(int*)((byte*)toolbox + 4));
-        Assert.True(Module.ayw((CObjectToolboxEdit*)toolbox, null, null, null, 0));
-        Module.axf(toolbox, 5, 6);
+        Assert.True(Module.ObjectToolboxEditRender((CObjectToolboxEdit*)toolbox, null, null, null, 0));
+        Module.ObjectToolboxSetPosition(toolbox, 5, 6);
         int x, y, width, height;
-        Module.axe(toolbox, &x, &y, &width, &height);
+        Module.ObjectToolboxGetRect(toolbox, &x, &y, &width, &height);
         Assert.Equal(new[] { 5, 6 }, new[] { x, y });
 
         var view = New<CObjectView>(84);
         var cast = New<CObjectCast>(196);
         *(int*)((byte*)view + 76) = 30;
         *(int*)((byte*)view + 80) = 40;
-        Assert.True(Module.azi(view, rm, cast, 10, 20));
+        Assert.True(Module.ObjectViewCreate(view, rm, cast, 10, 20));
         Assert.Equal((int)cast, *(int*)((byte*)view + 64));
         // The cast's view link holds once the cast has a state.
         *(int*)((byte*)cast + 48) = 2;
         Assert.True(Module.ObjectCastGetView(cast) == view);
-        Module.azc(view, &x, &y, &width, &height);
+        Module.ObjectViewGetRect(view, &x, &y, &width, &height);
         Assert.Equal(new[] { 10, 20, 31, 40 }, new[] { x, y, width, height });
 
         var task = New<CObjectTask>(192);
-        Module.aws(task, 7, 8);
+        Module.ObjectTaskSetPosition(task, 7, 8);
         *(int*)((byte*)task + 184) = 9;
-        Module.awr(task, &x, &y, &width, &height);
+        Module.ObjectTaskGetRect(task, &x, &y, &width, &height);
         Assert.Equal(new[] { 7, 8, 9, 0 }, new[] { x, y, width, height });
 
         var rect = Module.ConstructGameRect(New<CGameRect>(16), 0, 0, 10, 10);
@@ -102,37 +102,37 @@ public unsafe class ObjectTests
         var shape = New<CObjectShape>(64);
         *(int*)((byte*)shape + 40) = Module.@new(8);
         *(int*)((byte*)shape + 48) = Module.@new(8);
-        Module.awl(shape);
+        Module.ObjectShapeRelease(shape);
         Assert.Equal(0, *(int*)((byte*)shape + 40));
         Assert.Equal(0, *(int*)((byte*)shape + 48));
-        Module.awl(shape);
+        Module.ObjectShapeRelease(shape);
     }
 
     [Fact]
     public void TextFileIsWrittenThenReadLineByLine()
     {
         string path = Path.Combine(Path.GetTempPath(), $"{System.Environment.ProcessId}-lines.txt");
-        var file = Module.ru(New<CFile>(4));
-        Assert.True(Module.rw(file, Text(path), Text("w")));
-        Assert.Equal(1, Module.bcs(file, Text("first\n")));
-        Assert.Equal(1, Module.bcs(file, Text(new string('x', 1500) + "\n")));
-        Module.rv(file);
+        var file = Module.FileConstruct(New<CFile>(4));
+        Assert.True(Module.FileOpen(file, Text(path), Text("w")));
+        Assert.Equal(1, Module.FileWrite(file, Text("first\n")));
+        Assert.Equal(1, Module.FileWrite(file, Text(new string('x', 1500) + "\n")));
+        Module.FileClose(file);
 
-        Assert.True(Module.rw(file, Text(path), Text("r")));
+        Assert.True(Module.FileOpen(file, Text(path), Text("r")));
         var line = New<sbyte>(1024);
-        Assert.Equal("first\n", Read(Module.rx(file, line)));
-        Assert.Equal(1023, Read(Module.rx(file, line)).Length);
-        Assert.Equal(478, Read(Module.rx(file, line)).Length);
-        Assert.Null(Read(Module.rx(file, line)));
-        Module.rv(file);
+        Assert.Equal("first\n", Read(Module.FileReadLine(file, line)));
+        Assert.Equal(1023, Read(Module.FileReadLine(file, line)).Length);
+        Assert.Equal(478, Read(Module.FileReadLine(file, line)).Length);
+        Assert.Null(Read(Module.FileReadLine(file, line)));
+        Module.FileClose(file);
     }
 
     [Fact]
     public void MissingFileDoesNotOpen()
     {
-        var file = Module.ru(New<CFile>(4));
-        Assert.False(Module.rw(file, Text("/nonexistent/file.txt"), Text("r")));
+        var file = Module.FileConstruct(New<CFile>(4));
+        Assert.False(Module.FileOpen(file, Text("/nonexistent/file.txt"), Text("r")));
         Assert.Equal(0, *(int*)file);
-        Module.rv(file);
+        Module.FileClose(file);
     }
 }
