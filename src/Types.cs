@@ -64,8 +64,8 @@ internal struct _iobuf { }
 internal struct tagBITMAPINFO { }
 internal struct tagMSG { }
 
-// The face of three points that FaceCreate and FaceRelease work on (Module.5.cs); Module.2.cs's
-// CFace is another.
+// The face of three points that FaceCreate and FaceRelease work on (Module.Application.cs);
+// Module.3DObject.cs's CFace is another.
 namespace Game
 {
     internal struct CFace { }
