@@ -12,25 +12,25 @@ unsafe partial class Module
 {
     #region Vertex Implementation
 
-    public static CVertex* ConstructVertex(CVertex* b)
+    public static CVertex* ConstructVertex(CVertex* _this)
     {
         // Clears the first 32 bytes as 8 floats, then the two ints at bytes 32 and 36.
         // DestroyVertex relies on byte 36 being 0 when nothing is attached.
-        float* components = (float*)b;
+        float* components = (float*)_this;
         for (int i = 0; i < 8; i++)
             components[i] = 0.0f;
-        int* links = (int*)((byte*)b + 32);
+        int* links = (int*)((byte*)_this + 32);
         links[0] = 0;
         links[1] = 0;
-        return b;
+        return _this;
     }
 
-    // 소멸자
-    public static void DestroyVertex(CVertex* b)
+    // Vertex destructor
+    public static void DestroyVertex(CVertex* _this)
     {
         // The pointer at byte 36 is owned by the vertex. It is cleared after freeing so that a
         // second destroy does not free it again.
-        int* link = (int*)((byte*)b + 36);
+        int* link = (int*)((byte*)_this + 36);
         uint nextVertex = (uint)*link;
         if (nextVertex != 0u)
         {
@@ -43,32 +43,32 @@ unsafe partial class Module
 
     #region Vector Implementation
 
-    public static CVector* ConstructVector(CVector* b)
+    public static CVector* ConstructVector(CVector* _this)
     {
-        float* c = (float*)b;
+        float* c = (float*)_this;
         c[0] = 0.0f;
         c[1] = 0.0f;
         c[2] = 0.0f;
-        return b;
+        return _this;
     }
 
-    public static CVector* ConstructVector(CVector* b, float X, float Y, float Z)
+    public static CVector* ConstructVector(CVector* _this, float X, float Y, float Z)
     {
-        float* c = (float*)b;
+        float* c = (float*)_this;
         c[0] = X;
         c[1] = Y;
         c[2] = Z;
-        return b;
+        return _this;
     }
 
-    public static void DestroyVector(CVector* b)
+    public static void DestroyVector(CVector* _this)
     {
     }
 
-    // dot product: b * V
-    public static float DotProduct(CVector* b, CVector* V)
+    // dot product: _this * V
+    public static float DotProduct(CVector* _this, CVector* V)
     {
-        float* u = (float*)b;
+        float* u = (float*)_this;
         float* w = (float*)V;
         // Summed from z down to x; changing the order can change float rounding in the last bit.
         return w[2] * u[2] + w[1] * u[1] + w[0] * u[0];
@@ -78,28 +78,28 @@ unsafe partial class Module
 
     #region Matrix Implementation
 
-    public static CMatrix* ConstructMatrix(CMatrix* b)
+    public static CMatrix* ConstructMatrix(CMatrix* _this)
     {
-        float* m = (float*)b;
+        float* m = (float*)_this;
         for (int i = 0; i < 16; i++)
             m[i] = 0.0f;
-        return b;
+        return _this;
     }
 
     // Matrix copy constructor: copies all 16 floats
-    public static CMatrix* ConstructMatrix(CMatrix* b, CMatrix* q)
+    public static CMatrix* ConstructMatrix(CMatrix* _this, CMatrix* other)
     {
-        float* dst = (float*)b;
-        float* src = (float*)q;
+        float* dst = (float*)_this;
+        float* src = (float*)other;
         for (int i = 0; i < 16; i++)
             dst[i] = src[i];
-        return b;
+        return _this;
     }
 
     // LoadIdentity: clear all 16 floats to identity
-    public static void LoadIdentity(CMatrix* b)
+    public static void LoadIdentity(CMatrix* _this)
     {
-        float* m = (float*)b;
+        float* m = (float*)_this;
         // Off-diagonal elements are zeroed. Indices 0, 5, 10 and 15 form the diagonal in a 4x4
         // array.
         m[7] = 0.0f; m[6] = 0.0f; m[4] = 0.0f; m[3] = 0.0f; m[2] = 0.0f; m[1] = 0.0f;
@@ -108,12 +108,12 @@ unsafe partial class Module
     }
 
     // Set matrix from 4 vectors (each vector is a column)
-    public static void SetMatrixFromVectors(CMatrix* b, CVector* vV1, CVector* vV2, CVector* vV3, CVector* vV4)
+    public static void SetMatrixFromVectors(CMatrix* _this, CVector* vV1, CVector* vV2, CVector* vV3, CVector* vV4)
     {
         // Loading identity first leaves the bottom row (indices 3, 7 and 11) at 0 and index 15 at
         // 1. Only the x, y and z of each vector are copied.
-        Module.LoadIdentity(b);
-        float* m = (float*)b;
+        Module.LoadIdentity(_this);
+        float* m = (float*)_this;
         float* v1 = (float*)vV1;
         float* v2 = (float*)vV2;
         float* v3 = (float*)vV3;
@@ -138,59 +138,59 @@ unsafe partial class Module
 
     #region Vector4 Implementation
 
-    public static CVector4* ConstructVector4(CVector4* b)
+    public static CVector4* ConstructVector4(CVector4* _this)
     {
-        float* c = (float*)b;
+        float* c = (float*)_this;
         c[0] = 0.0f;
         c[1] = 0.0f;
         c[2] = 0.0f;
         // w defaults to 1, so an unset Vector4 is the homogeneous origin and, read as a rotation,
         // the identity.
         c[3] = 1.0f;
-        return b;
+        return _this;
     }
 
     // Vector4 copy from Vertex (x,y,z from vertex, w=1)
-    public static CVector4* ConstructVector4(CVector4* b, CVertex* v)
+    public static CVector4* ConstructVector4(CVector4* _this, CVertex* v)
     {
-        float* dst = (float*)b;
+        float* dst = (float*)_this;
         float* src = (float*)v;
         dst[0] = src[0];
         dst[1] = src[1];
         dst[2] = src[2];
         // w is set to 1 so the vertex acts as a point that matrix translation applies to.
         dst[3] = 1.0f;
-        return b;
+        return _this;
     }
 
     // Vector4 copy constructor
-    public static CVector4* ConstructVector4(CVector4* b, CVector4* v)
+    public static CVector4* ConstructVector4(CVector4* _this, CVector4* v)
     {
-        float* dst = (float*)b;
+        float* dst = (float*)_this;
         float* src = (float*)v;
         dst[0] = src[0];
         dst[1] = src[1];
         dst[2] = src[2];
         dst[3] = src[3];
-        return b;
+        return _this;
     }
 
     // Vector4 from individual components
-    public static CVector4* ConstructVector4(CVector4* b, float _x, float _y, float _z, float _w)
+    public static CVector4* ConstructVector4(CVector4* _this, float _x, float _y, float _z, float _w)
     {
-        float* c = (float*)b;
+        float* c = (float*)_this;
         c[0] = _x;
         c[1] = _y;
         c[2] = _z;
         c[3] = _w;
-        return b;
+        return _this;
     }
 
-    // Vector4 scale: Result = (*this) * w (same output pointer workaround)
-    public static CVector4* ScaleVector4(CVector4* b, CVector4* f, float w)
+    // Vector4 scale: Result = (*this) * w
+    public static CVector4* ScaleVector4(CVector4* _this, CVector4* result, float w)
     {
-        float* src = (float*)b;
-        float* dst = (float*)f;
+        float* src = (float*)_this;
+        float* dst = (float*)result;
         float scaledY, scaledZ;
         float scaledW = src[3] * w;
         scaledZ = src[2] * w;
@@ -199,13 +199,13 @@ unsafe partial class Module
         dst[1] = scaledY;
         dst[2] = scaledZ;
         dst[3] = scaledW;
-        return f;
+        return result;
     }
 
     // Vector4 -> axis-angle rotation (x,y,z = axis*sin(theta/2), w = cos(theta/2))
-    public static void GetAxisAngle(CVector4* b, CVector* v, float* fTheta)
+    public static void GetAxisAngle(CVector4* _this, CVector* v, float* fTheta)
     {
-        float* q = (float*)b;
+        float* q = (float*)_this;
         float* axis = (float*)v;
         float angle, halfAngle, sinHalf;
 
@@ -234,9 +234,9 @@ unsafe partial class Module
     }
 
     // axis-angle -> Vector4 rotation quaternion
-    public static void SetAxisAngle(CVector4* b, CVector* v, float fTheta)
+    public static void SetAxisAngle(CVector4* _this, CVector* v, float fTheta)
     {
-        float* q = (float*)b;
+        float* q = (float*)_this;
         float* axis = (float*)v;
         float halfTheta = fTheta / 2.0f;
 
@@ -255,10 +255,10 @@ unsafe partial class Module
     }
 
     // Vector4 normalize: result = this / length
-    public static CVector4* NormalizeVector4(CVector4* b, CVector4* f)
+    public static CVector4* NormalizeVector4(CVector4* _this, CVector4* result)
     {
-        float* src = (float*)b;
-        float* dst = (float*)f;
+        float* src = (float*)_this;
+        float* dst = (float*)result;
         float x, y, z, w;
 
         w = src[3];
@@ -274,31 +274,31 @@ unsafe partial class Module
         float ny = src[1] * invLen;
 
         // Each output component is computed from its own source value before that slot is written,
-        // so b and f may be the same vector.
+        // so _this and result may be the same vector.
         dst[0] = src[0] * invLen;
         dst[1] = ny;
         dst[2] = nz;
         dst[3] = nw;
-        return f;
+        return result;
     }
 
     #endregion
 
     #region Rotate Implementation
 
-    public static CRotate* ConstructRotate(CRotate* b)
+    public static CRotate* ConstructRotate(CRotate* _this)
     {
         // Unlike Vector4, all four components, including the last, start at 0.
-        float* c = (float*)b;
+        float* c = (float*)_this;
         c[0] = 0.0f;
         c[1] = 0.0f;
         c[2] = 0.0f;
         c[3] = 0.0f;
-        return b;
+        return _this;
     }
 
     // Rotate destructor (empty)
-    public static void DestroyRotate(CRotate* b)
+    public static void DestroyRotate(CRotate* _this)
     {
     }
 
@@ -306,23 +306,23 @@ unsafe partial class Module
 
     #region Face Implementation
 
-    public static CFace* ConstructFace(CFace* b)
+    public static CFace* ConstructFace(CFace* _this)
     {
         // Three shorts occupy bytes 0 to 5, twelve floats occupy bytes 20 to 67, and an int sits
         // at byte 68. Bytes 6 to 19 are left untouched here.
-        short* indices = (short*)b;
+        short* indices = (short*)_this;
         indices[0] = 0;
         indices[1] = 0;
         indices[2] = 0;
-        float* values = (float*)((byte*)b + 20);
+        float* values = (float*)((byte*)_this + 20);
         for (int i = 0; i < 12; i++)
             values[i] = 0.0f;
-        *(int*)((byte*)b + 68) = 0;
-        return b;
+        *(int*)((byte*)_this + 68) = 0;
+        return _this;
     }
 
     // Face destructor (empty)
-    public static void DestroyFace(CFace* b)
+    public static void DestroyFace(CFace* _this)
     {
     }
 
@@ -331,15 +331,15 @@ unsafe partial class Module
     #region CMaterial Implementation
 
     // CMaterial deleting destructor
-    public static void* DeleteMaterial(CMaterial* b, uint f)
+    public static void* DeleteMaterial(CMaterial* _this, uint _Flags)
     {
-        // Bit 0 of f decides whether the memory itself is released after DestroyMaterial runs. When
-        // it is set, the returned pointer is already freed and must not be dereferenced.
-        DestroyMaterial(b);
-        if ((f & 1) != 0)
-            delete((void*)b);
+        // Bit 0 of _Flags decides whether the memory itself is released after DestroyMaterial runs.
+        // When it is set, the returned pointer is already freed and must not be dereferenced.
+        DestroyMaterial(_this);
+        if ((_Flags & 1) != 0)
+            delete((void*)_this);
 
-        return b;
+        return _this;
     }
 
     #endregion
@@ -347,12 +347,12 @@ unsafe partial class Module
     #region CJDIB Implementation
 
     // CJDIB destructor
-    public static void DestroyJDIB(CJDIB* b)
+    public static void DestroyJDIB(CJDIB* _this)
     {
         // The int at index 1 selects which buffers this object owns. A value of 1 frees index 7; a
         // value of 0 frees indices 3, 8 and 9. Any other value frees neither set. Indices 5, 2 and
         // 6 are always freed when non-zero.
-        int* fields = (int*)b;
+        int* fields = (int*)_this;
 
         uint textureId = (uint)fields[5];
         if (textureId != 0)
@@ -418,9 +418,9 @@ unsafe partial class Module
     #region size() Implementations
 
     // vector<CGroup*>::size()
-    public static uint GroupVectorSize(std.GroupVector* b)
+    public static uint GroupVectorSize(std.GroupVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint f = (uint)p[1];
         int result;
         if (f == 0)
@@ -437,9 +437,9 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::size()
-    public static uint MaterialVectorSize(std.MaterialVector* b)
+    public static uint MaterialVectorSize(std.MaterialVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint f = (uint)p[1];
         int result;
         if (f == 0)
@@ -459,21 +459,21 @@ unsafe partial class Module
     #region vector<CGroup*> Implementation
 
     // vector<CGroup*> default constructor
-    public static std.GroupVector* ConstructGroupVector(std.GroupVector* b)
+    public static std.GroupVector* ConstructGroupVector(std.GroupVector* _this)
     {
         // Layout: int 1 is first, int 2 is last (end of used elements), int 3 is end of capacity.
         // Int 0 is never touched by these helpers.
-        int* p = (int*)b;
+        int* p = (int*)_this;
         p[1] = 0;
         p[2] = 0;
         p[3] = 0;
-        return b;
+        return _this;
     }
 
     // vector<CGroup*> destructor
-    public static void DestroyGroupVector(std.GroupVector* b)
+    public static void DestroyGroupVector(std.GroupVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint first = (uint)p[1];
         // Pointers are reset after the free so that a repeated destroy or tidy does not free the
         // block twice. The elements themselves are not deleted, because the vector only owns the
@@ -488,65 +488,65 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>::begin()
-    public static std.GroupVector.iterator* GroupVectorBegin(std.GroupVector* b, std.GroupVector.iterator* f)
+    public static std.GroupVector.iterator* GroupVectorBegin(std.GroupVector* _this, std.GroupVector.iterator* result)
     {
-        *(int*)f = ((int*)b)[1];
-        return f;
+        *(int*)result = ((int*)_this)[1];
+        return result;
     }
 
     // vector<CGroup*> iterator default constructor
-    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* b)
+    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* _this)
     {
-        *(int*)b = 0;
-        return b;
+        *(int*)_this = 0;
+        return _this;
     }
 
     // vector<CGroup*> iterator constructor from pointer
-    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* b, CGroup** _Ptr)
+    public static std.GroupVector.iterator* ConstructGroupIterator(std.GroupVector.iterator* _this, CGroup** _Ptr)
     {
-        *(CGroup***)b = _Ptr;
-        return b;
+        *(CGroup***)_this = _Ptr;
+        return _this;
     }
 
     // vector<CGroup*> iterator operator* (dereference)
-    public static CGroup** DereferenceGroupIterator(std.GroupVector.iterator* b)
+    public static CGroup** DereferenceGroupIterator(std.GroupVector.iterator* _this)
     {
-        return *(CGroup***)b;
+        return *(CGroup***)_this;
     }
 
     // vector<CGroup*> iterator operator+=
-    public static std.GroupVector.iterator* AdvanceGroupIterator(std.GroupVector.iterator* b, int _Off)
+    public static std.GroupVector.iterator* AdvanceGroupIterator(std.GroupVector.iterator* _this, int _Off)
     {
-        *(int*)b = *(int*)b + (_Off << 2);
-        return b;
+        *(int*)_this = *(int*)_this + (_Off << 2);
+        return _this;
     }
 
     // vector<CGroup*> const_iterator default constructor
-    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* b)
+    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* _this)
     {
-        *(int*)b = 0;
-        return b;
+        *(int*)_this = 0;
+        return _this;
     }
 
     // vector<CGroup*> const_iterator constructor from pointer
-    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* b, CGroup** _Ptr)
+    public static std.GroupVector.const_iterator* ConstructGroupConstIterator(std.GroupVector.const_iterator* _this, CGroup** _Ptr)
     {
-        *(CGroup***)b = _Ptr;
-        return b;
+        *(CGroup***)_this = _Ptr;
+        return _this;
     }
 
     // vector<CGroup*> const_iterator operator* (dereference)
-    public static CGroup** DereferenceGroupConstIterator(std.GroupVector.const_iterator* b)
+    public static CGroup** DereferenceGroupConstIterator(std.GroupVector.const_iterator* _this)
     {
-        return *(CGroup***)b;
+        return *(CGroup***)_this;
     }
 
     // vector<CGroup*>: allocate storage for _Capacity elements
-    public static bool BuyGroupVector(std.GroupVector* b, uint _Capacity)
+    public static bool BuyGroupVector(std.GroupVector* _this, uint _Capacity)
     {
         // The pointers are cleared first, so a zero request leaves an empty vector and returns
         // false.
-        int* p = (int*)b;
+        int* p = (int*)_this;
         p[1] = 0;
         p[2] = 0;
         p[3] = 0;
@@ -558,7 +558,7 @@ unsafe partial class Module
         // Larger requests go to GroupVectorLengthError before the multiply.
         if (1073741823u < _Capacity)
         {
-            GroupVectorLengthError(b);
+            GroupVectorLengthError(_this);
         }
         uint byteCount = _Capacity * 4u;
         int first = (int)@new(byteCount);
@@ -571,14 +571,14 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>: destroy range (pointers need no destruction)
-    public static void DestroyGroupRange(std.GroupVector* b, CGroup** _First, CGroup** _Last)
+    public static void DestroyGroupRange(std.GroupVector* _this, CGroup** _First, CGroup** _Last)
     {
     }
 
     // vector<CGroup*>: release storage
-    public static void TidyGroupVector(std.GroupVector* b)
+    public static void TidyGroupVector(std.GroupVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint first = (uint)p[1];
         if (first != 0)
         {
@@ -590,7 +590,7 @@ unsafe partial class Module
     }
 
     // vector<CGroup*>::max_size()
-    public static uint GroupVectorMaxSize(std.GroupVector* b)
+    public static uint GroupVectorMaxSize(std.GroupVector* _this)
     {
         return 1073741823;
     }
@@ -600,19 +600,19 @@ unsafe partial class Module
     #region vector<CMaterial*> Implementation
 
     // vector<CMaterial*> default constructor
-    public static std.MaterialVector* ConstructMaterialVector(std.MaterialVector* b)
+    public static std.MaterialVector* ConstructMaterialVector(std.MaterialVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         p[1] = 0;
         p[2] = 0;
         p[3] = 0;
-        return b;
+        return _this;
     }
 
     // vector<CMaterial*> destructor
-    public static void DestroyMaterialVector(std.MaterialVector* b)
+    public static void DestroyMaterialVector(std.MaterialVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint first = (uint)p[1];
         if (first != 0)
         {
@@ -624,63 +624,63 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::begin()
-    public static std.MaterialVector.iterator* MaterialVectorBegin(std.MaterialVector* b, std.MaterialVector.iterator* f)
+    public static std.MaterialVector.iterator* MaterialVectorBegin(std.MaterialVector* _this, std.MaterialVector.iterator* result)
     {
-        *(int*)f = ((int*)b)[1];
-        return f;
+        *(int*)result = ((int*)_this)[1];
+        return result;
     }
 
     // vector<CMaterial*> iterator default constructor
-    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* b)
+    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* _this)
     {
-        *(int*)b = 0;
-        return b;
+        *(int*)_this = 0;
+        return _this;
     }
 
     // vector<CMaterial*> iterator constructor from pointer
-    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* b, CMaterial** _Ptr)
+    public static std.MaterialVector.iterator* ConstructMaterialIterator(std.MaterialVector.iterator* _this, CMaterial** _Ptr)
     {
-        *(CMaterial***)b = _Ptr;
-        return b;
+        *(CMaterial***)_this = _Ptr;
+        return _this;
     }
 
     // vector<CMaterial*> iterator operator* (dereference)
-    public static CMaterial** DereferenceMaterialIterator(std.MaterialVector.iterator* b)
+    public static CMaterial** DereferenceMaterialIterator(std.MaterialVector.iterator* _this)
     {
-        return *(CMaterial***)b;
+        return *(CMaterial***)_this;
     }
 
     // vector<CMaterial*> iterator operator+=
-    public static std.MaterialVector.iterator* AdvanceMaterialIterator(std.MaterialVector.iterator* b, int _Off)
+    public static std.MaterialVector.iterator* AdvanceMaterialIterator(std.MaterialVector.iterator* _this, int _Off)
     {
-        *(int*)b = *(int*)b + (_Off << 2);
-        return b;
+        *(int*)_this = *(int*)_this + (_Off << 2);
+        return _this;
     }
 
     // vector<CMaterial*> const_iterator default constructor
-    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* b)
+    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* _this)
     {
-        *(int*)b = 0;
-        return b;
+        *(int*)_this = 0;
+        return _this;
     }
 
     // vector<CMaterial*> const_iterator constructor from pointer
-    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* b, CMaterial** _Ptr)
+    public static std.MaterialVector.const_iterator* ConstructMaterialConstIterator(std.MaterialVector.const_iterator* _this, CMaterial** _Ptr)
     {
-        *(CMaterial***)b = _Ptr;
-        return b;
+        *(CMaterial***)_this = _Ptr;
+        return _this;
     }
 
     // vector<CMaterial*> const_iterator operator* (dereference)
-    public static CMaterial** DereferenceMaterialConstIterator(std.MaterialVector.const_iterator* b)
+    public static CMaterial** DereferenceMaterialConstIterator(std.MaterialVector.const_iterator* _this)
     {
-        return *(CMaterial***)b;
+        return *(CMaterial***)_this;
     }
 
     // vector<CMaterial*>: allocate storage for _Capacity elements
-    public static bool BuyMaterialVector(std.MaterialVector* b, uint _Capacity)
+    public static bool BuyMaterialVector(std.MaterialVector* _this, uint _Capacity)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         p[1] = 0;
         p[2] = 0;
         p[3] = 0;
@@ -692,7 +692,7 @@ unsafe partial class Module
         // allocation.
         if (1073741823u < _Capacity)
         {
-            MaterialVectorLengthError(b);
+            MaterialVectorLengthError(_this);
         }
         uint byteCount = _Capacity * 4u;
         int first = (int)@new(byteCount);
@@ -703,14 +703,14 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>: destroy range (pointers need no destruction)
-    public static void DestroyMaterialRange(std.MaterialVector* b, CMaterial** _First, CMaterial** _Last)
+    public static void DestroyMaterialRange(std.MaterialVector* _this, CMaterial** _First, CMaterial** _Last)
     {
     }
 
     // vector<CMaterial*>: release storage
-    public static void TidyMaterialVector(std.MaterialVector* b)
+    public static void TidyMaterialVector(std.MaterialVector* _this)
     {
-        int* p = (int*)b;
+        int* p = (int*)_this;
         uint first = (uint)p[1];
         if (first != 0)
         {
@@ -722,7 +722,7 @@ unsafe partial class Module
     }
 
     // vector<CMaterial*>::max_size()
-    public static uint MaterialVectorMaxSize(std.MaterialVector* b)
+    public static uint MaterialVectorMaxSize(std.MaterialVector* _this)
     {
         return 1073741823;
     }
@@ -732,31 +732,31 @@ unsafe partial class Module
     #region Allocator Implementation
 
     // CGroup* vector value holder constructor
-    public static std.GroupVectorVal* ConstructGroupVectorValue(std.GroupVectorVal* b, std.GroupAllocator* _Al)
+    public static std.GroupVectorVal* ConstructGroupVectorValue(std.GroupVectorVal* _this, std.GroupAllocator* _Al)
     {
-        return b;
+        return _this;
     }
 
     // CGroup* allocator default constructor
-    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* b)
+    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* _this)
     {
-        return b;
+        return _this;
     }
 
     // CGroup* allocator copy constructor
-    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* b, std.GroupAllocator* other)
+    public static std.GroupAllocator* ConstructGroupAllocator(std.GroupAllocator* _this, std.GroupAllocator* other)
     {
-        return b;
+        return _this;
     }
 
     // CGroup* allocator deallocate
-    public static void DeallocateGroups(std.GroupAllocator* b, CGroup** _Ptr, uint count)
+    public static void DeallocateGroups(std.GroupAllocator* _this, CGroup** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     // CGroup* allocator allocate
-    public static CGroup** AllocateGroups(std.GroupAllocator* b, uint _Count)
+    public static CGroup** AllocateGroups(std.GroupAllocator* _this, uint _Count)
     {
         // _Count is shifted to bytes without a check, so counts above 1073741823 wrap. Callers
         // must keep to max_size.
@@ -764,43 +764,43 @@ unsafe partial class Module
     }
 
     // CGroup* allocator max_size()
-    public static uint GroupAllocatorMaxSize(std.GroupAllocator* b)
+    public static uint GroupAllocatorMaxSize(std.GroupAllocator* _this)
     {
         return 1073741823;
     }
 
     // CMaterial* vector value holder constructor
-    public static std.MaterialVectorVal* ConstructMaterialVectorValue(std.MaterialVectorVal* b, std.MaterialAllocator* _Al)
+    public static std.MaterialVectorVal* ConstructMaterialVectorValue(std.MaterialVectorVal* _this, std.MaterialAllocator* _Al)
     {
-        return b;
+        return _this;
     }
 
     // CMaterial* allocator default constructor
-    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* b)
+    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* _this)
     {
-        return b;
+        return _this;
     }
 
     // CMaterial* allocator copy constructor
-    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* b, std.MaterialAllocator* other)
+    public static std.MaterialAllocator* ConstructMaterialAllocator(std.MaterialAllocator* _this, std.MaterialAllocator* other)
     {
-        return b;
+        return _this;
     }
 
     // CMaterial* allocator deallocate
-    public static void DeallocateMaterials(std.MaterialAllocator* b, CMaterial** _Ptr, uint count)
+    public static void DeallocateMaterials(std.MaterialAllocator* _this, CMaterial** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     // CMaterial* allocator allocate
-    public static CMaterial** AllocateMaterials(std.MaterialAllocator* b, uint _Count)
+    public static CMaterial** AllocateMaterials(std.MaterialAllocator* _this, uint _Count)
     {
         return (CMaterial**)@new(_Count << 2);
     }
 
     // CMaterial* allocator max_size()
-    public static uint MaterialAllocatorMaxSize(std.MaterialAllocator* b)
+    public static uint MaterialAllocatorMaxSize(std.MaterialAllocator* _this)
     {
         return 1073741823;
     }
@@ -944,31 +944,31 @@ unsafe partial class Module
     #region CGameRect Implementation
 
     // CGameRect constructor (4 args: left, top, right, bottom)
-    public static CGameRect* ConstructGameRect(CGameRect* b, int _left, int _top, int _right, int _bottom)
+    public static CGameRect* ConstructGameRect(CGameRect* _this, int _left, int _top, int _right, int _bottom)
     {
-        int* r = (int*)b;
+        int* r = (int*)_this;
         r[0] = _left;
         r[1] = _top;
         r[2] = _right;
         r[3] = _bottom;
-        return b;
+        return _this;
     }
 
     // CGameRect default constructor (zero-init)
-    public static CGameRect* ConstructGameRect(CGameRect* b)
+    public static CGameRect* ConstructGameRect(CGameRect* _this)
     {
-        int* r = (int*)b;
+        int* r = (int*)_this;
         r[0] = 0;
         r[1] = 0;
         r[2] = 0;
         r[3] = 0;
-        return b;
+        return _this;
     }
 
     // CGameRect::Set(int, int, int, int)
-    public static void SetGameRect(CGameRect* b, int _left, int _top, int _right, int _bottom)
+    public static void SetGameRect(CGameRect* _this, int _left, int _top, int _right, int _bottom)
     {
-        int* r = (int*)b;
+        int* r = (int*)_this;
         r[0] = _left;
         r[1] = _top;
         r[2] = _right;
@@ -976,9 +976,9 @@ unsafe partial class Module
     }
 
     // CGameRect::PtInRect(int x, int y)
-    public static bool GameRectContains(CGameRect* b, int x, int y)
+    public static bool GameRectContains(CGameRect* _this, int x, int y)
     {
-        int* r = (int*)b;
+        int* r = (int*)_this;
         int inside;
 
         // Both edges are inclusive. Rect (0, 0, 10, 10) contains (10, 10) and (0, 0), so it covers
@@ -995,38 +995,38 @@ unsafe partial class Module
     #region CBar Implementation
 
     // CBar constructor
-    public static CBar* ConstructBar(CBar* b)
+    public static CBar* ConstructBar(CBar* _this)
     {
-        *(int*)((byte*)b + 4) = 0;
-        byte* flags = (byte*)b;
+        *(int*)((byte*)_this + 4) = 0;
+        byte* flags = (byte*)_this;
         flags[8] = 0;
         // The flags at bytes 20 and 21 default to 1, and Create overwrites both with
         // bUseCloseButton and bMovable.
         flags[20] = 1;
         flags[21] = 1;
         flags[22] = 0;
-        return b;
+        return _this;
     }
 
     // CBar destructor
-    public static void DestroyBar(CBar* b)
+    public static void DestroyBar(CBar* _this)
     {
     }
 
     // CBar::Create
-    public static bool CreateBar(CBar* b, CResourceManager* pResourceManager, CObjectBase* pObjectBase, bool bUseCloseButton, bool bMovable)
+    public static bool CreateBar(CBar* _this, CResourceManager* pResourceManager, CObjectBase* pObjectBase, bool bUseCloseButton, bool bMovable)
     {
-        *(CResourceManager**)b = pResourceManager;
-        *(CObjectBase**)((byte*)b + 4) = pObjectBase;
-        *(bool*)((byte*)b + 20) = bUseCloseButton;
-        *(bool*)((byte*)b + 21) = bMovable;
+        *(CResourceManager**)_this = pResourceManager;
+        *(CObjectBase**)((byte*)_this + 4) = pObjectBase;
+        *(bool*)((byte*)_this + 20) = bUseCloseButton;
+        *(bool*)((byte*)_this + 21) = bMovable;
         // The pointers are stored without any check, so this always returns true, even for null
         // arguments.
         return true;
     }
 
     // CBar::Message
-    public static void BarMessage(CBar* b)
+    public static void BarMessage(CBar* _this)
     {
     }
 

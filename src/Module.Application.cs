@@ -216,19 +216,19 @@ internal partial class Module
         return (MoveBackward(_First, _Last, _Dest, _Ptag));
     }
 
-    public static unsafe CObjectView** Allocate(uint _Count, CObjectView** __unnamed001)
+    public static unsafe CObjectView** Allocate(uint _Count, CObjectView** hint)
     {
         // The count is elements, not bytes; each element takes 4 bytes.
         return ((CObjectView**)@new(_Count * 4));
     }
 
-    public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(CObjectView** __unnamed000, CObjectView** __unnamed001)
+    public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(CObjectView** _First, CObjectView** _Last)
     {
         std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
         return result;
     }
 
-    public static unsafe CObjectView** Move(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CObjectView** Move(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
         // The byte count is the element count times 4, because pointers are 4 bytes on this 32-bit
         // layout; for example 12 bytes apart gives 3 elements and 12 bytes.
@@ -237,11 +237,11 @@ internal partial class Module
         return ((CObjectView**)((int)_Dest + _Count));
     }
 
-    public static unsafe void DestroyRange(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe void DestroyRange(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    public static unsafe void UninitializedFillN(CObjectView** _First, uint _Count, CObjectView** _Val, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe void UninitializedFillN(CObjectView** _First, uint _Count, CObjectView** _Val, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
         // A zero count leaves the destination untouched.
         if (0U >= _Count)
@@ -265,7 +265,7 @@ internal partial class Module
         return (UninitializedMove(_First, _Last, _Dest, _Al, _Ptag));
     }
 
-    public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         // This copies backward: the destination is the end of the target range, so the result is
@@ -291,20 +291,17 @@ internal partial class Module
         while (0U < _Ucount);
     }
 
-    public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         memmove((void*)_Dest, (void*)_First, _Count);
         return ((CObjectView**)((int)_Dest + _Count));
     }
 
-    #region Functions
     [SpecialName]
     public static unsafe CDisplay* DisplayConstruct(CDisplay* _this)
     {
-        CDisplay* _this2;
-        _this2 = _this;
-        return _this2;
+        return _this;
     }
 
     public static unsafe void DisplayDestroy(CDisplay* _this)
@@ -314,46 +311,40 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool DisplayCreate(CDisplay* _this)
     {
-        CDisplay* _this2;
-        _this2 = _this;
         // A null window gives the screen DC, which is used only to read the current desktop
         // metrics and is released before returning.
-        HDC__* pTmp4 = GetDC(null);
-        *((short*)((int)_this2 + 36)) = 156;
-        *((int*)((int)_this2 + 108)) = GetDeviceCaps(pTmp4, 8);
-        *((int*)((int)_this2 + 112)) = GetDeviceCaps(pTmp4, 10);
-        *((int*)((int)_this2 + 40)) = 1572864;
+        HDC__* hDC = GetDC(null);
+        *((short*)((int)_this + 36)) = 156;
+        *((int*)((int)_this + 108)) = GetDeviceCaps(hDC, 8);
+        *((int*)((int)_this + 112)) = GetDeviceCaps(hDC, 10);
+        *((int*)((int)_this + 40)) = 1572864;
         // A clear high bit of GetVersion means an NT-family system. Only then is the extra flag
         // set and the refresh rate (index 116) read and stored.
         if ((GetVersion() & 2147483648U) == 0U)
         {
-            *((int*)((int)_this2 + 40)) |= 4194304;
-            *((int*)((int)_this2 + 120)) = GetDeviceCaps(pTmp4, 116);
+            *((int*)((int)_this + 40)) |= 4194304;
+            *((int*)((int)_this + 120)) = GetDeviceCaps(hDC, 116);
         }
-        ReleaseDC(null, pTmp4);
+        ReleaseDC(null, hDC);
         return true;
     }
 
     public static unsafe void DisplayChange(CDisplay* _this)
     {
-        _devicemodeA* v8;
-        v8 = (_devicemodeA*)_this;
         // The CDisplay start is treated as a DEVMODEA structure. Passing 0 as the flags makes the
         // mode change dynamic rather than saved to the registry.
-        ChangeDisplaySettingsA(v8, 0U);
+        ChangeDisplaySettingsA((_devicemodeA*)_this, 0U);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool FaceCreate(CFace* _this)
     {
-        CFace* _this2;
-        CFace* pTmp8;
+        CGameFace* pGameFace;
         uint _Count;
         CFace* _Dest;
         CFace* _Val;
-        _this2 = _this;
-        _Dest = (CFace*)((int)_this2 + 20);
-        _Val = (CFace*)((int)_this2 + 40);
+        _Dest = (CFace*)((int)_this + 20);
+        _Val = (CFace*)((int)_this + 40);
         _Count = 3U;
         // Each of the three pointer slots at offsets 20, 24 and 28 points to its own 12-byte entry
         // starting at offset 40, so the entries sit at 40, 52 and 64.
@@ -365,11 +356,11 @@ internal partial class Module
             --_Count;
         }
         while (0U < _Count);
-        pTmp8 = (CFace*)((int)_this2 + 4);
+        pGameFace = (CGameFace*)((int)_this + 4);
         // The three calls run in order on the embedded object at offset 4.
-        GameFaceComputeNormal((CGameFace*)pTmp8);
-        GameFaceNormalize((CGameFace*)pTmp8);
-        GameFaceComputeDistance((CGameFace*)pTmp8);
+        GameFaceComputeNormal(pGameFace);
+        GameFaceNormalize(pGameFace);
+        GameFaceComputeDistance(pGameFace);
         return true;
     }
 
@@ -383,21 +374,19 @@ internal partial class Module
 
     public static unsafe int FileWrite(CFile* _this, sbyte* pData)
     {
-        uint v3;
-        v3 = strlen((sbyte*)pData);
+        uint length;
+        length = strlen(pData);
         // The string is written as one item of strlen bytes without its terminator. The result is
         // the item count, 1 when the write succeeds and 0 when it fails or the string is empty.
-        return (int)fwrite((void*)pData, v3, 1U, (_iobuf*)(*((int*)_this)));
+        return (int)fwrite(pData, length, 1U, (_iobuf*)(*((int*)_this)));
     }
 
     [SpecialName]
     public static unsafe CResourceManager* ResourceManagerConstruct(CResourceManager* _this)
     {
-        CResourceManager* _this2;
-        _this2 = _this;
         // The first three ints and the three at 56 to 64 are cleared in loops, and the remaining
         // fields are cleared one by one; offsets 88 to 100 get nonzero float defaults instead.
-        int* _Dest = (int*)_this2;
+        int* _Dest = (int*)_this;
         uint _Count = 3U;
         do
         {
@@ -406,33 +395,33 @@ internal partial class Module
             --_Count;
         }
         while (0U < _Count);
-        *((int*)((int)_this2 + 12)) = default(int);
-        *((int*)((int)_this2 + 16)) = default(int);
-        *((int*)((int)_this2 + 20)) = default(int);
-        *((int*)((int)_this2 + 24)) = default(int);
-        *((int*)((int)_this2 + 28)) = default(int);
-        *((int*)((int)_this2 + 32)) = default(int);
-        *((int*)((int)_this2 + 36)) = default(int);
-        *((int*)((int)_this2 + 40)) = default(int);
-        *((int*)((int)_this2 + 44)) = default(int);
-        *((int*)((int)_this2 + 48)) = default(int);
-        *((int*)((int)_this2 + 52)) = default(int);
-        *((int*)((int)_this2 + 68)) = default(int);
-        *((int*)((int)_this2 + 72)) = default(int);
-        *((int*)((int)_this2 + 76)) = default(int);
-        *((int*)((int)_this2 + 80)) = default(int);
-        *((sbyte*)((int)_this2 + 84)) = default(sbyte);
-        *((sbyte*)((int)_this2 + 85)) = default(sbyte);
-        *((sbyte*)((int)_this2 + 86)) = default(sbyte);
-        *((sbyte*)((int)_this2 + 87)) = default(sbyte);
-        *((float*)((int)_this2 + 88)) = 35.0F;
-        *((float*)((int)_this2 + 92)) = 45.0F;
-        *((float*)((int)_this2 + 96)) = 35.5F;
-        *((float*)((int)_this2 + 100)) = 45.0F;
-        *((int*)((int)_this2 + 104)) = default(int);
-        *((int*)((int)_this2 + 108)) = default(int);
-        *((sbyte*)((int)_this2 + 112)) = default(sbyte);
-        int* _Dest4 = (int*)((int)_this2 + 56);
+        *((int*)((int)_this + 12)) = default(int);
+        *((int*)((int)_this + 16)) = default(int);
+        *((int*)((int)_this + 20)) = default(int);
+        *((int*)((int)_this + 24)) = default(int);
+        *((int*)((int)_this + 28)) = default(int);
+        *((int*)((int)_this + 32)) = default(int);
+        *((int*)((int)_this + 36)) = default(int);
+        *((int*)((int)_this + 40)) = default(int);
+        *((int*)((int)_this + 44)) = default(int);
+        *((int*)((int)_this + 48)) = default(int);
+        *((int*)((int)_this + 52)) = default(int);
+        *((int*)((int)_this + 68)) = default(int);
+        *((int*)((int)_this + 72)) = default(int);
+        *((int*)((int)_this + 76)) = default(int);
+        *((int*)((int)_this + 80)) = default(int);
+        *((sbyte*)((int)_this + 84)) = default(sbyte);
+        *((sbyte*)((int)_this + 85)) = default(sbyte);
+        *((sbyte*)((int)_this + 86)) = default(sbyte);
+        *((sbyte*)((int)_this + 87)) = default(sbyte);
+        *((float*)((int)_this + 88)) = 35.0F;
+        *((float*)((int)_this + 92)) = 45.0F;
+        *((float*)((int)_this + 96)) = 35.5F;
+        *((float*)((int)_this + 100)) = 45.0F;
+        *((int*)((int)_this + 104)) = default(int);
+        *((int*)((int)_this + 108)) = default(int);
+        *((sbyte*)((int)_this + 112)) = default(sbyte);
+        int* _Dest4 = (int*)((int)_this + 56);
         uint _Count5 = 3U;
         do
         {
@@ -441,7 +430,7 @@ internal partial class Module
             --_Count5;
         }
         while (0U < _Count5);
-        return _this2;
+        return _this;
     }
 
     public static unsafe void ResourceManagerDestroy(CResourceManager* _this)
@@ -451,15 +440,13 @@ internal partial class Module
 
     public static unsafe void* DisplayDelete(CDisplay* _this, uint _Flags)
     {
-        CDisplay* _this2;
-        _this2 = _this;
         // Bit 0 of _Flags controls whether memory is freed, so a zero flag only runs destruction
         // for objects that are not on the heap.
         if ((_Flags & 1U) != 0U)
         {
-            delete(_this2);
+            delete(_this);
         }
-        return _this2;
+        return _this;
     }
 
     public static unsafe void ResourceManagerUpdate(CResourceManager* _this)
@@ -522,30 +509,28 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool WindowApplicationCreate(CWindowApplication* _this)
     {
-        CWindowApplication* _this2;
-        CResourceManager* pv4;
-        _this2 = _this;
+        CResourceManager* pResourceManager;
         // The window DC is stored before it is checked, so field 1052 holds 0 when the call fails,
         // and WindowApplicationRelease later releases whatever is stored there.
-        int pTmp6 = (int)GetDC(*((HWND__**)((int)_this2 + 4)));
-        *((int*)((int)_this2 + 1052)) = pTmp6;
-        if (pTmp6 == 0)
+        int hDC = (int)GetDC(*((HWND__**)((int)_this + 4)));
+        *((int*)((int)_this + 1052)) = hDC;
+        if (hDC == 0)
         {
             return false;
         }
         bool _Execute = false;
         // The 116-byte allocation must cover ResourceManagerConstruct's writes, which reach offset 112.
-        CResourceManager* pTmp7 = (CResourceManager*)@new(116U);
+        CResourceManager* pMemory = (CResourceManager*)@new(116U);
         try
         {
-            if (pTmp7 != null)
+            if (pMemory != null)
             {
-                pv4 = ResourceManagerConstruct(pTmp7);
+                pResourceManager = ResourceManagerConstruct(pMemory);
                 _Execute = true;
             }
             else
             {
-                pv4 = null;
+                pResourceManager = null;
                 _Execute = true;
             }
         }
@@ -555,63 +540,56 @@ internal partial class Module
             // normal construction, ownership passes to field 1048.
             if (!_Execute)
             {
-                delete((void*)pTmp7);
+                delete((void*)pMemory);
             }
         }
-        *((int*)((int)_this2 + 1048)) = (int)pv4;
-        if (pv4 == null)
+        *((int*)((int)_this + 1048)) = (int)pResourceManager;
+        if (pResourceManager == null)
         {
             return false;
         }
         // The resource manager gets the window DC and the values at offsets 1036 and 1040. On
         // failure it stays in field 1048, and WindowApplicationRelease frees it.
-        if (!ResourceManagerCreate((CResourceManager*)pv4, (CWindow*)_this2, *((int*)((int)_this2 + 1052)), *((int*)((int)_this2 + 1036)), *((int*)((int)_this2 + 1040))))
+        if (!ResourceManagerCreate(pResourceManager, (CWindow*)_this, *((int*)((int)_this + 1052)), *((int*)((int)_this + 1036)), *((int*)((int)_this + 1040))))
         {
             return false;
         }
-        *((int*)((int)_this2 + 1056)) = (int)LoadCursorA(*((HINSTANCE__**)((int)_this2 + 8)), (sbyte*)104);
+        *((int*)((int)_this + 1056)) = (int)LoadCursorA(*((HINSTANCE__**)((int)_this + 8)), (sbyte*)104);
         return true;
     }
 
     public static unsafe void WindowApplicationRelease(CWindowApplication* _this)
     {
-        CWindowApplication* _this2;
-        _this2 = _this;
         // The pointer field is cleared after delete, so calling this a second time does not free
         // the resource manager twice.
-        void* pTmp6 = (void*)(*((int*)((int)_this2 + 1048)));
-        if (pTmp6 != null)
+        CResourceManager* pResourceManager = (CResourceManager*)(*((int*)((int)_this + 1048)));
+        if (pResourceManager != null)
         {
-            void* pTmp9 = (void*)pTmp6;
-            ResourceManagerDestroy((CResourceManager*)pTmp9);
-            delete(pTmp9);
-            *((int*)((int)_this2 + 1048)) = 0;
+            ResourceManagerDestroy(pResourceManager);
+            delete(pResourceManager);
+            *((int*)((int)_this + 1048)) = 0;
         }
         // The DC is released even when no resource manager exists, which pairs it with the GetDC
         // in WindowApplicationCreate.
-        ReleaseDC(*((HWND__**)((int)_this2 + 4)), *((HDC__**)((int)_this2 + 1052)));
+        ReleaseDC(*((HWND__**)((int)_this + 4)), *((HDC__**)((int)_this + 1052)));
     }
 
     public static unsafe void* ResourceManagerDelete(CResourceManager* _this, uint _Flags)
     {
-        CResourceManager* _this2;
-        _this2 = _this;
-        ResourceManagerDestroy(_this2);
+        ResourceManagerDestroy(_this);
         if ((_Flags & 1U) != 0U)
         {
-            delete(_this2);
+            delete(_this);
         }
-        return _this2;
+        return _this;
     }
 
     public static unsafe void WindowApplicationIdle(CWindowApplication* _this)
     {
-        CWindowApplication* _this2;
-        _this2 = _this;
         // Runs on every call, whether or not the window is active, so the cursor is reapplied each
         // pass; an inactive window does no update or draw and does not sleep here.
-        SetCursor(*((HICON__**)((int)_this2 + 1056)));
-        if (*((sbyte*)((int)_this2 + 1044)) != 0)
+        SetCursor(*((HICON__**)((int)_this + 1056)));
+        if (*((sbyte*)((int)_this + 1044)) != 0)
         {
             if ((frameTimeGuard & 1U) == 0U)
             {
@@ -634,8 +612,8 @@ internal partial class Module
             {
                 // ResourceManagerUpdate must run before ResourceManagerRender on the same resource
                 // manager in each frame; frameTimeLast is advanced only after both have run.
-                ResourceManagerUpdate((CResourceManager*)(*((int*)((int)_this2 + 1048))));
-                ResourceManagerRender((CResourceManager*)(*((int*)((int)_this2 + 1048))));
+                ResourceManagerUpdate((CResourceManager*)(*((int*)((int)_this + 1048))));
+                ResourceManagerRender((CResourceManager*)(*((int*)((int)_this + 1048))));
                 frameTimeLast = frameTimeNow;
             }
             else
@@ -646,6 +624,4 @@ internal partial class Module
             }
         }
     }
-    #endregion
-
 }

@@ -9,31 +9,31 @@ unsafe partial class Module
     /// when the int at 0x04 is zero; the DC at 0x2C and the object at 0x30 are then passed to
     /// DeleteDC and DeleteObject unconditionally.
     /// </summary>
-    public static void DibRelease(CDIB* ptr)
+    public static void DibRelease(CDIB* _this)
     {
         uint mMaskDC;
         uint mMaskBitmap;
         uint mDC;
-        mMaskDC = *(uint*)((byte*)ptr + 0x08);
+        mMaskDC = *(uint*)((byte*)_this + 0x08);
         if (mMaskDC != 0)
         {
             delete((void*)mMaskDC);
         }
-        mMaskBitmap = *(uint*)((byte*)ptr + 0x14);
+        mMaskBitmap = *(uint*)((byte*)_this + 0x14);
         if (mMaskBitmap != 0)
         {
             delete((void*)mMaskBitmap);
         }
         // The int at 0x04 selects the storage mode; DibDraw uses the same flag to choose between
         // BitBlt and StretchDIBits, so both places must agree on its meaning.
-        if (*(int*)((byte*)ptr + 0x04) == 0)
+        if (*(int*)((byte*)_this + 0x04) == 0)
         {
-            mDC = *(uint*)((byte*)ptr + 0x1C);
+            mDC = *(uint*)((byte*)_this + 0x1C);
             if (mDC != 0)
             {
                 delete((void*)mDC);
             }
-            mMaskDC = *(uint*)((byte*)ptr + 0x20);
+            mMaskDC = *(uint*)((byte*)_this + 0x20);
             if (mMaskDC != 0)
             {
                 delete((void*)mMaskDC);
@@ -41,52 +41,52 @@ unsafe partial class Module
         }
         // Runs after the freeing above, whatever the flag, so the DC and object handles are
         // released on every call.
-        DeleteDC(*(HDC__**)((byte*)ptr + 0x2C));
-        DeleteObject(*(void**)((byte*)ptr + 0x30));
+        DeleteDC(*(HDC__**)((byte*)_this + 0x2C));
+        DeleteObject(*(void**)((byte*)_this + 0x30));
     }
 
 
-    public static void EventBaseRelease(CEventBase* ptr)
+    public static void EventBaseRelease(CEventBase* _this)
     {
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventBaseUpdate(CEventBase* ptr)
+    public static bool EventBaseUpdate(CEventBase* _this)
     {
         return true;
     }
 
 
-    public static HWND__* WindowGetHandle(CWindow* ptr)
+    public static HWND__* WindowGetHandle(CWindow* _this)
     {
-        return *(HWND__**)((byte*)ptr + 0x04);
+        return *(HWND__**)((byte*)_this + 0x04);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventBaseCreate(CEventBase* ptr, CResourceManager* pResourceManager)
+    public static bool EventBaseCreate(CEventBase* _this, CResourceManager* pResourceManager)
     {
-        *(CResourceManager**)((byte*)ptr + 0x08) = pResourceManager;
+        *(CResourceManager**)((byte*)_this + 0x08) = pResourceManager;
         return true;
     }
 
 
-    public static CEventBase* EventMainAsEventBase(CEventMain* ptr)
+    public static CEventBase* EventMainAsEventBase(CEventMain* _this)
     {
-        return (CEventBase*)ptr;
+        return (CEventBase*)_this;
     }
 
 
-    public static int WindowGetWidth(CWindow* ptr)
+    public static int WindowGetWidth(CWindow* _this)
     {
-        return *(int*)((byte*)ptr + 0x40C);
+        return *(int*)((byte*)_this + 0x40C);
     }
 
 
-    public static int WindowGetHeight(CWindow* ptr)
+    public static int WindowGetHeight(CWindow* _this)
     {
-        return *(int*)((byte*)ptr + 0x410);
+        return *(int*)((byte*)_this + 0x410);
     }
 
 
@@ -109,65 +109,65 @@ unsafe partial class Module
 
 
     [SpecialName]
-    public static CGameMatrix* GameMatrixConstruct(CGameMatrix* ptr)
+    public static CGameMatrix* GameMatrixConstruct(CGameMatrix* _this)
     {
-        *(float*)((byte*)ptr + 0x00) = 0.0f;
-        *(float*)((byte*)ptr + 0x04) = 0.0f;
-        *(float*)((byte*)ptr + 0x08) = 0.0f;
-        *(float*)((byte*)ptr + 0x0C) = 0.0f;
-        *(float*)((byte*)ptr + 0x10) = 0.0f;
-        *(float*)((byte*)ptr + 0x14) = 0.0f;
-        *(float*)((byte*)ptr + 0x18) = 0.0f;
-        *(float*)((byte*)ptr + 0x1C) = 0.0f;
-        *(float*)((byte*)ptr + 0x20) = 0.0f;
-        *(float*)((byte*)ptr + 0x24) = 0.0f;
-        *(float*)((byte*)ptr + 0x28) = 0.0f;
-        *(float*)((byte*)ptr + 0x2C) = 0.0f;
-        *(float*)((byte*)ptr + 0x30) = 0.0f;
-        *(float*)((byte*)ptr + 0x34) = 0.0f;
-        *(float*)((byte*)ptr + 0x38) = 0.0f;
-        *(float*)((byte*)ptr + 0x3C) = 0.0f;
-        return ptr;
+        *(float*)((byte*)_this + 0x00) = 0.0f;
+        *(float*)((byte*)_this + 0x04) = 0.0f;
+        *(float*)((byte*)_this + 0x08) = 0.0f;
+        *(float*)((byte*)_this + 0x0C) = 0.0f;
+        *(float*)((byte*)_this + 0x10) = 0.0f;
+        *(float*)((byte*)_this + 0x14) = 0.0f;
+        *(float*)((byte*)_this + 0x18) = 0.0f;
+        *(float*)((byte*)_this + 0x1C) = 0.0f;
+        *(float*)((byte*)_this + 0x20) = 0.0f;
+        *(float*)((byte*)_this + 0x24) = 0.0f;
+        *(float*)((byte*)_this + 0x28) = 0.0f;
+        *(float*)((byte*)_this + 0x2C) = 0.0f;
+        *(float*)((byte*)_this + 0x30) = 0.0f;
+        *(float*)((byte*)_this + 0x34) = 0.0f;
+        *(float*)((byte*)_this + 0x38) = 0.0f;
+        *(float*)((byte*)_this + 0x3C) = 0.0f;
+        return _this;
     }
 
 
-    public static CGameMatrix* GameMatrixMultiply(CGameMatrix* pM1, CGameMatrix* ptr, CGameMatrix* pM2)
+    public static CGameMatrix* GameMatrixMultiply(CGameMatrix* pM1, CGameMatrix* result, CGameMatrix* pM2)
     {
-        GameMatrixMultiplyTo(pM1, ptr, pM2);
-        return ptr;
+        GameMatrixMultiplyTo(pM1, result, pM2);
+        return result;
     }
 
 
-    public static void GameMatrixIdentity(CGameMatrix* ptr)
+    public static void GameMatrixIdentity(CGameMatrix* _this)
     {
-        *(float*)((byte*)ptr + 0x1C) = 0.0f;
-        *(float*)((byte*)ptr + 0x18) = 0.0f;
-        *(float*)((byte*)ptr + 0x10) = 0.0f;
-        *(float*)((byte*)ptr + 0x0C) = 0.0f;
-        *(float*)((byte*)ptr + 0x08) = 0.0f;
-        *(float*)((byte*)ptr + 0x04) = 0.0f;
-        *(float*)((byte*)ptr + 0x38) = 0.0f;
-        *(float*)((byte*)ptr + 0x34) = 0.0f;
-        *(float*)((byte*)ptr + 0x30) = 0.0f;
-        *(float*)((byte*)ptr + 0x2C) = 0.0f;
-        *(float*)((byte*)ptr + 0x24) = 0.0f;
-        *(float*)((byte*)ptr + 0x20) = 0.0f;
-        *(float*)((byte*)ptr + 0x3C) = 1.0f;
-        *(float*)((byte*)ptr + 0x28) = 1.0f;
-        *(float*)((byte*)ptr + 0x14) = 1.0f;
-        *(float*)((byte*)ptr + 0x00) = 1.0f;
+        *(float*)((byte*)_this + 0x1C) = 0.0f;
+        *(float*)((byte*)_this + 0x18) = 0.0f;
+        *(float*)((byte*)_this + 0x10) = 0.0f;
+        *(float*)((byte*)_this + 0x0C) = 0.0f;
+        *(float*)((byte*)_this + 0x08) = 0.0f;
+        *(float*)((byte*)_this + 0x04) = 0.0f;
+        *(float*)((byte*)_this + 0x38) = 0.0f;
+        *(float*)((byte*)_this + 0x34) = 0.0f;
+        *(float*)((byte*)_this + 0x30) = 0.0f;
+        *(float*)((byte*)_this + 0x2C) = 0.0f;
+        *(float*)((byte*)_this + 0x24) = 0.0f;
+        *(float*)((byte*)_this + 0x20) = 0.0f;
+        *(float*)((byte*)_this + 0x3C) = 1.0f;
+        *(float*)((byte*)_this + 0x28) = 1.0f;
+        *(float*)((byte*)_this + 0x14) = 1.0f;
+        *(float*)((byte*)_this + 0x00) = 1.0f;
     }
 
 
     /// <summary>
     /// Scales x, y and z uniformly; the entry at 0x3C stays 1 from the identity.
     /// </summary>
-    public static void GameMatrixScale(CGameMatrix* ptr, float fScale)
+    public static void GameMatrixScale(CGameMatrix* _this, float fScale)
     {
-        GameMatrixIdentity(ptr);
-        *(float*)((byte*)ptr + 0x00) = fScale;
-        *(float*)((byte*)ptr + 0x14) = fScale;
-        *(float*)((byte*)ptr + 0x28) = fScale;
+        GameMatrixIdentity(_this);
+        *(float*)((byte*)_this + 0x00) = fScale;
+        *(float*)((byte*)_this + 0x14) = fScale;
+        *(float*)((byte*)_this + 0x28) = fScale;
     }
 
 
@@ -175,13 +175,13 @@ unsafe partial class Module
     /// The four entries written below form the 2x2 rotation block over y and z; every other entry
     /// keeps its identity value.
     /// </summary>
-    public static void GameMatrixRotateX(CGameMatrix* ptr, float fRads)
+    public static void GameMatrixRotateX(CGameMatrix* _this, float fRads)
     {
-        GameMatrixIdentity(ptr);
-        *(float*)((byte*)ptr + 0x14) = (float)Math.Cos(fRads);
-        *(float*)((byte*)ptr + 0x18) = (float)Math.Sin(fRads);
-        *(float*)((byte*)ptr + 0x24) = (float)-Math.Sin(fRads);
-        *(float*)((byte*)ptr + 0x28) = (float)Math.Cos(fRads);
+        GameMatrixIdentity(_this);
+        *(float*)((byte*)_this + 0x14) = (float)Math.Cos(fRads);
+        *(float*)((byte*)_this + 0x18) = (float)Math.Sin(fRads);
+        *(float*)((byte*)_this + 0x24) = (float)-Math.Sin(fRads);
+        *(float*)((byte*)_this + 0x28) = (float)Math.Cos(fRads);
     }
 
 
@@ -189,13 +189,13 @@ unsafe partial class Module
     /// Writes the rotation block over x and z; the sign placement here differs from that in
     /// GameMatrixRotateX.
     /// </summary>
-    public static void GameMatrixRotateY(CGameMatrix* ptr, float fRads)
+    public static void GameMatrixRotateY(CGameMatrix* _this, float fRads)
     {
-        GameMatrixIdentity(ptr);
-        *(float*)((byte*)ptr + 0x00) = (float)Math.Cos(fRads);
-        *(float*)((byte*)ptr + 0x08) = (float)-Math.Sin(fRads);
-        *(float*)((byte*)ptr + 0x20) = (float)Math.Sin(fRads);
-        *(float*)((byte*)ptr + 0x28) = (float)Math.Cos(fRads);
+        GameMatrixIdentity(_this);
+        *(float*)((byte*)_this + 0x00) = (float)Math.Cos(fRads);
+        *(float*)((byte*)_this + 0x08) = (float)-Math.Sin(fRads);
+        *(float*)((byte*)_this + 0x20) = (float)Math.Sin(fRads);
+        *(float*)((byte*)_this + 0x28) = (float)Math.Cos(fRads);
     }
 
 
@@ -203,7 +203,7 @@ unsafe partial class Module
     /// Assumes right != left, top != bottom and far != near; equal values divide by zero and give
     /// infinities. For example, left 0 and right 640 give an x scale of 2/640.
     /// </summary>
-    public static void GameMatrixOrtho(CGameMatrix* ptr, float left, float top, float right, float bottom, float nearValue, float farValue)
+    public static void GameMatrixOrtho(CGameMatrix* _this, float left, float top, float right, float bottom, float nearValue, float farValue)
     {
         float width;
         float height;
@@ -212,25 +212,25 @@ unsafe partial class Module
         height = top - bottom;
         depth = farValue - nearValue;
         // Identity is loaded first so that every entry not set below keeps its identity value.
-        GameMatrixIdentity(ptr);
-        *(float*)((byte*)ptr + 0x00) = 2.0f / width;
-        *(float*)((byte*)ptr + 0x14) = 2.0f / height;
-        *(float*)((byte*)ptr + 0x28) = -2.0f / depth;
-        *(float*)((byte*)ptr + 0x30) = -(left + right) / width;
-        *(float*)((byte*)ptr + 0x34) = -(top + bottom) / height;
-        *(float*)((byte*)ptr + 0x38) = -(nearValue + farValue) / depth;
+        GameMatrixIdentity(_this);
+        *(float*)((byte*)_this + 0x00) = 2.0f / width;
+        *(float*)((byte*)_this + 0x14) = 2.0f / height;
+        *(float*)((byte*)_this + 0x28) = -2.0f / depth;
+        *(float*)((byte*)_this + 0x30) = -(left + right) / width;
+        *(float*)((byte*)_this + 0x34) = -(top + bottom) / height;
+        *(float*)((byte*)_this + 0x38) = -(nearValue + farValue) / depth;
     }
 
 
-    public static HDC__** DibGetDCPointer(CDIB* ptr)
+    public static HDC__** DibGetDCPointer(CDIB* _this)
     {
-        return (HDC__**)((byte*)ptr + 0x2C);
+        return (HDC__**)((byte*)_this + 0x2C);
     }
 
 
-    public static HDC__* OpenGLGetDC(CGraphicsOpenGL* ptr)
+    public static HDC__* OpenGLGetDC(CGraphicsOpenGL* _this)
     {
-        return *(HDC__**)((byte*)ptr + 0x140);
+        return *(HDC__**)((byte*)_this + 0x140);
     }
 
 
@@ -238,10 +238,10 @@ unsafe partial class Module
     /// Succeeds exactly when the base creation does.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventMainCreate(CEventMain* ptr, CResourceManager* pResourceManager)
+    public static bool EventMainCreate(CEventMain* _this, CResourceManager* pResourceManager)
     {
         int retVal;
-        if (EventBaseCreate((CEventBase*)ptr, pResourceManager))
+        if (EventBaseCreate((CEventBase*)_this, pResourceManager))
         {
             retVal = 1;
         }
@@ -254,74 +254,74 @@ unsafe partial class Module
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventMainUpdate(CEventMain* ptr)
+    public static bool EventMainUpdate(CEventMain* _this)
     {
         return true;
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventMainRender(CEventMain* ptr)
+    public static bool EventMainRender(CEventMain* _this)
     {
         return true;
     }
 
 
-    public static void EventMainRelease(CEventMain* ptr)
+    public static void EventMainRelease(CEventMain* _this)
     {
     }
 
 
     [SpecialName]
-    public static std.EventConstIterator* EventConstIteratorAssign(std.EventConstIterator* ptr, std.EventConstIterator* other)
+    public static std.EventConstIterator* EventConstIteratorAssign(std.EventConstIterator* _this, std.EventConstIterator* other)
     {
-        return ptr;
+        return _this;
     }
 
 
     [SpecialName]
-    public static std.EventIterator* EventIteratorAssign(std.EventIterator* ptr, std.EventIterator* other)
+    public static std.EventIterator* EventIteratorAssign(std.EventIterator* _this, std.EventIterator* other)
     {
-        return ptr;
+        return _this;
     }
 
 
     [SpecialName]
-    public static std.EventList* EventListAssign(std.EventList* ptr, std.EventList* other)
+    public static std.EventList* EventListAssign(std.EventList* _this, std.EventList* other)
     {
-        return ptr;
+        return _this;
     }
 
 
-    public static CObjectView* ObjectCastGetView(CObjectCast* ptr)
+    public static CObjectView* ObjectCastGetView(CObjectCast* _this)
     {
-        return (CObjectView*)*(int*)((byte*)ptr + 0x2C);
+        return (CObjectView*)*(int*)((byte*)_this + 0x2C);
     }
 
 
-    public static int EventBaseGetID(CEventBase* ptr)
+    public static int EventBaseGetID(CEventBase* _this)
     {
-        return *(int*)((byte*)ptr + 0x04);
+        return *(int*)((byte*)_this + 0x04);
     }
 
 
-    public static void EventManagerSetEvent(CEventManager* ptr, int iID)
+    public static void EventManagerSetEvent(CEventManager* _this, int iID)
     {
-        *(CEventBase**)((byte*)ptr + 0x1C) = EventManagerFindEvent(ptr, iID);
+        *(CEventBase**)((byte*)_this + 0x1C) = EventManagerFindEvent(_this, iID);
     }
 
 
-    public static void EventManagerSetEvent(CEventManager* ptr, CEventBase* pEvent)
+    public static void EventManagerSetEvent(CEventManager* _this, CEventBase* pEvent)
     {
-        *(CEventBase**)((byte*)ptr + 0x1C) = pEvent;
+        *(CEventBase**)((byte*)_this + 0x1C) = pEvent;
     }
 
 
-    public static uint EventVectorSize(std.EventVector* ptr)
+    public static uint EventVectorSize(std.EventVector* _this)
     {
         uint first;
         int retVal;
-        first = *(uint*)((byte*)ptr + 4);
+        first = *(uint*)((byte*)_this + 4);
         if (first == 0)
         {
             retVal = 0;
@@ -331,53 +331,53 @@ unsafe partial class Module
             // Element count is (last - first) / 4 because each slot holds one 4-byte pointer; for
             // example first 0x1000 and last 0x1010 give 4. A null first pointer means no storage
             // and returns 0 without reading last.
-            retVal = *(int*)((byte*)ptr + 8) - (int)first >> 2;
+            retVal = *(int*)((byte*)_this + 8) - (int)first >> 2;
         }
         return (uint)retVal;
     }
 
 
     [SpecialName]
-    public static std.EventVector* EventVectorConstruct(std.EventVector* ptr)
+    public static std.EventVector* EventVectorConstruct(std.EventVector* _this)
     {
-        *(int*)((byte*)ptr + 4) = 0;
-        *(int*)((byte*)ptr + 8) = 0;
-        *(int*)((byte*)ptr + 12) = 0;
-        return ptr;
+        *(int*)((byte*)_this + 4) = 0;
+        *(int*)((byte*)_this + 8) = 0;
+        *(int*)((byte*)_this + 12) = 0;
+        return _this;
     }
 
 
-    public static void EventVectorTidy(std.EventVector* ptr)
+    public static void EventVectorTidy(std.EventVector* _this)
     {
-        uint first = *(uint*)((byte*)ptr + 4);
+        uint first = *(uint*)((byte*)_this + 4);
         if (first != 0)
         {
             delete((void*)first);
         }
-        *(int*)((byte*)ptr + 4) = 0;
-        *(int*)((byte*)ptr + 8) = 0;
-        *(int*)((byte*)ptr + 12) = 0;
+        *(int*)((byte*)_this + 4) = 0;
+        *(int*)((byte*)_this + 8) = 0;
+        *(int*)((byte*)_this + 12) = 0;
     }
 
 
-    public static std.EventVector.iterator* EventVectorBegin(std.EventVector* ptr, std.EventVector.iterator* result)
+    public static std.EventVector.iterator* EventVectorBegin(std.EventVector* _this, std.EventVector.iterator* result)
     {
-        *(int*)result = *(int*)((byte*)ptr + 4);
+        *(int*)result = *(int*)((byte*)_this + 4);
         return result;
     }
 
 
     [SpecialName]
-    public static std.EventVector.iterator* EventIteratorConstruct(std.EventVector.iterator* ptr)
+    public static std.EventVector.iterator* EventIteratorConstruct(std.EventVector.iterator* _this)
     {
-        *(int*)ptr = 0;
-        return ptr;
+        *(int*)_this = 0;
+        return _this;
     }
 
 
-    public static CEventBase** EventIteratorGet(std.EventVector.iterator* ptr)
+    public static CEventBase** EventIteratorGet(std.EventVector.iterator* _this)
     {
-        return *(CEventBase***)ptr;
+        return *(CEventBase***)_this;
     }
 
 
@@ -386,11 +386,11 @@ unsafe partial class Module
     /// vector and returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool EventVectorBuy(std.EventVector* ptr, uint _Capacity)
+    public static bool EventVectorBuy(std.EventVector* _this, uint _Capacity)
     {
-        *(int*)((byte*)ptr + 4) = 0;
-        *(int*)((byte*)ptr + 8) = 0;
-        *(int*)((byte*)ptr + 12) = 0;
+        *(int*)((byte*)_this + 4) = 0;
+        *(int*)((byte*)_this + 8) = 0;
+        *(int*)((byte*)_this + 12) = 0;
         if (_Capacity == 0)
         {
             return false;
@@ -399,58 +399,58 @@ unsafe partial class Module
         // EventVectorMaxSize and EventAllocatorMaxSize return the same limit.
         if ((uint)(0x3fffffff) < _Capacity)
         {
-            EventVectorLengthError(ptr);
+            EventVectorLengthError(_this);
         }
 
-        byte* _Firstb;
-        // last starts equal to first (size 0), and end sits num bytes past first, marking the
+        byte* first;
+        // last starts equal to first (size 0), and end sits byteCount bytes past first, marking the
         // capacity.
-        uint num = _Capacity * 4;
-        _Firstb = (byte*)@new(num);
-        *(int*)((byte*)ptr + 4) = (int)_Firstb;
-        *(int*)((byte*)ptr + 8) = (int)_Firstb;
-        *(int*)((byte*)ptr + 12) = (int)(_Firstb + num);
+        uint byteCount = _Capacity * 4;
+        first = (byte*)@new(byteCount);
+        *(int*)((byte*)_this + 4) = (int)first;
+        *(int*)((byte*)_this + 8) = (int)first;
+        *(int*)((byte*)_this + 12) = (int)(first + byteCount);
         return true;
     }
 
 
-    public static void EventVectorDestroyRange(std.EventVector* ptr, CEventBase** _First, CEventBase** _Last)
+    public static void EventVectorDestroyRange(std.EventVector* _this, CEventBase** _First, CEventBase** _Last)
     {
     }
 
 
-    public static void EventVectorDestroy(std.EventVector* ptr)
+    public static void EventVectorDestroy(std.EventVector* _this)
     {
-        uint first = *(uint*)((byte*)ptr + 4);
+        uint first = *(uint*)((byte*)_this + 4);
         if (first != 0)
         {
             delete((void*)first);
         }
-        *(int*)((byte*)ptr + 4) = 0;
-        *(int*)((byte*)ptr + 8) = 0;
-        *(int*)((byte*)ptr + 12) = 0;
+        *(int*)((byte*)_this + 4) = 0;
+        *(int*)((byte*)_this + 8) = 0;
+        *(int*)((byte*)_this + 12) = 0;
     }
 
 
     [SpecialName]
-    public static std.EventVectorVal* EventVectorValConstruct(std.EventVectorVal* ptr, std.EventAllocator* _Al)
+    public static std.EventVectorVal* EventVectorValConstruct(std.EventVectorVal* _this, std.EventAllocator* _Al)
     {
-        return ptr;
+        return _this;
     }
 
 
     [SpecialName]
-    public static std.EventAllocator* EventAllocatorConstruct(std.EventAllocator* ptr)
+    public static std.EventAllocator* EventAllocatorConstruct(std.EventAllocator* _this)
     {
-        return ptr;
+        return _this;
     }
 
 
     [SpecialName]
-    public static std.EventVector.iterator* EventIteratorConstruct(std.EventVector.iterator* ptr, CEventBase** _Ptr)
+    public static std.EventVector.iterator* EventIteratorConstruct(std.EventVector.iterator* _this, CEventBase** _Ptr)
     {
-        *(CEventBase***)ptr = _Ptr;
-        return ptr;
+        *(CEventBase***)_this = _Ptr;
+        return _this;
     }
 
 
@@ -458,61 +458,61 @@ unsafe partial class Module
     /// Offsets are in elements; shifting left by 2 turns them into bytes for 4-byte pointer slots,
     /// so an offset of 3 moves the iterator 12 bytes.
     /// </summary>
-    public static std.EventVector.iterator* EventIteratorAdvance(std.EventVector.iterator* ptr, int _Off)
+    public static std.EventVector.iterator* EventIteratorAdvance(std.EventVector.iterator* _this, int _Off)
     {
-        *(int*)ptr = *(int*)ptr + (_Off << 2);
-        return ptr;
+        *(int*)_this = *(int*)_this + (_Off << 2);
+        return _this;
     }
 
 
     [SpecialName]
-    public static std.EventVector.const_iterator* EventConstIteratorConstruct(std.EventVector.const_iterator* ptr)
+    public static std.EventVector.const_iterator* EventConstIteratorConstruct(std.EventVector.const_iterator* _this)
     {
-        *(int*)ptr = 0;
-        return ptr;
+        *(int*)_this = 0;
+        return _this;
     }
 
 
-    public static CEventBase** EventConstIteratorGet(std.EventVector.const_iterator* ptr)
+    public static CEventBase** EventConstIteratorGet(std.EventVector.const_iterator* _this)
     {
-        return *(CEventBase***)ptr;
+        return *(CEventBase***)_this;
     }
 
 
-    public static uint EventVectorMaxSize(std.EventVector* ptr)
+    public static uint EventVectorMaxSize(std.EventVector* _this)
     {
         return 0x3fffffff;
     }
 
 
     [SpecialName]
-    public static std.EventAllocator* EventAllocatorConstruct(std.EventAllocator* ptr, std.EventAllocator* other)
+    public static std.EventAllocator* EventAllocatorConstruct(std.EventAllocator* _this, std.EventAllocator* other)
     {
-        return ptr;
+        return _this;
     }
 
 
-    public static void EventAllocatorDeallocate(std.EventAllocator* ptr, CEventBase** _Ptr, uint count)
+    public static void EventAllocatorDeallocate(std.EventAllocator* _this, CEventBase** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
 
-    public static CEventBase** EventAllocatorAllocate(std.EventAllocator* ptr, uint _Count)
+    public static CEventBase** EventAllocatorAllocate(std.EventAllocator* _this, uint _Count)
     {
         return (CEventBase**)@new(_Count << 2);
     }
 
 
     [SpecialName]
-    public static std.EventVector.const_iterator* EventConstIteratorConstruct(std.EventVector.const_iterator* ptr, CEventBase** _Ptr)
+    public static std.EventVector.const_iterator* EventConstIteratorConstruct(std.EventVector.const_iterator* _this, CEventBase** _Ptr)
     {
-        *(CEventBase***)ptr = _Ptr;
-        return ptr;
+        *(CEventBase***)_this = _Ptr;
+        return _this;
     }
 
 
-    public static uint EventAllocatorMaxSize(std.EventAllocator* ptr)
+    public static uint EventAllocatorMaxSize(std.EventAllocator* _this)
     {
         return 0x3fffffff;
     }
@@ -541,8 +541,8 @@ unsafe partial class Module
     /// </summary>
     public static CEventBase** EventCopyImpl(CEventBase** _First, CEventBase** _Last, CEventBase** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        uint num = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+        uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
 
@@ -586,150 +586,150 @@ unsafe partial class Module
 
     public static CEventBase** EventUninitializedCopy(CEventBase** _First, CEventBase** _Last, CEventBase** _Dest, std.EventAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        uint num;
-        num = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+        uint byteCount;
+        byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
     }
 
 
-    public static void ResourceManagerSetEvent(CResourceManager* ptr, int iID)
+    public static void ResourceManagerSetEvent(CResourceManager* _this, int iID)
     {
-        *(int*)((byte*)ptr + 0x68) = iID;
+        *(int*)((byte*)_this + 0x68) = iID;
     }
 
 
-    public static void DibDraw(CDIB* ptr, HDC__* hDC, int x, int y)
+    public static void DibDraw(CDIB* _this, HDC__* hDC, int x, int y)
     {
-        if (*(int*)((byte*)ptr + 0x04) == 0)
+        if (*(int*)((byte*)_this + 0x04) == 0)
         {
             // 0xcc0020 is the GDI SRCCOPY raster operation, so the source pixels replace the
             // destination. Width comes from 0x24 and height from 0x28.
-            BitBlt(hDC, x, y, *(int*)((byte*)ptr + 0x24), *(int*)((byte*)ptr + 0x28), *(HDC__**)((byte*)ptr + 0x2C), 0, 0, 0xcc0020);
+            BitBlt(hDC, x, y, *(int*)((byte*)_this + 0x24), *(int*)((byte*)_this + 0x28), *(HDC__**)((byte*)_this + 0x2C), 0, 0, 0xcc0020);
         }
         else
         {
-            int icon2;
-            int icon;
-            icon2 = *(int*)((byte*)ptr + 0x28);
-            icon = *(int*)((byte*)ptr + 0x24);
+            int height;
+            int width;
+            height = *(int*)((byte*)_this + 0x28);
+            width = *(int*)((byte*)_this + 0x24);
             // Source and destination sizes are equal, so the image is copied 1:1 without
             // stretching.
-            StretchDIBits(hDC, x, y, icon, icon2, 0, 0, icon, icon2, (void*)*(int*)((byte*)ptr + 0x0C), (tagBITMAPINFO*)*(int*)((byte*)ptr + 0x1C), 0u, 0xcc0020);
+            StretchDIBits(hDC, x, y, width, height, 0, 0, width, height, (void*)*(int*)((byte*)_this + 0x0C), (tagBITMAPINFO*)*(int*)((byte*)_this + 0x1C), 0u, 0xcc0020);
         }
         return;
     }
 
 
-    public static CEventBase* EventTitleInit(CEventTitle* ptr)
+    public static CEventBase* EventTitleInit(CEventTitle* _this)
     {
-        EventBaseInit((CEventBase*)ptr);
-        return (CEventBase*)ptr;
+        EventBaseInit((CEventBase*)_this);
+        return (CEventBase*)_this;
     }
 
 
-    public static uint IconVectorSize(std.IconVector* ptr)
+    public static uint IconVectorSize(std.IconVector* _this)
     {
         uint first;
         int retVal;
-        first = *(uint*)((byte*)ptr + 4);
+        first = *(uint*)((byte*)_this + 4);
         if (first == 0)
         {
             retVal = 0;
         }
         else
         {
-            retVal = *(int*)((byte*)ptr + 8) - (int)first >> 2;
+            retVal = *(int*)((byte*)_this + 8) - (int)first >> 2;
         }
         return (uint)retVal;
     }
 
 
-    public static std.IconVector.iterator* IconVectorBegin(std.IconVector* ptr, std.IconVector.iterator* result)
+    public static std.IconVector.iterator* IconVectorBegin(std.IconVector* _this, std.IconVector.iterator* result)
     {
-        *(int*)result = *(int*)((byte*)ptr + 4);
+        *(int*)result = *(int*)((byte*)_this + 4);
         return result;
     }
 
 
-    public static CIcon** IconIteratorGet(std.IconVector.iterator* ptr)
+    public static CIcon** IconIteratorGet(std.IconVector.iterator* _this)
     {
-        return *(CIcon***)ptr;
+        return *(CIcon***)_this;
     }
 
 
     [SpecialName]
-    public static std.IconVector.iterator* IconIteratorConstruct(std.IconVector.iterator* ptr, CIcon** _Ptr)
+    public static std.IconVector.iterator* IconIteratorConstruct(std.IconVector.iterator* _this, CIcon** _Ptr)
     {
-        *(CIcon***)ptr = _Ptr;
-        return ptr;
+        *(CIcon***)_this = _Ptr;
+        return _this;
     }
 
 
-    public static std.IconVector.iterator* IconIteratorAdvance(std.IconVector.iterator* ptr, int _Off)
+    public static std.IconVector.iterator* IconIteratorAdvance(std.IconVector.iterator* _this, int _Off)
     {
-        *(int*)ptr = *(int*)ptr + (_Off << 2);
-        return ptr;
+        *(int*)_this = *(int*)_this + (_Off << 2);
+        return _this;
     }
 
 
-    public static CIcon** IconConstIteratorGet(std.IconVector.const_iterator* ptr)
+    public static CIcon** IconConstIteratorGet(std.IconVector.const_iterator* _this)
     {
-        return *(CIcon***)ptr;
+        return *(CIcon***)_this;
     }
 
 
     [SpecialName]
-    public static std.IconVector.const_iterator* IconConstIteratorConstruct(std.IconVector.const_iterator* ptr, CIcon** _Ptr)
+    public static std.IconVector.const_iterator* IconConstIteratorConstruct(std.IconVector.const_iterator* _this, CIcon** _Ptr)
     {
-        *(CIcon***)ptr = _Ptr;
-        return ptr;
+        *(CIcon***)_this = _Ptr;
+        return _this;
     }
 
 
-    public static CGameVec3* GameVec3Multiply(CGameVec3* ptr, CGameVec3* result, float f)
+    public static CGameVec3* GameVec3Multiply(CGameVec3* _this, CGameVec3* result, float f)
     {
-        float fVar3;
-        float fVar4;
-        fVar4 = *(float*)((byte*)ptr + 8) * f;
-        fVar3 = *(float*)((byte*)ptr + 4) * f;
-        *(float*)result = *(float*)ptr * f;
-        *(float*)((byte*)result + 4) = fVar3;
-        *(float*)((byte*)result + 8) = fVar4;
+        float y;
+        float z;
+        z = *(float*)((byte*)_this + 8) * f;
+        y = *(float*)((byte*)_this + 4) * f;
+        *(float*)result = *(float*)_this * f;
+        *(float*)((byte*)result + 4) = y;
+        *(float*)((byte*)result + 8) = z;
         return result;
     }
 
-    public static CGameVec3* GameVec3Multiply(CGameVec3* ptr, CGameVec3* result, CGameMatrix* pMatrix)
+    public static CGameVec3* GameVec3Multiply(CGameVec3* _this, CGameVec3* result, CGameMatrix* pMatrix)
     {
-        GameVec3Transform(ptr, result, pMatrix);
+        GameVec3Transform(_this, result, pMatrix);
         return result;
     }
 
     /// <summary>
     /// Divides each component in place; f = 0 yields infinities or NaN rather than an exception.
     /// </summary>
-    public static void GameVec3Divide(CGameVec3* ptr, float f)
+    public static void GameVec3Divide(CGameVec3* _this, float f)
     {
-        *(float*)ptr = *(float*)ptr / f;
-        *(float*)((byte*)ptr + 4) = *(float*)((byte*)ptr + 4) / f;
-        *(float*)((byte*)ptr + 8) = *(float*)((byte*)ptr + 8) / f;
+        *(float*)_this = *(float*)_this / f;
+        *(float*)((byte*)_this + 4) = *(float*)((byte*)_this + 4) / f;
+        *(float*)((byte*)_this + 8) = *(float*)((byte*)_this + 8) / f;
         return;
     }
 
 
-    public static float GameVec3Dot(CGameVec3* ptr, CGameVec3* v)
+    public static float GameVec3Dot(CGameVec3* _this, CGameVec3* v)
     {
-        return *(float*)((byte*)v + 8) * *(float*)((byte*)ptr + 8) + *(float*)((byte*)v + 4) * *(float*)((byte*)ptr + 4) + *(float*)v * *(float*)ptr;
+        return *(float*)((byte*)v + 8) * *(float*)((byte*)_this + 8) + *(float*)((byte*)v + 4) * *(float*)((byte*)_this + 4) + *(float*)v * *(float*)_this;
     }
 
 
     [SpecialName]
-    public static CGameVec4* GameVec4Construct(CGameVec4* ptr, float _x, float _y, float _z, float _w)
+    public static CGameVec4* GameVec4Construct(CGameVec4* _this, float _x, float _y, float _z, float _w)
     {
-        *(float*)ptr = _x;
-        *(float*)((byte*)ptr + 4) = _y;
-        *(float*)((byte*)ptr + 8) = _z;
-        *(float*)((byte*)ptr + 12) = _w;
-        return ptr;
+        *(float*)_this = _x;
+        *(float*)((byte*)_this + 4) = _y;
+        *(float*)((byte*)_this + 8) = _z;
+        *(float*)((byte*)_this + 12) = _w;
+        return _this;
     }
 
 
@@ -737,60 +737,60 @@ unsafe partial class Module
     /// w / 2 and h / -2 are integer divisions, so odd sizes lose half a pixel; for example w = 641
     /// gives a scale of 320. The negative y scale flips y so it grows downward on screen.
     /// </summary>
-    public static void GameMatrixViewport(CGameMatrix* ptr, int x, int y, int w, int h, float minz, float maxz)
+    public static void GameMatrixViewport(CGameMatrix* _this, int x, int y, int w, int h, float minz, float maxz)
     {
         int width;
-        GameMatrixIdentity(ptr);
+        GameMatrixIdentity(_this);
         width = w / 2;
-        *(float*)((byte*)ptr + 0x00) = width;
-        *(float*)((byte*)ptr + 0x14) = h / -2;
-        *(float*)((byte*)ptr + 0x28) = maxz - minz;
-        *(float*)((byte*)ptr + 0x30) = width + x;
-        *(float*)((byte*)ptr + 0x34) = h / 2 + y;
-        *(float*)((byte*)ptr + 0x38) = minz;
+        *(float*)((byte*)_this + 0x00) = width;
+        *(float*)((byte*)_this + 0x14) = h / -2;
+        *(float*)((byte*)_this + 0x28) = maxz - minz;
+        *(float*)((byte*)_this + 0x30) = width + x;
+        *(float*)((byte*)_this + 0x34) = h / 2 + y;
+        *(float*)((byte*)_this + 0x38) = minz;
         return;
     }
 
 
-    public static void GraphicsClear(CGraphics* ptr)
+    public static void GraphicsClear(CGraphics* _this)
     {
     }
 
 
-    public static void GraphicsSetColor(CGraphics* ptr, int r, int g, int b)
+    public static void GraphicsSetColor(CGraphics* _this, int r, int g, int b)
     {
 
     }
 
-    public static void GraphicsSetColor(CGraphics* ptr, int iID, ushort iValue)
+    public static void GraphicsSetColor(CGraphics* _this, int iID, ushort iValue)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool GraphicsInitialize(CGraphics* ptr)
+    public static bool GraphicsInitialize(CGraphics* _this)
     {
         return true;
     }
 
-    public static void GraphicsRelease(CGraphics* ptr)
+    public static void GraphicsRelease(CGraphics* _this)
     {
 
     }
 
-    public static void GraphicsEndScene(CGraphics* ptr)
+    public static void GraphicsEndScene(CGraphics* _this)
     {
     }
 
-    public static byte* DibGetBits(CDIB* ptr)
+    public static byte* DibGetBits(CDIB* _this)
     {
-        return (byte*)*(int*)((byte*)ptr + 0x18);
+        return (byte*)*(int*)((byte*)_this + 0x18);
     }
 
 
     /// <summary>
     /// The alpha component is passed as 0.
     /// </summary>
-    public static void OpenGLSetColor(CGraphicsOpenGL* ptr, int r, int g, int b)
+    public static void OpenGLSetColor(CGraphicsOpenGL* _this, int r, int g, int b)
     {
         glColor4f(r / 255.0f, g / 255.0f, b / 255.0f, 0f);
     }
@@ -802,64 +802,64 @@ unsafe partial class Module
     /// from 0x04.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool OpenGLIsEdge(CGraphicsOpenGL* ptr, byte* pBuffer, int iX, int iY)
+    public static bool OpenGLIsEdge(CGraphicsOpenGL* _this, byte* pBuffer, int iX, int iY)
     {
         byte r;
         byte g;
         byte b;
         byte* pBuffer2;
-        pBuffer2 = pBuffer + (*(int*)((byte*)ptr + 0x04) * iY + iX) * 3;
+        pBuffer2 = pBuffer + (*(int*)((byte*)_this + 0x04) * iY + iX) * 3;
         r = *pBuffer2;
         pBuffer2 = pBuffer2 + 1;
         g = *pBuffer2;
         b = pBuffer2[1];
-        if (OpenGLIsEdge(ptr, pBuffer, iX + 1, iY, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX + 1, iY, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX, iY + 1, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX, iY + 1, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX + 1, iY + 1, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX + 1, iY + 1, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX + -1, iY, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX + -1, iY, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX, iY + -1, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX, iY + -1, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX + -1, iY + -1, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX + -1, iY + -1, r, g, b))
         {
             return true;
         }
-        if (OpenGLIsEdge(ptr, pBuffer, iX + 1, iY + -1, r, g, b))
+        if (OpenGLIsEdge(_this, pBuffer, iX + 1, iY + -1, r, g, b))
         {
             return true;
         }
-        return OpenGLIsEdge(ptr, pBuffer, iX + -1, iY + 1, r, g, b);
+        return OpenGLIsEdge(_this, pBuffer, iX + -1, iY + 1, r, g, b);
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool OpenGLIsEdge(CGraphicsOpenGL* ptr, byte* pBuffer, int iX, int iY, byte r, byte g, byte b)
+    public static bool OpenGLIsEdge(CGraphicsOpenGL* _this, byte* pBuffer, int iX, int iY, byte r, byte g, byte b)
     {
         // Neighbours outside 0..width-1 and 0..height-1 count as not an edge, so pixels on the
         // border are not flagged just for touching it.
         if (-1 < iX && -1 < iY)
         {
             int width;
-            width = *(int*)((byte*)ptr + 0x04);
-            if (iX < width && iY < *(int*)((byte*)ptr + 0x08))
+            width = *(int*)((byte*)_this + 0x04);
+            if (iX < width && iY < *(int*)((byte*)_this + 0x08))
             {
-                int iVar2;
+                int offset;
 
-                iVar2 = (width * iY + iX) * 3;
-                if (*(pBuffer + iVar2) == r && *(pBuffer + iVar2 + 1) == g && *(pBuffer + iVar2 + 2) == b)
+                offset = (width * iY + iX) * 3;
+                if (*(pBuffer + offset) == r && *(pBuffer + offset + 1) == g && *(pBuffer + offset + 2) == b)
                 {
                     return false;
                 }
@@ -874,17 +874,17 @@ unsafe partial class Module
     /// The GL context is deleted first; the frame buffer pointer is set to zero after it is freed,
     /// so a second call does not free it twice.
     /// </summary>
-    public static void OpenGLRelease(CGraphicsOpenGL* ptr)
+    public static void OpenGLRelease(CGraphicsOpenGL* _this)
     {
-        wglDeleteContext(*(HGLRC__**)((byte*)ptr + 0x10C));
+        wglDeleteContext(*(HGLRC__**)((byte*)_this + 0x10C));
         uint mpFrameBuffer;
-        mpFrameBuffer = *(uint*)((byte*)ptr + 0x1BC);
+        mpFrameBuffer = *(uint*)((byte*)_this + 0x1BC);
         if (mpFrameBuffer != 0)
         {
             delete((void*)mpFrameBuffer);
-            *(int*)((byte*)ptr + 0x1BC) = 0;
+            *(int*)((byte*)_this + 0x1BC) = 0;
         }
-        GraphicsRelease((CGraphics*)ptr);
+        GraphicsRelease((CGraphics*)_this);
         return;
     }
 
@@ -893,7 +893,7 @@ unsafe partial class Module
     /// Pops the matrix that the scene setup is expected to have pushed; glFlush sends the queued GL
     /// commands before the frame is presented.
     /// </summary>
-    public static void OpenGLEndScene(CGraphicsOpenGL* ptr)
+    public static void OpenGLEndScene(CGraphicsOpenGL* _this)
     {
         glPopMatrix();
         glFlush();
@@ -904,9 +904,9 @@ unsafe partial class Module
     /// <summary>
     /// Draws the DIB embedded at 0x114 into the DC at 0x110, at the top-left corner.
     /// </summary>
-    public static void OpenGLPresent(CGraphicsOpenGL* ptr)
+    public static void OpenGLPresent(CGraphicsOpenGL* _this)
     {
-        DibDraw((CDIB*)((byte*)ptr + 0x114), *(HDC__**)((byte*)ptr + 0x110), 0, 0);
+        DibDraw((CDIB*)((byte*)_this + 0x114), *(HDC__**)((byte*)_this + 0x110), 0, 0);
         return;
     }
 
@@ -916,10 +916,10 @@ unsafe partial class Module
     /// r and g arguments. The counter is incremented after each call, so successive draws get
     /// distinct colours; it wraps after 65536 calls.
     /// </summary>
-    public static void OpenGLRenderSetColor(CGraphicsOpenGLRender* ptr, int r, int g, int b)
+    public static void OpenGLRenderSetColor(CGraphicsOpenGLRender* _this, int r, int g, int b)
     {
-        glColor4f(*(byte*)((byte*)ptr + 0x1cd) / 255.0f, (ushort)(*(ushort*)((byte*)ptr + 0x1cc) & 0xff) / 255.0f, b / 255.0f, 0.0f);
-        *(short*)((byte*)ptr + 0x1cc) = (short)(*(ushort*)((byte*)ptr + 0x1cc) + 1);
+        glColor4f(*(byte*)((byte*)_this + 0x1cd) / 255.0f, (ushort)(*(ushort*)((byte*)_this + 0x1cc) & 0xff) / 255.0f, b / 255.0f, 0.0f);
+        *(short*)((byte*)_this + 0x1cc) = (short)(*(ushort*)((byte*)_this + 0x1cc) + 1);
     }
 
 
@@ -928,10 +928,10 @@ unsafe partial class Module
     /// read back from the frame can be decoded into the ID and value; for example, iValue 0x0102
     /// gives red 1/255 and green 2/255.
     /// </summary>
-    public static void OpenGLRenderSetColor(CGraphicsOpenGLRender* ptr, int iID, ushort iValue)
+    public static void OpenGLRenderSetColor(CGraphicsOpenGLRender* _this, int iID, ushort iValue)
     {
         glColor4f((iValue >> 8) / 255.0f, (ushort)(iValue & 0xff) / 255.0f, iID / 255.0f, 0.0f);
-        *(short*)((byte*)ptr + 0x1cc) = (short)(*(ushort*)((byte*)ptr + 0x1cc) + 1);
+        *(short*)((byte*)_this + 0x1cc) = (short)(*(ushort*)((byte*)_this + 0x1cc) + 1);
     }
 
 
@@ -939,10 +939,10 @@ unsafe partial class Module
     /// Resets the colour counter before the frame is cleared, so the color sequence restarts at 0
     /// each frame.
     /// </summary>
-    public static void OpenGLRenderClear(CGraphicsOpenGLRender* ptr)
+    public static void OpenGLRenderClear(CGraphicsOpenGLRender* _this)
     {
-        *(short*)((byte*)ptr + 0x1cc) = 0;
-        OpenGLClear((CGraphicsOpenGL*)ptr);
+        *(short*)((byte*)_this + 0x1cc) = 0;
+        OpenGLClear((CGraphicsOpenGL*)_this);
     }
 
 
@@ -951,16 +951,16 @@ unsafe partial class Module
     /// counts as a hit.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool IconHitTest(CIcon* ptr, int iX, int iY)
+    public static bool IconHitTest(CIcon* _this, int iX, int iY)
     {
         int iRelativeX;
         int iRelativeY;
-        iRelativeX = *(int*)((byte*)ptr + 0x0C);
-        if (((iX < iRelativeX) || (iRelativeX + *(int*)((byte*)ptr + 0x14) < iX)) || (iY < (iRelativeY = *(int*)((byte*)ptr + 0x10))))
+        iRelativeX = *(int*)((byte*)_this + 0x0C);
+        if (((iX < iRelativeX) || (iRelativeX + *(int*)((byte*)_this + 0x14) < iX)) || (iY < (iRelativeY = *(int*)((byte*)_this + 0x10))))
         {
             return false;
         }
-        if (iRelativeY + *(int*)((byte*)ptr + 0x18) < iY)
+        if (iRelativeY + *(int*)((byte*)_this + 0x18) < iY)
         {
             return false;
         }
@@ -974,27 +974,27 @@ unsafe partial class Module
     /// failure.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool IconCreate(CIcon* ptr, CResourceManager* pResourceManager, int iEventID, sbyte* szFilePathOff, sbyte* szFilePathOn, int iX, int iY, int iWidth, int iHeight)
+    public static bool IconCreate(CIcon* _this, CResourceManager* pResourceManager, int iEventID, sbyte* szFilePathOff, sbyte* szFilePathOn, int iX, int iY, int iWidth, int iHeight)
     {
         bool bResult2;
-        *(CResourceManager**)((byte*)ptr + 0x04) = pResourceManager;
-        *(int*)((byte*)ptr + 0x0C) = iX;
-        *(int*)((byte*)ptr + 0x10) = iY;
-        *(int*)((byte*)ptr + 0x14) = iWidth;
-        *(int*)((byte*)ptr + 0x18) = iHeight;
-        *(int*)((byte*)ptr + 0x08) = iEventID;
-        bResult2 = DibLoad((CDIB*)((byte*)ptr + 0x1C), szFilePathOff);
+        *(CResourceManager**)((byte*)_this + 0x04) = pResourceManager;
+        *(int*)((byte*)_this + 0x0C) = iX;
+        *(int*)((byte*)_this + 0x10) = iY;
+        *(int*)((byte*)_this + 0x14) = iWidth;
+        *(int*)((byte*)_this + 0x18) = iHeight;
+        *(int*)((byte*)_this + 0x08) = iEventID;
+        bResult2 = DibLoad((CDIB*)((byte*)_this + 0x1C), szFilePathOff);
         if (!bResult2)
         {
             return false;
         }
         bool bResult;
-        bResult = DibLoad((CDIB*)((byte*)ptr + 0x54), szFilePathOn);
+        bResult = DibLoad((CDIB*)((byte*)_this + 0x54), szFilePathOn);
         return bResult;
     }
 
 
-    public static void IconRelease(CIcon* ptr)
+    public static void IconRelease(CIcon* _this)
     {
     }
 
@@ -1003,25 +1003,25 @@ unsafe partial class Module
     /// With bAbsolute false, iX and iY are offsets added to the icon's stored position; with true,
     /// they are used as-is.
     /// </summary>
-    public static void IconDrawOn(CIcon* ptr, HDC__* hDC, int iX, int iY, [MarshalAs(UnmanagedType.U1)] bool bAbsolute)
+    public static void IconDrawOn(CIcon* _this, HDC__* hDC, int iX, int iY, [MarshalAs(UnmanagedType.U1)] bool bAbsolute)
     {
         if (!bAbsolute)
         {
-            iX = *(int*)((byte*)ptr + 0x0C) + iX;
-            iY = *(int*)((byte*)ptr + 0x10) + iY;
+            iX = *(int*)((byte*)_this + 0x0C) + iX;
+            iY = *(int*)((byte*)_this + 0x10) + iY;
         }
-        DibDraw((CDIB*)((byte*)ptr + 0x54), hDC, iX, iY);
+        DibDraw((CDIB*)((byte*)_this + 0x54), hDC, iX, iY);
     }
 
 
-    public static void IconDrawOff(CIcon* ptr, HDC__* hDC, int iX, int iY, [MarshalAs(UnmanagedType.U1)] bool bAbsolute)
+    public static void IconDrawOff(CIcon* _this, HDC__* hDC, int iX, int iY, [MarshalAs(UnmanagedType.U1)] bool bAbsolute)
     {
         if (!bAbsolute)
         {
-            iX = *(int*)((byte*)ptr + 0x0C) + iX;
-            iY = *(int*)((byte*)ptr + 0x10) + iY;
+            iX = *(int*)((byte*)_this + 0x0C) + iX;
+            iY = *(int*)((byte*)_this + 0x10) + iY;
         }
-        DibDraw((CDIB*)((byte*)ptr + 0x1C), hDC, iX, iY);
+        DibDraw((CDIB*)((byte*)_this + 0x1C), hDC, iX, iY);
     }
 
 
@@ -1029,12 +1029,12 @@ unsafe partial class Module
     /// Draws a closed rectangle 4 pixels outside the icon's bounds on every side, starting and
     /// ending at the top-left corner.
     /// </summary>
-    public static void IconDrawFrame(CIcon* ptr, HDC__* hDC)
+    public static void IconDrawFrame(CIcon* _this, HDC__* hDC)
     {
-        int left = *(int*)((byte*)ptr + 0x0C);
-        int top = *(int*)((byte*)ptr + 0x10);
-        int width = *(int*)((byte*)ptr + 0x14);
-        int height = *(int*)((byte*)ptr + 0x18);
+        int left = *(int*)((byte*)_this + 0x0C);
+        int top = *(int*)((byte*)_this + 0x10);
+        int width = *(int*)((byte*)_this + 0x14);
+        int height = *(int*)((byte*)_this + 0x18);
         MoveToEx(hDC, left - 4, top - 4, null);
         LineTo(hDC, left + width + 4, top - 4);
         LineTo(hDC, left + width + 4, top + height + 4);
@@ -1043,36 +1043,36 @@ unsafe partial class Module
         return;
     }
 
-    public static void ObjectBaseGetRect(CObjectBase* ptr, int* iX, int* iY, int* iWidth, int* iHeight)
+    public static void ObjectBaseGetRect(CObjectBase* _this, int* iX, int* iY, int* iWidth, int* iHeight)
     {
     }
 
 
-    public static void ObjectBaseSetPosition(CObjectBase* ptr, int iX, int iY)
+    public static void ObjectBaseSetPosition(CObjectBase* _this, int iX, int iY)
     {
     }
 
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ObjectBaseCreate(CObjectBase* ptr, CResourceManager* pResourceManager)
+    public static bool ObjectBaseCreate(CObjectBase* _this, CResourceManager* pResourceManager)
     {
-        *(CResourceManager**)((byte*)ptr + 0x04) = pResourceManager;
+        *(CResourceManager**)((byte*)_this + 0x04) = pResourceManager;
         return true;
     }
 
 
-    public static void ObjectBaseRelease(CObjectBase* ptr)
+    public static void ObjectBaseRelease(CObjectBase* _this)
     {
     }
 
 
-    public static CGameVec3* GameVec3Add(CGameVec3* ptr, CGameVec3* result, CGameVec3* pt)
+    public static CGameVec3* GameVec3Add(CGameVec3* _this, CGameVec3* result, CGameVec3* pt)
     {
         float fZ, fY;
         float fX;
-        fZ = *(float*)((byte*)pt + 8) + *(float*)((byte*)ptr + 8);
-        fY = *(float*)((byte*)pt + 4) + *(float*)((byte*)ptr + 4);
-        fX = *(float*)pt + *(float*)ptr;
+        fZ = *(float*)((byte*)pt + 8) + *(float*)((byte*)_this + 8);
+        fY = *(float*)((byte*)pt + 4) + *(float*)((byte*)_this + 4);
+        fX = *(float*)pt + *(float*)_this;
 
         *(float*)result = fX;
         *(float*)((byte*)result + 4) = fY;
@@ -1085,27 +1085,27 @@ unsafe partial class Module
     /// w defaults to 1 while x, y and z default to 0.
     /// </summary>
     [SpecialName]
-    public static CGameVec4* GameVec4Construct(CGameVec4* ptr)
+    public static CGameVec4* GameVec4Construct(CGameVec4* _this)
     {
-        *(float*)ptr = 0f;
-        *(float*)((byte*)ptr + 4) = 0f;
-        *(float*)((byte*)ptr + 8) = 0f;
-        *(float*)((byte*)ptr + 12) = 1f;
-        return ptr;
+        *(float*)_this = 0f;
+        *(float*)((byte*)_this + 4) = 0f;
+        *(float*)((byte*)_this + 8) = 0f;
+        *(float*)((byte*)_this + 12) = 1f;
+        return _this;
     }
 
 
     [SpecialName]
-    public static CGameFace* GameFaceConstruct(CGameFace* ptr)
+    public static CGameFace* GameFaceConstruct(CGameFace* _this)
     {
-        *(int*)ptr = 0;
-        *(float*)((byte*)ptr + 0x04) = 0f;
-        *(float*)((byte*)ptr + 0x08) = 0f;
-        *(float*)((byte*)ptr + 0x0C) = 0f;
-        *(int*)((byte*)ptr + 0x18) = 0;
-        *(int*)((byte*)ptr + 0x14) = 0;
-        *(int*)((byte*)ptr + 0x10) = 0;
-        return ptr;
+        *(int*)_this = 0;
+        *(float*)((byte*)_this + 0x04) = 0f;
+        *(float*)((byte*)_this + 0x08) = 0f;
+        *(float*)((byte*)_this + 0x0C) = 0f;
+        *(int*)((byte*)_this + 0x18) = 0;
+        *(int*)((byte*)_this + 0x14) = 0;
+        *(int*)((byte*)_this + 0x10) = 0;
+        return _this;
     }
 
 
@@ -1114,13 +1114,13 @@ unsafe partial class Module
     /// GameFaceConstruct clears a face.
     /// </summary>
     [SpecialName]
-    public static CObjectBlock.CFace* FaceConstruct(CObjectBlock.CFace* ptr)
+    public static CObjectBlock.CFace* FaceConstruct(CObjectBlock.CFace* _this)
     {
-        *(int*)((byte*)ptr + 0x04) = 0;
-        *(sbyte*)((byte*)ptr + 0x08) = 1;
-        *(sbyte*)((byte*)ptr + 0x09) = 1;
+        *(int*)((byte*)_this + 0x04) = 0;
+        *(sbyte*)((byte*)_this + 0x08) = 1;
+        *(sbyte*)((byte*)_this + 0x09) = 1;
         byte* pacPolygon;
-        pacPolygon = (byte*)ptr + 0x0C;
+        pacPolygon = (byte*)_this + 0x0C;
         uint iIndex;
         iIndex = 2;
         do
@@ -1135,89 +1135,89 @@ unsafe partial class Module
             pacPolygon = pacPolygon + 0x24;
             iIndex = iIndex - 1;
         } while (0 < iIndex);
-        *(int*)((byte*)ptr + 0x64) = 0;
-        return ptr;
+        *(int*)((byte*)_this + 0x64) = 0;
+        return _this;
     }
 
 
-    public static void FaceRelease(CObjectBlock.CFace* ptr)
+    public static void FaceRelease(CObjectBlock.CFace* _this)
     {
     }
 
 
-    public static ushort FaceGetFlags(CObjectBlock.CFace* ptr)
+    public static ushort FaceGetFlags(CObjectBlock.CFace* _this)
     {
-        return *(ushort*)((byte*)ptr + 0x0A);
+        return *(ushort*)((byte*)_this + 0x0A);
     }
 
 
-    public static CObjectShape* ObjectBlockGetShape(CObjectBlock* ptr)
+    public static CObjectShape* ObjectBlockGetShape(CObjectBlock* _this)
     {
-        return (CObjectShape*)*(int*)((byte*)ptr + 0x304);
+        return (CObjectShape*)*(int*)((byte*)_this + 0x304);
     }
 
 
-    public static void ObjectBlockRelease(CObjectBlock* ptr)
+    public static void ObjectBlockRelease(CObjectBlock* _this)
     {
-        ObjectBaseRelease((CObjectBase*)ptr);
+        ObjectBaseRelease((CObjectBase*)_this);
         return;
     }
 
 
-    public static uint ObjectBlockVectorSize(std.ObjectBlockVector* ptr)
+    public static uint ObjectBlockVectorSize(std.ObjectBlockVector* _this)
     {
         uint first;
         int retVal;
-        first = *(uint*)((byte*)ptr + 4);
+        first = *(uint*)((byte*)_this + 4);
         if (first == 0)
         {
             retVal = 0;
         }
         else
         {
-            retVal = *(int*)((byte*)ptr + 8) - (int)first >> 2;
+            retVal = *(int*)((byte*)_this + 8) - (int)first >> 2;
         }
         return (uint)retVal;
     }
 
 
-    public static std.ObjectBlockVector.iterator* ObjectBlockVectorBegin(std.ObjectBlockVector* ptr, std.ObjectBlockVector.iterator* result)
+    public static std.ObjectBlockVector.iterator* ObjectBlockVectorBegin(std.ObjectBlockVector* _this, std.ObjectBlockVector.iterator* result)
     {
-        *(int*)result = *(int*)((byte*)ptr + 4);
+        *(int*)result = *(int*)((byte*)_this + 4);
         return result;
     }
 
 
-    public static CObjectBlock** ObjectBlockIteratorGet(std.ObjectBlockVector.iterator* ptr)
+    public static CObjectBlock** ObjectBlockIteratorGet(std.ObjectBlockVector.iterator* _this)
     {
-        return *(CObjectBlock***)ptr;
+        return *(CObjectBlock***)_this;
     }
 
     [SpecialName]
-    public static std.ObjectBlockVector.iterator* ObjectBlockIteratorConstruct(std.ObjectBlockVector.iterator* ptr, CObjectBlock** _Ptr)
+    public static std.ObjectBlockVector.iterator* ObjectBlockIteratorConstruct(std.ObjectBlockVector.iterator* _this, CObjectBlock** _Ptr)
     {
-        *(CObjectBlock***)ptr = _Ptr;
-        return ptr;
+        *(CObjectBlock***)_this = _Ptr;
+        return _this;
     }
 
-    public static std.ObjectBlockVector.iterator* ObjectBlockIteratorAdvance(std.ObjectBlockVector.iterator* ptr, int _Off)
+    public static std.ObjectBlockVector.iterator* ObjectBlockIteratorAdvance(std.ObjectBlockVector.iterator* _this, int _Off)
     {
-        *(int*)ptr = *(int*)ptr + (_Off << 2);
-        return ptr;
+        *(int*)_this = *(int*)_this + (_Off << 2);
+        return _this;
     }
 
 
-    public static CObjectBlock** ObjectBlockConstIteratorGet(std.ObjectBlockVector.const_iterator* ptr)
+    public static CObjectBlock** ObjectBlockConstIteratorGet(std.ObjectBlockVector.const_iterator* _this)
     {
-        return *(CObjectBlock***)ptr;
+        return *(CObjectBlock***)_this;
     }
 
 
     [SpecialName]
-    public static std.ObjectBlockVector.const_iterator* ObjectBlockConstIteratorConstruct(std.ObjectBlockVector.const_iterator* ptr, CObjectBlock** _Ptr)
+    public static std.ObjectBlockVector.const_iterator* ObjectBlockConstIteratorConstruct(std.ObjectBlockVector.const_iterator* _this, CObjectBlock** _Ptr)
     {
-        *(CObjectBlock***)ptr = _Ptr;
-        return ptr;
+        *(CObjectBlock***)_this = _Ptr;
+        return _this;
     }
 
 
@@ -1228,18 +1228,18 @@ unsafe partial class Module
 
 
     [SpecialName]
-    public static CGameVec2* GameVec2Construct(CGameVec2* ptr)
+    public static CGameVec2* GameVec2Construct(CGameVec2* _this)
     {
-        return ptr;
+        return _this;
     }
 
 
-    public static float GameVec2LengthSquared(CGameVec2* ptr)
+    public static float GameVec2LengthSquared(CGameVec2* _this)
     {
         float y;
         float x;
-        y = *(float*)((byte*)ptr + 4);
-        x = *(float*)ptr;
+        y = *(float*)((byte*)_this + 4);
+        x = *(float*)_this;
 
         return x * x + y * y;
     }
@@ -1249,12 +1249,12 @@ unsafe partial class Module
     /// The square of the length is computed in float before Math.Sqrt, so very large components can
     /// overflow to infinity.
     /// </summary>
-    public static float GameVec2Length(CGameVec2* ptr)
+    public static float GameVec2Length(CGameVec2* _this)
     {
         float y;
         float x;
-        y = *(float*)((byte*)ptr + 4);
-        x = *(float*)ptr;
+        y = *(float*)((byte*)_this + 4);
+        x = *(float*)_this;
 
         float @var = x * x + y * y;
 
@@ -1262,20 +1262,20 @@ unsafe partial class Module
     }
 
 
-    public static void GameVec3Subtract(CGameVec3* ptr, CGameVec3* pt)
+    public static void GameVec3Subtract(CGameVec3* _this, CGameVec3* pt)
     {
-        *(float*)ptr = *(float*)ptr - *(float*)pt;
-        *(float*)((byte*)ptr + 4) = *(float*)((byte*)ptr + 4) - *(float*)((byte*)pt + 4);
-        *(float*)((byte*)ptr + 8) = *(float*)((byte*)ptr + 8) - *(float*)((byte*)pt + 8);
+        *(float*)_this = *(float*)_this - *(float*)pt;
+        *(float*)((byte*)_this + 4) = *(float*)((byte*)_this + 4) - *(float*)((byte*)pt + 4);
+        *(float*)((byte*)_this + 8) = *(float*)((byte*)_this + 8) - *(float*)((byte*)pt + 8);
         return;
     }
 
 
-    public static void GameVec3MultiplyComponents(CGameVec3* ptr, CGameVec3* v)
+    public static void GameVec3MultiplyComponents(CGameVec3* _this, CGameVec3* v)
     {
-        *(float*)ptr = *(float*)v * *(float*)ptr;
-        *(float*)((byte*)ptr + 4) = *(float*)((byte*)v + 4) * *(float*)((byte*)ptr + 4);
-        *(float*)((byte*)ptr + 8) = *(float*)((byte*)v + 8) * *(float*)((byte*)ptr + 8);
+        *(float*)_this = *(float*)v * *(float*)_this;
+        *(float*)((byte*)_this + 4) = *(float*)((byte*)v + 4) * *(float*)((byte*)_this + 4);
+        *(float*)((byte*)_this + 8) = *(float*)((byte*)v + 8) * *(float*)((byte*)_this + 8);
         return;
     }
 
@@ -1285,12 +1285,12 @@ unsafe partial class Module
     /// ends are inclusive. A NaN coordinate fails every comparison, so it returns false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool GameBoxContains(CGameBox* ptr, CGameVec3* v)
+    public static bool GameBoxContains(CGameBox* _this, CGameVec3* v)
     {
         float x = *(float*)v;
         float y = *(float*)((byte*)v + 4);
         float z = *(float*)((byte*)v + 8);
-        if (x <= *(float*)((byte*)ptr + 0x0C) && x >= *(float*)ptr && y <= *(float*)((byte*)ptr + 0x10) && y >= *(float*)((byte*)ptr + 0x04) && z <= *(float*)((byte*)ptr + 0x14) && z >= *(float*)((byte*)ptr + 0x08))
+        if (x <= *(float*)((byte*)_this + 0x0C) && x >= *(float*)_this && y <= *(float*)((byte*)_this + 0x10) && y >= *(float*)((byte*)_this + 0x04) && z <= *(float*)((byte*)_this + 0x14) && z >= *(float*)((byte*)_this + 0x08))
         {
             return true;
         }

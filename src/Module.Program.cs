@@ -8,78 +8,78 @@ unsafe partial class Module
     /// <summary>
     /// Assigns at most _Count characters of _Right, from _Roff on; UInt32.MaxValue takes them all.
     /// </summary>
-    public static std.basic_string* StringAssign(std.basic_string* b, std.basic_string* _Right, uint _Roff, uint _Count)
+    public static std.basic_string* StringAssign(std.basic_string* _this, std.basic_string* _Right, uint _Roff, uint _Count)
     {
-        uint num = StringSize(_Right) - _Roff;
-        if (_Count < num)
+        uint count = StringSize(_Right) - _Roff;
+        if (_Count < count)
         {
-            num = _Count;
+            count = _Count;
         }
-        if (b != _Right)
+        if (_this != _Right)
         {
-            return StringAssign(b, StringCStr(_Right) + _Roff, num);
+            return StringAssign(_this, StringCStr(_Right) + _Roff, count);
         }
         // A part of the string's own text already fits its buffer: it moves down and is cut there.
-        memmove(StringCStr(b), StringCStr(b) + _Roff, num);
-        *(int*)((nint)b + 20L) = (int)num;
-        StringCStr(b)[num] = 0;
-        return b;
+        memmove(StringCStr(_this), StringCStr(_this) + _Roff, count);
+        *(int*)((nint)_this + 20L) = (int)count;
+        StringCStr(_this)[count] = 0;
+        return _this;
     }
 
     /// <summary>
     /// Assigns _Count characters from _Ptr. Text inside the string itself goes through the form above.
     /// </summary>
-    public static std.basic_string* StringAssign(std.basic_string* b, sbyte* _Ptr, uint _Count)
+    public static std.basic_string* StringAssign(std.basic_string* _this, sbyte* _Ptr, uint _Count)
     {
-        if (StringInside(b, _Ptr))
+        if (StringInside(_this, _Ptr))
         {
-            return StringAssign(b, b, (uint)(_Ptr - StringCStr(b)), _Count);
+            return StringAssign(_this, _this, (uint)(_Ptr - StringCStr(_this)), _Count);
         }
-        if ((uint)(*(int*)((nint)b + 24L)) < _Count)
+        if ((uint)(*(int*)((nint)_this + 24L)) < _Count)
         {
             // Past the capacity the text moves to a heap block of the count rounded up to 15 mod 16,
             // plus the terminator; 20 characters give a capacity of 31 in 32 bytes.
             uint capacity = _Count | 15u;
-            sbyte* text = CharAllocatorAllocate((std.CharAllocator*)b, capacity + 1u);
-            if (16u <= (uint)(*(int*)((nint)b + 24L)))
+            sbyte* text = CharAllocatorAllocate((std.CharAllocator*)_this, capacity + 1u);
+            if (16u <= (uint)(*(int*)((nint)_this + 24L)))
             {
-                CharAllocatorDeallocate((std.CharAllocator*)b, StringCStr(b), 0u);
+                CharAllocatorDeallocate((std.CharAllocator*)_this, StringCStr(_this), 0u);
             }
-            *(int*)((nint)b + 4L) = (int)text;
-            *(int*)((nint)b + 24L) = (int)capacity;
+            *(int*)((nint)_this + 4L) = (int)text;
+            *(int*)((nint)_this + 24L) = (int)capacity;
         }
-        memmove(StringCStr(b), _Ptr, _Count);
-        *(int*)((nint)b + 20L) = (int)_Count;
-        StringCStr(b)[_Count] = 0;
-        return b;
+        memmove(StringCStr(_this), _Ptr, _Count);
+        *(int*)((nint)_this + 20L) = (int)_Count;
+        StringCStr(_this)[_Count] = 0;
+        return _this;
     }
 
     // The lists' "too long" errors: past max_size, count * 4 would wrap, so none of them returns.
-    public static void GroupVectorLengthError(std.GroupVector* b) { ThrowLengthError(); }
+    public static void GroupVectorLengthError(std.GroupVector* _this) { ThrowLengthError(); }
 
-    public static void MaterialVectorLengthError(std.MaterialVector* b) { ThrowLengthError(); }
+    public static void MaterialVectorLengthError(std.MaterialVector* _this) { ThrowLengthError(); }
 
-    public static void qu(std.ModelGroupVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ModelGroupVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.GameFaceVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.GameFaceVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.GameVec3Vector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.GameVec3Vector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.ModelVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ModelVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.ObjectCastVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectCastVector* _this) { ThrowLengthError(); }
 
-    public static void IconVectorLengthError(std.IconVector* b) { ThrowLengthError(); }
+    public static void IconVectorLengthError(std.IconVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.ObjectViewVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectViewVector* _this) { ThrowLengthError(); }
 
-    public static void EventVectorLengthError(std.EventVector* ptr) { ThrowLengthError(); }
+    public static void EventVectorLengthError(std.EventVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.ObjectBlockVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectBlockVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.BlockGroupVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.BlockGroupVector* _this) { ThrowLengthError(); }
 
-    public static void ThrowLengthError(std.ObjectShapeVector* b) { ThrowLengthError(); }
+    public static void ThrowLengthError(std.ObjectShapeVector* _this) { ThrowLengthError(); }
 
     public static void ThrowLengthError()
     {
@@ -87,9 +87,10 @@ unsafe partial class Module
     }
 
     /// <summary>
-    /// ptr = pM1 x pM2 with row vectors (translation in elements 12 to 14); ptr may be either one.
+    /// result = pM1 x pM2 with row vectors (translation in elements 12 to 14); result may be either
+    /// one.
     /// </summary>
-    public static void GameMatrixMultiplyTo(CGameMatrix* pM1, CGameMatrix* ptr, CGameMatrix* pM2)
+    public static void GameMatrixMultiplyTo(CGameMatrix* pM1, CGameMatrix* result, CGameMatrix* pM2)
     {
         float* a = (float*)pM1;
         float* b = (float*)pM2;
@@ -101,16 +102,16 @@ unsafe partial class Module
                 m[row * 4 + col] = a[row * 4] * b[col] + a[row * 4 + 1] * b[4 + col] + a[row * 4 + 2] * b[8 + col] + a[row * 4 + 3] * b[12 + col];
             }
         }
-        GameMatrixAssign(ptr, (CGameMatrix*)m);
+        GameMatrixAssign(result, (CGameMatrix*)m);
     }
 
     /// <summary>
     /// result = (x, y, z, 1) x matrix, divided by the w that gives (1 for an affine matrix);
-    /// result may be ptr.
+    /// result may be _this.
     /// </summary>
-    public static void GameVec3Transform(CGameVec3* ptr, CGameVec3* result, CGameMatrix* matrix)
+    public static void GameVec3Transform(CGameVec3* _this, CGameVec3* result, CGameMatrix* matrix)
     {
-        float* v = (float*)ptr;
+        float* v = (float*)_this;
         float* m = (float*)matrix;
         float x = v[0] * m[0] + v[1] * m[4] + v[2] * m[8] + m[12];
         float y = v[0] * m[1] + v[1] * m[5] + v[2] * m[9] + m[13];
@@ -119,90 +120,90 @@ unsafe partial class Module
         GameVec3Construct(result, x / w, y / w, z / w);
     }
 
-    public static void SetPosition(CObjectCast* b, float fX, float fY, float fZ)
+    public static void SetPosition(CObjectCast* _this, float fX, float fY, float fZ)
     {
-        GameVec3Construct(GetPosition((CObjectBase*)b), fX, fY, fZ);
+        GameVec3Construct(GetPosition((CObjectBase*)_this), fX, fY, fZ);
     }
 
     /// <summary>
     /// The face's normal at +4: (p2 - p1) x (p3 - p1), from the three point links at +16, +20, +24.
     /// </summary>
-    public static void GameFaceComputeNormal(CGameFace* b)
+    public static void GameFaceComputeNormal(CGameFace* _this)
     {
-        float* p1 = (float*)*(int*)((byte*)b + 16);
-        float* p2 = (float*)*(int*)((byte*)b + 20);
-        float* p3 = (float*)*(int*)((byte*)b + 24);
+        float* p1 = (float*)*(int*)((byte*)_this + 16);
+        float* p2 = (float*)*(int*)((byte*)_this + 20);
+        float* p3 = (float*)*(int*)((byte*)_this + 24);
         float ux = p2[0] - p1[0], uy = p2[1] - p1[1], uz = p2[2] - p1[2];
         float vx = p3[0] - p1[0], vy = p3[1] - p1[1], vz = p3[2] - p1[2];
-        GameVec3Construct((CGameVec3*)((byte*)b + 4), uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
+        GameVec3Construct((CGameVec3*)((byte*)_this + 4), uy * vz - uz * vy, uz * vx - ux * vz, ux * vy - uy * vx);
     }
 
-    public static void GameFaceNormalize(CGameFace* b)
+    public static void GameFaceNormalize(CGameFace* _this)
     {
-        GameVec3Normalize((CGameVec3*)((byte*)b + 4));
+        GameVec3Normalize((CGameVec3*)((byte*)_this + 4));
     }
 
     /// <summary>
     /// The plane's distance at +28, -(normal . p1), so that normal . p + distance is 0 on the plane.
     /// </summary>
-    public static void GameFaceComputeDistance(CGameFace* b)
+    public static void GameFaceComputeDistance(CGameFace* _this)
     {
-        *(float*)((byte*)b + 28) = -GameVec3Dot((CGameVec3*)((byte*)b + 4), (CGameVec3*)*(int*)((byte*)b + 16));
+        *(float*)((byte*)_this + 28) = -GameVec3Dot((CGameVec3*)((byte*)_this + 4), (CGameVec3*)*(int*)((byte*)_this + 16));
     }
 
     /// <summary>
     /// Every kind's draw projects the cast's position by matTotal into +180, where
     /// ObjectCastGetProjectedPosition and ObjectCastDrawGDI read it.
     /// </summary>
-    public static void ObjectCastDrawKind0(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind0(CObjectCast* _this, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        GameVec3Multiply(GetPosition((CObjectBase*)b), ObjectCastGetProjectedPosition(b), matTotal);
+        GameVec3Multiply(GetPosition((CObjectBase*)_this), ObjectCastGetProjectedPosition(_this), matTotal);
     }
 
-    public static void ObjectCastDrawKind1And2(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind1And2(CObjectCast* _this, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(_this, pGraphics, matWorld, matTotal);
     }
 
-    public static void ObjectCastDrawKind3(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind3(CObjectCast* _this, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(_this, pGraphics, matWorld, matTotal);
     }
 
-    public static void ObjectCastDrawKind5To10(CObjectCast* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
+    public static void ObjectCastDrawKind5To10(CObjectCast* _this, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal)
     {
-        ObjectCastDrawKind0(b, pGraphics, matWorld, matTotal);
+        ObjectCastDrawKind0(_this, pGraphics, matWorld, matTotal);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool ObjectToolboxRender(CObjectToolbox* b, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
+    public static bool ObjectToolboxRender(CObjectToolbox* _this, CGraphics* pGraphics, CGameMatrix* matWorld, CGameMatrix* matTotal, int iIndex)
     {
-        ObjectToolboxDraw(b, pGraphics, matWorld, matTotal, iIndex);
+        ObjectToolboxDraw(_this, pGraphics, matWorld, matTotal, iIndex);
         return true;
     }
 
-    public static void DestroyMaterial(C3DObjectOpenGL.CMaterial* b)
+    public static void DestroyMaterial(C3DObjectOpenGL.CMaterial* _this)
     {
     }
 
-    public static void ModelGroupDestroy(C3DModel.CGroup* b)
+    public static void ModelGroupDestroy(C3DModel.CGroup* _this)
     {
     }
 
     [SpecialName]
-    public static CEventBase* EventBaseInit(CEventBase* ptr)
+    public static CEventBase* EventBaseInit(CEventBase* _this)
     {
-        *(int*)((byte*)ptr + 0x04) = 0;
-        *(int*)((byte*)ptr + 0x08) = 0;
-        return ptr;
+        *(int*)((byte*)_this + 0x04) = 0;
+        *(int*)((byte*)_this + 0x08) = 0;
+        return _this;
     }
 
     /// <summary>
     /// The first event of the manager's list (at +4) whose ID is iID, else null.
     /// </summary>
-    public static CEventBase* EventManagerFindEvent(CEventManager* ptr, int iID)
+    public static CEventBase* EventManagerFindEvent(CEventManager* _this, int iID)
     {
-        std.EventVector* list = (std.EventVector*)((byte*)ptr + 4);
+        std.EventVector* list = (std.EventVector*)((byte*)_this + 4);
         std.EventVector.iterator* it = (std.EventVector.iterator*)@new(8U);
         CEventBase* found = null;
         EventVectorBegin(list, it);
@@ -305,7 +306,7 @@ unsafe partial class Module
     /// the DIB untouched, when the file can't be read or isn't a bitmap.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool DibLoad(CDIB* ptr, sbyte* szFilePath)
+    public static bool DibLoad(CDIB* _this, sbyte* szFilePath)
     {
         byte[] file;
         try
@@ -327,27 +328,27 @@ unsafe partial class Module
         byte* pBits = (byte*)@new((uint)(file.Length - offBits));
         Marshal.Copy(file, 14, (nint)pInfo, offBits - 14);
         Marshal.Copy(file, offBits, (nint)pBits, file.Length - offBits);
-        *(int*)((byte*)ptr + 0x04) = 0;
-        *(int*)((byte*)ptr + 0x1C) = (int)pInfo;
-        *(int*)((byte*)ptr + 0x20) = (int)pBits;
-        *(int*)((byte*)ptr + 0x18) = (int)pBits;
-        *(int*)((byte*)ptr + 0x24) = *(int*)(pInfo + 4);
-        *(int*)((byte*)ptr + 0x28) = *(int*)(pInfo + 8);
+        *(int*)((byte*)_this + 0x04) = 0;
+        *(int*)((byte*)_this + 0x1C) = (int)pInfo;
+        *(int*)((byte*)_this + 0x20) = (int)pBits;
+        *(int*)((byte*)_this + 0x18) = (int)pBits;
+        *(int*)((byte*)_this + 0x24) = *(int*)(pInfo + 4);
+        *(int*)((byte*)_this + 0x28) = *(int*)(pInfo + 8);
         // CBM_INIT (4) fills the bitmap from the bits; DIB_RGB_COLORS (0) reads the colour table as RGB.
         HDC__* hScreen = GetDC(null);
         void* hBitmap = CreateDIBitmap(hScreen, pInfo, 4U, pBits, (tagBITMAPINFO*)pInfo, 0U);
         ReleaseDC(null, hScreen);
         HDC__* hDC = CreateCompatibleDC(null);
         SelectObject(hDC, hBitmap);
-        *(int*)((byte*)ptr + 0x2C) = (int)hDC;
-        *(int*)((byte*)ptr + 0x30) = (int)hBitmap;
+        *(int*)((byte*)_this + 0x2C) = (int)hDC;
+        *(int*)((byte*)_this + 0x30) = (int)hBitmap;
         return true;
     }
 
     /// <summary>
     /// Clears the colour and depth buffers and pushes the matrix that OpenGLEndScene pops.
     /// </summary>
-    public static void OpenGLClear(CGraphicsOpenGL* ptr)
+    public static void OpenGLClear(CGraphicsOpenGL* _this)
     {
         // GL_COLOR_BUFFER_BIT (0x4000) | GL_DEPTH_BUFFER_BIT (0x100).
         glClear(0x4100U);
