@@ -421,9 +421,9 @@ unsafe partial class Module
     public static uint GroupVectorSize(std.GroupVector* _this)
     {
         int* p = (int*)_this;
-        uint f = (uint)p[1];
+        uint first = (uint)p[1];
         int result;
-        if (f == 0)
+        if (first == 0)
         {
             result = 0;
         }
@@ -431,7 +431,7 @@ unsafe partial class Module
         {
             // Shift binds looser than subtraction, so this is (last - first) / 4. Example: first =
             // 0x1000 and last = 0x100C give 3 elements. Pointers are 4 bytes here.
-            result = p[2] - (int)f >> 2;
+            result = p[2] - (int)first >> 2;
         }
         return (uint)result;
     }
@@ -440,16 +440,16 @@ unsafe partial class Module
     public static uint MaterialVectorSize(std.MaterialVector* _this)
     {
         int* p = (int*)_this;
-        uint f = (uint)p[1];
+        uint first = (uint)p[1];
         int result;
-        if (f == 0)
+        if (first == 0)
         {
             result = 0;
         }
         else
         {
             // Same as the group version: a byte span divided by the 4-byte pointer size.
-            result = p[2] - (int)f >> 2;
+            result = p[2] - (int)first >> 2;
         }
         return (uint)result;
     }

@@ -212,8 +212,8 @@ internal partial class Module
 
     public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest)
     {
-        std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
-        return (MoveBackward(_First, _Last, _Dest, _Ptag));
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return (MoveBackward(_First, _Last, _Dest, tag));
     }
 
     public static unsafe CObjectView** Allocate(uint _Count, CObjectView** hint)
@@ -232,9 +232,9 @@ internal partial class Module
     {
         // The byte count is the element count times 4, because pointers are 4 bytes on this 32-bit
         // layout; for example 12 bytes apart gives 3 elements and 12 bytes.
-        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
-        memmove((void*)_Dest, (void*)_First, _Count);
-        return ((CObjectView**)((int)_Dest + _Count));
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        memmove((void*)_Dest, (void*)_First, byteCount);
+        return ((CObjectView**)((int)_Dest + byteCount));
     }
 
     public static unsafe void DestroyRange(CObjectView** _First, CObjectView** _Last, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -261,17 +261,17 @@ internal partial class Module
 
     public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al)
     {
-        std._Scalar_ptr_iterator_tag _Ptag = default(std._Scalar_ptr_iterator_tag);
-        return (UninitializedMove(_First, _Last, _Dest, _Al, _Ptag));
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return (UninitializedMove(_First, _Last, _Dest, _Al, tag));
     }
 
     public static unsafe CObjectView** MoveBackward(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
         // This copies backward: the destination is the end of the target range, so the result is
         // the start of the copied block. memmove allows the ranges to overlap.
-        _Dest = (CObjectView**)((int)_Dest - _Count);
-        memmove((void*)_Dest, (void*)_First, _Count);
+        _Dest = (CObjectView**)((int)_Dest - byteCount);
+        memmove((void*)_Dest, (void*)_First, byteCount);
         return (_Dest);
     }
 
@@ -293,9 +293,9 @@ internal partial class Module
 
     public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        uint _Count = (uint)(((int)_Last - (int)_First >> 2) * 4);
-        memmove((void*)_Dest, (void*)_First, _Count);
-        return ((CObjectView**)((int)_Dest + _Count));
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        memmove((void*)_Dest, (void*)_First, byteCount);
+        return ((CObjectView**)((int)_Dest + byteCount));
     }
 
     [SpecialName]

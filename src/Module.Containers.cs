@@ -206,11 +206,11 @@ internal partial class Module
 
         // Each slot is 4 bytes, so capacity 10 asks for 40 bytes; the end of the block is the
         // start plus that size, while the used end stays at the start.
-        var count = (uint)(_Capacity * 4);
-        var storage = @new(count);
+        var byteCount = (uint)(_Capacity * 4);
+        var storage = @new(byteCount);
         *(int*)((nint)_this + 4L) = storage;
         *(int*)((nint)_this + 8L) = storage;
-        *(int*)((nint)_this + 12L) = (int)count + storage;
+        *(int*)((nint)_this + 12L) = (int)byteCount + storage;
 
         return true;
     }
@@ -408,8 +408,8 @@ internal partial class Module
     {
         // The byte count is the element count times 4, so 3 pointers move 12 bytes; memmove allows
         // the source and destination to overlap. The result is one past the last slot written.
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe void DestroyRange(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, std.ModelGroupAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -435,16 +435,16 @@ internal partial class Module
 
     public static unsafe C3DModel.CGroup** MoveBackward(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
         // Copies backward into the area that ends at _Dest: the bytes land at _Dest - count, and
         // that start is returned. Overlap is allowed because memmove is used.
-        return (C3DModel.CGroup**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+        return (C3DModel.CGroup**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public static unsafe C3DModel.CGroup** UninitializedMove(C3DModel.CGroup** _First, C3DModel.CGroup** _Last, C3DModel.CGroup** _Dest, std.ModelGroupAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel.CGroup**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static float sqrtf(float _X)
@@ -622,11 +622,11 @@ internal partial class Module
         {
             // Capacity 8 gives a 32-byte block; first and used end both point at its start, and
             // the block end points 32 bytes on.
-            var count = (uint)(_Capacity * 4);
-            var storage = @new(count);
+            var byteCount = (uint)(_Capacity * 4);
+            var storage = @new(byteCount);
             *(int*)((nint)_this + 4L) = storage;
             *(int*)((nint)_this + 8L) = storage;
-            *(int*)((nint)_this + 12L) = (int)count + storage;
+            *(int*)((nint)_this + 12L) = (int)byteCount + storage;
         }
         return true;
     }
@@ -682,11 +682,11 @@ internal partial class Module
         }
         else
         {
-            var count = (uint)(_Capacity * 4);
-            var storage = @new(count);
+            var byteCount = (uint)(_Capacity * 4);
+            var storage = @new(byteCount);
             *(int*)((nint)_this + 4L) = storage;
             *(int*)((nint)_this + 8L) = storage;
-            *(int*)((nint)_this + 12L) = (int)count + storage;
+            *(int*)((nint)_this + 12L) = (int)byteCount + storage;
         }
         return true;
     }
@@ -716,14 +716,14 @@ internal partial class Module
 
     public static unsafe CGameFace** Move(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe CGameVec3** Move(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe void DestroyRange(CGameFace** _First, CGameFace** _Last, std.GameFaceAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -766,32 +766,32 @@ internal partial class Module
 
     public static unsafe CGameFace** MoveBackward(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameFace**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public static unsafe CGameVec3** MoveBackward(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameVec3**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public static unsafe CGameFace** UninitializedMove(CGameFace** _First, CGameFace** _Last, CGameFace** _Dest, std.GameFaceAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameFace**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameFace**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe CGameVec3** UninitializedMove(CGameVec3** _First, CGameVec3** _Last, CGameVec3** _Dest, std.GameVec3Allocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (CGameVec3**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (CGameVec3**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe C3DModel** Move(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public static unsafe void DestroyRange(C3DModel** _First, C3DModel** _Last, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -815,14 +815,14 @@ internal partial class Module
 
     public static unsafe C3DModel** MoveBackward(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (C3DModel**)memmove((void*)((nint)_Dest - (int)count), _First, count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public static unsafe C3DModel** UninitializedMove(C3DModel** _First, C3DModel** _Last, C3DModel** _Dest, std.ModelAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
-        var count = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
-        return (C3DModel**)((int)memmove(_Dest, _First, count) + (int)count);
+        var byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 2) * 4);
+        return (C3DModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -896,11 +896,11 @@ internal partial class Module
             ThrowLengthError(_this);
         }
 
-        var count = (uint)(_Capacity * 4);
-        var storage = @new(count);
+        var byteCount = (uint)(_Capacity * 4);
+        var storage = @new(byteCount);
         *(int*)((nint)_this + 4L) = storage;
         *(int*)((nint)_this + 8L) = storage;
-        *(int*)((nint)_this + 12L) = (int)count + storage;
+        *(int*)((nint)_this + 12L) = (int)byteCount + storage;
         return true;
     }
 

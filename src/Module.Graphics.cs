@@ -5,38 +5,36 @@ using System.Runtime.InteropServices;
 unsafe partial class Module
 {
     /// <summary>
-    /// Releases the two mask handles at 0x08 and 0x14 always, and the handles at 0x1C and 0x20 only
+    /// Frees the blocks at 0x08 and 0x14 always, and the header and bits at 0x1C and 0x20 only
     /// when the int at 0x04 is zero; the DC at 0x2C and the object at 0x30 are then passed to
     /// DeleteDC and DeleteObject unconditionally.
     /// </summary>
     public static void DibRelease(CDIB* _this)
     {
-        uint mMaskDC;
-        uint mMaskBitmap;
-        uint mDC;
-        mMaskDC = *(uint*)((byte*)_this + 0x08);
-        if (mMaskDC != 0)
+        uint block;
+        block = *(uint*)((byte*)_this + 0x08);
+        if (block != 0)
         {
-            delete((void*)mMaskDC);
+            delete((void*)block);
         }
-        mMaskBitmap = *(uint*)((byte*)_this + 0x14);
-        if (mMaskBitmap != 0)
+        block = *(uint*)((byte*)_this + 0x14);
+        if (block != 0)
         {
-            delete((void*)mMaskBitmap);
+            delete((void*)block);
         }
         // The int at 0x04 selects the storage mode; DibDraw uses the same flag to choose between
         // BitBlt and StretchDIBits, so both places must agree on its meaning.
         if (*(int*)((byte*)_this + 0x04) == 0)
         {
-            mDC = *(uint*)((byte*)_this + 0x1C);
-            if (mDC != 0)
+            block = *(uint*)((byte*)_this + 0x1C);
+            if (block != 0)
             {
-                delete((void*)mDC);
+                delete((void*)block);
             }
-            mMaskDC = *(uint*)((byte*)_this + 0x20);
-            if (mMaskDC != 0)
+            block = *(uint*)((byte*)_this + 0x20);
+            if (block != 0)
             {
-                delete((void*)mMaskDC);
+                delete((void*)block);
             }
         }
         // Runs after the freeing above, whatever the flag, so the DC and object handles are
@@ -953,14 +951,14 @@ unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool IconHitTest(CIcon* _this, int iX, int iY)
     {
-        int iRelativeX;
-        int iRelativeY;
-        iRelativeX = *(int*)((byte*)_this + 0x0C);
-        if (((iX < iRelativeX) || (iRelativeX + *(int*)((byte*)_this + 0x14) < iX)) || (iY < (iRelativeY = *(int*)((byte*)_this + 0x10))))
+        int iIconX;
+        int iIconY;
+        iIconX = *(int*)((byte*)_this + 0x0C);
+        if (((iX < iIconX) || (iIconX + *(int*)((byte*)_this + 0x14) < iX)) || (iY < (iIconY = *(int*)((byte*)_this + 0x10))))
         {
             return false;
         }
-        if (iRelativeY + *(int*)((byte*)_this + 0x18) < iY)
+        if (iIconY + *(int*)((byte*)_this + 0x18) < iY)
         {
             return false;
         }
