@@ -337,7 +337,7 @@ unsafe partial class Module
         // When it is set, the returned pointer is already freed and must not be dereferenced.
         DestroyMaterial(_this);
         if ((_Flags & 1) != 0)
-            delete((void*)_this);
+            delete(_this);
 
         return _this;
     }
@@ -752,7 +752,7 @@ unsafe partial class Module
     // CGroup* allocator deallocate
     public static void DeallocateGroups(std.GroupAllocator* _this, CGroup** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     // CGroup* allocator allocate
@@ -790,7 +790,7 @@ unsafe partial class Module
     // CMaterial* allocator deallocate
     public static void DeallocateMaterials(std.MaterialAllocator* _this, CMaterial** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     // CMaterial* allocator allocate
@@ -844,7 +844,7 @@ unsafe partial class Module
         // and destination ranges may overlap. The returned value is one past the last pointer
         // written.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CGroup**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+        return (CGroup**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
     // iterator category of a CMaterial* range
@@ -857,7 +857,7 @@ unsafe partial class Module
     public static CMaterial** CopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CMaterial**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+        return (CMaterial**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
     // destroy a range of CGroup* (nothing to do)
@@ -915,28 +915,28 @@ unsafe partial class Module
         // value is the new start. memmove keeps overlapping shifts correct, as when elements move
         // toward the end of the same array.
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CGroup**)memmove((byte*)_Dest - byteCount, (void*)_First, byteCount);
+        return (CGroup**)memmove((byte*)_Dest - byteCount, _First, byteCount);
     }
 
     // copy CMaterial* elements so that they end at _Dest
     public static CMaterial** CopyMaterialPointersBackward(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CMaterial**)memmove((byte*)_Dest - byteCount, (void*)_First, byteCount);
+        return (CMaterial**)memmove((byte*)_Dest - byteCount, _First, byteCount);
     }
 
     // copy CGroup* elements into raw storage, returns end of destination
     public static CGroup** UninitializedCopyGroupPointers(CGroup** _First, CGroup** _Last, CGroup** _Dest, std.GroupAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CGroup**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+        return (CGroup**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
     // copy CMaterial* elements into raw storage, returns end of destination
     public static CMaterial** UninitializedCopyMaterialPointers(CMaterial** _First, CMaterial** _Last, CMaterial** _Dest, std.MaterialAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CMaterial**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+        return (CMaterial**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
     #endregion

@@ -233,7 +233,7 @@ internal partial class Module
         // The byte count is the element count times 4, because pointers are 4 bytes on this 32-bit
         // layout; for example 12 bytes apart gives 3 elements and 12 bytes.
         uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
-        memmove((void*)_Dest, (void*)_First, byteCount);
+        memmove(_Dest, _First, byteCount);
         return ((CObjectView**)((int)_Dest + byteCount));
     }
 
@@ -271,7 +271,7 @@ internal partial class Module
         // This copies backward: the destination is the end of the target range, so the result is
         // the start of the copied block. memmove allows the ranges to overlap.
         _Dest = (CObjectView**)((int)_Dest - byteCount);
-        memmove((void*)_Dest, (void*)_First, byteCount);
+        memmove(_Dest, _First, byteCount);
         return (_Dest);
     }
 
@@ -294,7 +294,7 @@ internal partial class Module
     public static unsafe CObjectView** UninitializedMove(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std.ObjectViewAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
-        memmove((void*)_Dest, (void*)_First, byteCount);
+        memmove(_Dest, _First, byteCount);
         return ((CObjectView**)((int)_Dest + byteCount));
     }
 
@@ -540,7 +540,7 @@ internal partial class Module
             // normal construction, ownership passes to field 1048.
             if (!_Execute)
             {
-                delete((void*)pMemory);
+                delete(pMemory);
             }
         }
         *((int*)((int)_this + 1048)) = (int)pResourceManager;

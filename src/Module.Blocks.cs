@@ -586,7 +586,7 @@
         /// </summary>
         public unsafe static void Deallocate(std.ObjectBlockAllocator* _this, CObjectBlock** _Ptr, uint _Count)
         {
-            delete((void*)_Ptr);
+            delete(_Ptr);
         }
 
         public unsafe static CObjectBlock** Allocate(std.ObjectBlockAllocator* _this, uint _Count)
@@ -603,7 +603,7 @@
 
         public unsafe static void Deallocate(std.BlockGroupAllocator* _this, CObjectBlockGroup** _Ptr, uint _Count)
         {
-            delete((void*)_Ptr);
+            delete(_Ptr);
         }
 
         public unsafe static CObjectBlockGroup** Allocate(std.BlockGroupAllocator* _this, uint _Count)
@@ -625,7 +625,7 @@
 
         public unsafe static void Deallocate(std.ObjectShapeAllocator* _this, CObjectShape** _Ptr, uint _Count)
         {
-            delete((void*)_Ptr);
+            delete(_Ptr);
         }
 
         public unsafe static CObjectShape** Allocate(std.ObjectShapeAllocator* _this, uint _Count)

@@ -182,7 +182,7 @@ internal partial class Module
 
     public static unsafe void CharAllocatorDeallocate(std.CharAllocator* _this, sbyte* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -206,7 +206,7 @@ internal partial class Module
 
         // Each slot is 4 bytes, so capacity 10 asks for 40 bytes; the end of the block is the
         // start plus that size, while the used end stays at the start.
-        var byteCount = (uint)(_Capacity * 4);
+        var byteCount = _Capacity * 4;
         var storage = @new(byteCount);
         *(int*)((nint)_this + 4L) = storage;
         *(int*)((nint)_this + 8L) = storage;
@@ -299,7 +299,7 @@ internal partial class Module
 
     public static unsafe void Deallocate(std.ModelGroupAllocator* _this, C3DModel.CGroup** _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     public static unsafe C3DModel.CGroup** Allocate(std.ModelGroupAllocator* _this, uint _Count)
@@ -622,7 +622,7 @@ internal partial class Module
         {
             // Capacity 8 gives a 32-byte block; first and used end both point at its start, and
             // the block end points 32 bytes on.
-            var byteCount = (uint)(_Capacity * 4);
+            var byteCount = _Capacity * 4;
             var storage = @new(byteCount);
             *(int*)((nint)_this + 4L) = storage;
             *(int*)((nint)_this + 8L) = storage;
@@ -682,7 +682,7 @@ internal partial class Module
         }
         else
         {
-            var byteCount = (uint)(_Capacity * 4);
+            var byteCount = _Capacity * 4;
             var storage = @new(byteCount);
             *(int*)((nint)_this + 4L) = storage;
             *(int*)((nint)_this + 8L) = storage;
@@ -896,7 +896,7 @@ internal partial class Module
             ThrowLengthError(_this);
         }
 
-        var byteCount = (uint)(_Capacity * 4);
+        var byteCount = _Capacity * 4;
         var storage = @new(byteCount);
         *(int*)((nint)_this + 4L) = storage;
         *(int*)((nint)_this + 8L) = storage;
@@ -970,7 +970,7 @@ internal partial class Module
 
     public static unsafe void Deallocate(std.ModelAllocator* _this, C3DModel** _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     public static unsafe C3DModel** Allocate(std.ModelAllocator* _this, uint _Count)

@@ -492,7 +492,7 @@ unsafe partial class Module
 
     public static void EventAllocatorDeallocate(std.EventAllocator* _this, CEventBase** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
 
@@ -540,7 +540,7 @@ unsafe partial class Module
     public static CEventBase** EventCopyImpl(CEventBase** _First, CEventBase** _Last, CEventBase** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CEventBase**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
 
@@ -578,7 +578,7 @@ unsafe partial class Module
     {
         uint count;
         count = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)memmove((void*)((byte*)_Dest - (int)count), (void*)_First, count);
+        return (CEventBase**)memmove((void*)((byte*)_Dest - (int)count), _First, count);
     }
 
 
@@ -586,7 +586,7 @@ unsafe partial class Module
     {
         uint byteCount;
         byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CEventBase**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
 
@@ -1221,7 +1221,7 @@ unsafe partial class Module
 
     public static float fabsf(float _X)
     {
-        return (float)Math.Abs(_X);
+        return Math.Abs(_X);
     }
 
 

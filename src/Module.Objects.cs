@@ -297,7 +297,7 @@ internal partial class Module
 
     public unsafe static void Deallocate(ObjectCastAllocator* _this, CObjectCast** _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     public unsafe static CObjectCast** Allocate(ObjectCastAllocator* _this, uint _Count)
@@ -380,7 +380,7 @@ internal partial class Module
     public unsafe static CObjectCast** Move(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CObjectCast**)((nint)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public unsafe static void DestroyRange(CObjectCast** _First, CObjectCast** _Last, ObjectCastAllocator* _Al, _Scalar_ptr_iterator_tag tag)
@@ -417,7 +417,7 @@ internal partial class Module
     public unsafe static CObjectCast** MoveBackward(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CObjectCast**)memmove((void*)((nint)_Dest - (int)byteCount), (void*)_First, byteCount);
+        return (CObjectCast**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public unsafe static void FillN(CObjectCast** _First, uint _Count, CObjectCast** _Val)
@@ -441,7 +441,7 @@ internal partial class Module
     public unsafe static CObjectCast** UninitializedMove(CObjectCast** _First, CObjectCast** _Last, CObjectCast** _Dest, ObjectCastAllocator* _Al, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CObjectCast**)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CObjectCast**)((nint)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public unsafe static CGameVec2* GameVec2Construct(CGameVec2* _this, float _x, float _y)
@@ -688,7 +688,7 @@ internal partial class Module
 
     public unsafe static void IconAllocatorDeallocate(IconAllocator* _this, CIcon** _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     public unsafe static CIcon** IconAllocatorAllocate(IconAllocator* _this, uint _Count)
@@ -719,7 +719,7 @@ internal partial class Module
     public unsafe static CIcon** IconCopyImpl(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CIcon**)((nint)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     public unsafe static void IconDestroyRange(CIcon** _First, CIcon** _Last, IconAllocator* _Al, _Scalar_ptr_iterator_tag tag)
@@ -749,13 +749,13 @@ internal partial class Module
     public unsafe static CIcon** IconCopyBackward(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CIcon**)memmove((void*)((nint)_Dest - (int)byteCount), (void*)_First, byteCount);
+        return (CIcon**)memmove((void*)((nint)_Dest - (int)byteCount), _First, byteCount);
     }
 
     public unsafe static CIcon** IconUninitializedCopy(CIcon** _First, CIcon** _Last, CIcon** _Dest, IconAllocator* _Al, _Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((nint)_Last - (nint)_First) >> 2) * 4);
-        return (CIcon**)((nint)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CIcon**)((nint)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1066,7 +1066,7 @@ internal partial class Module
 
     public unsafe static void Deallocate(ObjectViewAllocator* _this, CObjectView** _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     public unsafe static CObjectView** Allocate(ObjectViewAllocator* _this, uint _Count)

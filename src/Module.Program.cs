@@ -216,7 +216,7 @@ unsafe partial class Module
             }
             EventIteratorAdvance(it, 1);
         }
-        delete((void*)it);
+        delete(it);
         return found;
     }
 
@@ -239,7 +239,7 @@ unsafe partial class Module
         CEventMain* pMain = (CEventMain*)@new(16U);
         if (pMain == null || !EventVectorBuy(list, 1U))
         {
-            delete((void*)pMain);
+            delete(pMain);
             return false;
         }
         EventBaseInit((CEventBase*)pMain);
@@ -265,10 +265,10 @@ unsafe partial class Module
         {
             CEventMain* pMain = (CEventMain*)*(int*)*(int*)((byte*)list + 4);
             EventMainRelease(pMain);
-            delete((void*)pMain);
+            delete(pMain);
         }
         EventVectorTidy(list);
-        delete((void*)pManager);
+        delete(pManager);
         *(int*)((byte*)_this + 24) = 0;
     }
 
@@ -375,7 +375,7 @@ unsafe partial class Module
         if (!WindowApplicationCreate(app))
         {
             WindowApplicationRelease(app);
-            delete((void*)app);
+            delete(app);
             return 1;
         }
         // The 32-bit MSG: hwnd, message, wParam, lParam, time, pt.
@@ -394,8 +394,8 @@ unsafe partial class Module
             WindowProc((CWindow*)app, (HWND__*)*(int*)msg, *(uint*)((byte*)msg + 4), *(uint*)((byte*)msg + 8), *(int*)((byte*)msg + 12));
         }
         WindowApplicationRelease(app);
-        delete((void*)msg);
-        delete((void*)app);
+        delete(msg);
+        delete(app);
         return 0;
     }
 }
