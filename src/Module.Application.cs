@@ -224,8 +224,7 @@ internal partial class Module
 
     public static unsafe std._Scalar_ptr_iterator_tag PointerCategory(CObjectView** _First, CObjectView** _Last)
     {
-        std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-        return result;
+        return default(std._Scalar_ptr_iterator_tag);
     }
 
     public static unsafe CObjectView** Move(CObjectView** _First, CObjectView** _Last, CObjectView** _Dest, std._Scalar_ptr_iterator_tag tag)

@@ -238,16 +238,7 @@ unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool EventMainCreate(CEventMain* _this, CResourceManager* pResourceManager)
     {
-        int retVal;
-        if (EventBaseCreate((CEventBase*)_this, pResourceManager))
-        {
-            retVal = 1;
-        }
-        else
-        {
-            retVal = 0;
-        }
-        return retVal != 0;
+        return EventBaseCreate((CEventBase*)_this, pResourceManager);
     }
 
 
@@ -974,21 +965,17 @@ unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool IconCreate(CIcon* _this, CResourceManager* pResourceManager, int iEventID, sbyte* szFilePathOff, sbyte* szFilePathOn, int iX, int iY, int iWidth, int iHeight)
     {
-        bool bResult2;
         *(CResourceManager**)((byte*)_this + 0x04) = pResourceManager;
         *(int*)((byte*)_this + 0x0C) = iX;
         *(int*)((byte*)_this + 0x10) = iY;
         *(int*)((byte*)_this + 0x14) = iWidth;
         *(int*)((byte*)_this + 0x18) = iHeight;
         *(int*)((byte*)_this + 0x08) = iEventID;
-        bResult2 = DibLoad((CDIB*)((byte*)_this + 0x1C), szFilePathOff);
-        if (!bResult2)
+        if (!DibLoad((CDIB*)((byte*)_this + 0x1C), szFilePathOff))
         {
             return false;
         }
-        bool bResult;
-        bResult = DibLoad((CDIB*)((byte*)_this + 0x54), szFilePathOn);
-        return bResult;
+        return DibLoad((CDIB*)((byte*)_this + 0x54), szFilePathOn);
     }
 
 
@@ -1254,9 +1241,9 @@ unsafe partial class Module
         y = *(float*)((byte*)_this + 4);
         x = *(float*)_this;
 
-        float @var = x * x + y * y;
+        float lengthSquared = x * x + y * y;
 
-        return (float)Math.Sqrt(@var);
+        return (float)Math.Sqrt(lengthSquared);
     }
 
 

@@ -369,8 +369,7 @@ internal partial class Module
 
     public unsafe static _Scalar_ptr_iterator_tag PointerCategory(CObjectCast** _First, CObjectCast** _Last)
     {
-        _Scalar_ptr_iterator_tag result = default;
-        return result;
+        return default;
     }
 
     /// <summary>
@@ -712,8 +711,7 @@ internal partial class Module
 
     public unsafe static _Scalar_ptr_iterator_tag IconPtrCategory(CIcon** _First, CIcon** _Last)
     {
-        _Scalar_ptr_iterator_tag result = default;
-        return result;
+        return default;
     }
 
     public unsafe static CIcon** IconCopyImpl(CIcon** _First, CIcon** _Last, CIcon** _Dest, _Scalar_ptr_iterator_tag tag)
