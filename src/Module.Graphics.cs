@@ -567,9 +567,9 @@ unsafe partial class Module
     /// </summary>
     public static CEventBase** EventCopyBackward(CEventBase** _First, CEventBase** _Last, CEventBase** _Dest, std._Scalar_ptr_iterator_tag tag)
     {
-        uint count;
-        count = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CEventBase**)memmove((void*)((byte*)_Dest - (int)count), _First, count);
+        uint byteCount;
+        byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CEventBase**)memmove((void*)((byte*)_Dest - (int)byteCount), _First, byteCount);
     }
 
 
