@@ -562,7 +562,7 @@ unsafe partial class Module
 
 
     /// <summary>
-    /// Copies the range so that it ends at _Dest, starting count bytes before it; memmove handles
+    /// Copies the range so that it ends at _Dest, starting byteCount bytes before it; memmove handles
     /// overlapping ranges, which a backward copy within the same buffer needs.
     /// </summary>
     public static CEventBase** EventCopyBackward(CEventBase** _First, CEventBase** _Last, CEventBase** _Dest, std._Scalar_ptr_iterator_tag tag)
